@@ -1,0 +1,331 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace ClassLibraryClient
+{
+    public class Connection
+    {
+        public static Connection instance;
+        public bool _isSending;
+        public bool _isConnected;
+
+        public Timer _pingTimer;
+
+        public bool _isConnecting;
+        public int _port;
+
+        public EndPoint _ipEndPoint;
+        public object _locktoken = new object();
+        public string _ip = string.Empty;
+        public List<Byte[]> _queue = new List<Byte[]>();
+        public Socket _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+        public SocketAsyncEventArgs _connectArgs = new SocketAsyncEventArgs();
+
+        public Connection()
+        {
+            _connectArgs.Completed += ConnectArgs_Completed;
+            ConnectionEvents.Instance.SendData += Send;
+        }
+
+        public bool isConnected()
+        {
+            return _isConnected;
+        }
+
+        public static Connection Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    instance = new Connection();
+                }
+                return instance;
+            }
+        }
+
+        public void Connect(string ip, int port)
+        {
+            if (!_isConnected && !_isConnecting)
+            {
+                _ip = ip;
+                _port = port;
+
+                IPAddress ipAddress;
+                if (IPAddress.TryParse(ip, out ipAddress))
+                {
+                    _ipEndPoint = new IPEndPoint(ipAddress, port);
+                }
+                else
+                {
+                    _ipEndPoint = GetIPEndPointFromHostName(ip, port);
+                }
+
+                _connectArgs.UserToken = _socket;
+                _connectArgs.RemoteEndPoint = _ipEndPoint;
+                _socket.Blocking = true;
+                _isConnecting = _socket.ConnectAsync(_connectArgs);
+            }
+        }
+
+        public static IPEndPoint GetIPEndPointFromHostName(string hostName, int port)
+        {
+            var addresses = Dns.GetHostAddresses(hostName);
+
+            if (addresses.Length == 0)
+            {
+                throw new ArgumentException(
+                    "Unable to retrieve address from specified host name.",
+                    "hostName");
+            }
+
+            foreach (var addr in addresses)
+            {
+                if (addr.AddressFamily == AddressFamily.InterNetwork)
+                {
+                    return new IPEndPoint(addr, port);
+                }
+            }
+            throw new ArgumentException(
+                "Unable to retrieve ipv4 address from specified host name.",
+                "hostName");
+        }
+
+        public void Disconnect()
+        {
+            try
+            {
+                _isConnected = false;
+                _socket.Blocking = true;
+                _socket.Shutdown(SocketShutdown.Both);
+                _socket.Disconnect(true);
+
+                Reconnect();
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        public void ConnectArgs_Completed(object sender, SocketAsyncEventArgs e)
+        {
+            _isConnected = (e.LastOperation == SocketAsyncOperation.Connect && e.SocketError == SocketError.Success);
+            _isConnecting = false;
+            if (_isConnected)
+            {
+                _socket.Blocking = false;
+                Receive();
+            }
+            else
+            {
+                Reconnect();
+            }
+
+            ConnectionEvents.Instance.FireEvent("OnConnection", _isConnected);
+        }
+
+        public void Receive()
+        {
+            ClassLibrary.State state = new ClassLibrary.State();
+
+            try
+            {
+                _socket.BeginReceive(state.Header, state.Read, state.Header.Length, SocketFlags.None, new AsyncCallback(ReceiveCallback), state);
+            }
+            catch
+            {
+                Disconnect();
+            }
+        }
+
+        public void ReceiveBody(ClassLibrary.State state, int length)
+        {
+            try
+            {
+                _socket.BeginReceive(state.Body, state.Read, length, SocketFlags.None, new AsyncCallback(ReceiveCallback), state);
+            }
+            catch
+            {
+                Disconnect();
+            }
+        }
+
+        public void ReceiveCallback(IAsyncResult result)
+        {
+            ClassLibrary.State state = (ClassLibrary.State)result.AsyncState;
+
+            int read = 0;
+            try
+            {
+                read = _socket.EndReceive(result);
+            }
+            catch
+            {
+                Disconnect();
+                return;
+            }
+            state.Read += read;
+            if (state.Read > 0)
+            {
+                if (state.Method == string.Empty)
+                {
+                    if (state.Read < state.Header.Length)
+                    {
+                        try
+                        {
+                            _socket.BeginReceive(state.Header, state.Read, Math.Min(256, state.Header.Length - state.Read), SocketFlags.None, new AsyncCallback(ReceiveCallback), state);
+                        }
+                        catch
+                        {
+                            Disconnect();
+                        }
+                    }
+                    else
+                    {
+                        string[] header = System.Text.Encoding.Unicode.GetString(state.Header, 0, state.Header.Length).Split(';');
+
+                        int bodyLength;
+                        if (header.Length < 3 || !int.TryParse(header[0], out bodyLength) || bodyLength < 0)
+                        {
+                            Disconnect();
+                            return;
+                        }
+
+                        try
+                        {
+                            state.Body = new byte[bodyLength];
+                        }
+                        catch (OutOfMemoryException)
+                        {
+                            Disconnect();
+                            return;
+                        }
+                        state.Type = (String)header[1];
+                        state.Method = (String)header[2];
+                        
+                        state.Read = 0;
+
+                        if (state.Body.Length == 0)
+                        {
+                            int type;
+                            if (!int.TryParse(state.Type, out type))
+                            {
+                                Disconnect();
+                                return;
+                            }
+                            Receive();
+                            ConnectionEvents.Instance.FireEvent(state.Method, type);
+                        }
+                        else
+                        {
+                            if (state.Body.Length < 512)
+                            {
+                                ReceiveBody(state, state.Body.Length);
+                            }
+                            else
+                            {
+                                ReceiveBody(state, 512);
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    int remaning = state.Body.Length - state.Read;
+                    if (state.Body.Length == state.Read)
+                    {
+                        Receive();
+                        ConnectionEvents.Instance.FireEvent(state.Method, ClassLibrary.ByteConverter.Deserialize(state));
+                    }
+                    else
+                    {
+                        if (remaning <= 512)
+                        {
+                            ReceiveBody(state, remaning);
+                        }
+                        else
+                        {
+                            ReceiveBody(state, 512);
+                        }
+                    }
+                }
+            }
+            else
+            {
+                Receive();
+            }
+        }
+
+        public void Send(Byte[] bytes)
+        {
+            if (_isConnected)
+            {
+                if (_isSending)
+                {
+                    lock (_locktoken)
+                        _queue.Add(bytes);
+                }
+                else
+                {
+                    _isSending = true;
+                    try
+                    {
+                        _socket.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(SendCallback), bytes);
+                    }
+                    catch
+                    {
+                        Disconnect();
+                    }
+                }
+            }
+        }
+        
+        void SendCallback(IAsyncResult result)
+        {
+            int read = 0;
+            try
+            {
+                read = _socket.EndSend(result);
+            }
+            catch
+            {
+                Disconnect();
+                return;
+            }
+
+            if (((byte[])result.AsyncState).Length != read)
+            {
+                _socket.BeginSend((byte[])result.AsyncState, read, ((byte[])result.AsyncState).Length, SocketFlags.None, new AsyncCallback(SendCallback), (byte[])result.AsyncState);
+            }
+            else
+            {
+                lock (_locktoken)
+                {
+                    if (_queue.Count > 0)
+                    {
+                        Byte[] bytes = _queue[0];
+                        _queue.RemoveAt(0);
+                        _isSending = false;
+                        Send(bytes);
+                    }
+                    else
+                    {
+                        _isSending = false;
+                    }                        
+                }
+            }
+        }
+
+        public void Reconnect()
+        {
+            if (!_isConnected && !_isConnecting)
+            {                
+               _isConnecting= _socket.ConnectAsync(_connectArgs);                
+            }
+        }
+    }
+}
