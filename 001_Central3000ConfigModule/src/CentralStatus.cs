@@ -108,16 +108,16 @@ namespace Central3000ConfigModule {
         private void askCEVersion() {
             // Only sends the request; the answer is picked up later when readValueFromDB reads the
             // updated row.
-            ClassLibraryClient.Connection.Instance.Send(ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RequestVersion(ce)));
+            ClassLibraryClient.Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RequestVersion(ce)));
         }
         private void askUCVersion() {
-            ClassLibraryClient.Connection.Instance.Send(ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RequestVersion(uc)));
+            ClassLibraryClient.Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RequestVersion(uc)));
         }
         private void restartCE() {
-            ClassLibraryClient.Connection.Instance.Send(ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RestartCE(ce)));
+            ClassLibraryClient.Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RestartCE(ce)));
         }
         private void restartUC() {
-            ClassLibraryClient.Connection.Instance.Send(ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RestartUC(uc)));
+            ClassLibraryClient.Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RestartUC(uc)));
         }
 
         /// <summary>

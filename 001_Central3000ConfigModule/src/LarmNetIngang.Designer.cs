@@ -13,7 +13,7 @@ namespace Central3000ConfigModule
         public delegate void Mydelegate();
         public event Mydelegate saveEvent;
 
-        public event ClassLibrary.ChangeEvents.IngangEventHandler OnIngangSaved;
+        public event ChangeEvents.IngangEventHandler OnIngangSaved;
 
 
         private static Random rnd = new Random();
@@ -118,7 +118,7 @@ namespace Central3000ConfigModule
 
             if(OnIngangSaved != null)
             {
-                OnIngangSaved(this, new ClassLibrary.ChangeEvents.IngangEventArgs("test"));
+                OnIngangSaved(this, new ChangeEvents.IngangEventArgs("test"));
             }
         }
 

@@ -312,7 +312,7 @@ namespace Central3000ConfigModule
             if (connected)
             {
                 ConnectionEvents.Instance.OnCentralConnectionStatusChanged += OnCentralConnectionStatusChanged;
-                Connection.Instance.Send(ByteConverter.Serialize("GetCentralStatus",
+                Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("GetCentralStatus",
                     new GetCentralStatus(_central.id, _central.fltTyp)));
             }
             else
@@ -719,9 +719,9 @@ namespace Central3000ConfigModule
             btn_special.Enabled = false;
             btn_off.Enabled = false;
             if (_central.fltTyp == 3)
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.CentralOn(_central)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.CentralOn(_central)));
             else
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicOn(_central)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicOn(_central)));
         }
 
         protected void buttonOff_Click(object sender, EventArgs e)
@@ -730,9 +730,9 @@ namespace Central3000ConfigModule
             btn_special.Enabled = false;
             btn_off.Enabled = false;
             if (_central.fltTyp == 3)
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.CentralOff(_central)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.CentralOff(_central)));
             else
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicOff(_central)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicOff(_central)));
         }
 
         protected void buttonSpecial_Click(object sender, EventArgs e)
@@ -741,9 +741,9 @@ namespace Central3000ConfigModule
             btn_special.Enabled = false;
             btn_off.Enabled = false;
             if (_central.fltTyp == 3)
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.CentralSpecial(_central)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.CentralSpecial(_central)));
             else
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSpecial(_central)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSpecial(_central)));
         }
 
         /// <summary>
@@ -760,10 +760,10 @@ namespace Central3000ConfigModule
                 }
                 if (_uc == null)
                     con.Send(
-                        ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, (byte) 0)));
+                        ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, (byte) 0)));
                 else
                     con.Send(
-                        ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, (byte) _uc.fltNr)));
+                        ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, (byte) _uc.fltNr)));
             }
             else if (_central.fltTyp == 2)
             {
@@ -771,7 +771,7 @@ namespace Central3000ConfigModule
                 {
                     textBox1.Text += "Skickar data ClassicSekStatus()\r\n";
                 }
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSekStatus(_central)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSekStatus(_central)));
             }
 
         }
@@ -876,10 +876,10 @@ namespace Central3000ConfigModule
                 }
                 if (_uc == null)
                     con.Send(
-                        ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, (byte) 0)));
+                        ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, (byte) 0)));
                 else
                     con.Send(
-                        ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, (byte) _uc.fltNr)));
+                        ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, (byte) _uc.fltNr)));
             }
             else if ((_central.fltTyp == 2) && (groupBox_Sek1.Text.Contains("Varning")))
             {
@@ -887,7 +887,7 @@ namespace Central3000ConfigModule
                 {
                     textBox1.Text += "Skickar data ClassicSekVarningStatus()\r\n";
                 }
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSekVarningStatus(_central)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSekVarningStatus(_central)));
             }
         }
 

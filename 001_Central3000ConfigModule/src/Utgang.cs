@@ -376,7 +376,7 @@ namespace Central3000ConfigModule
             using (LORMETRODataContext dataContext = new LORMETRODataContext(Settings.Instance.SqlSys))
             {
                 utgang = dataContext.tblUtgangs.FirstOrDefault(i => i.id == id);
-                cc = dataContext.tblCEs.FirstOrDefault(i => i.id == utgang.fltCE).fltNr;
+                cc = (byte)dataContext.tblCEs.FirstOrDefault(i => i.id == utgang.fltCE).fltNr;
             }
 
             // The central-level packet has no address byte. Its payload follows the five-letter

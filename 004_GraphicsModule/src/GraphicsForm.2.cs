@@ -9,7 +9,6 @@ namespace GraphicsModule
     using ClassLibrary;
     using System.Reflection;
     using System.Data.SqlClient;
-    using GraphicsModule.Properties;
 
     public partial class GraphicsForm : System.Windows.Forms.Form
     {

@@ -94,7 +94,7 @@ namespace TORRORO
                 ConnectionEvents.Instance.OnCentralConnectionStatusChanged += new CentralConectionStatusHandler(OnCentralConnectionStatusChanged);
                 // Asks for this panel's status at once, so the form does not have to wait for a
                 // change before it shows the panel's current state.
-                Connection.Instance.Send(ByteConverter.Serialize("GetCentralStatus", new GetCentralStatus(_central.id, (int)_central.fltTyp)));
+                Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("GetCentralStatus", new GetCentralStatus(_central.id, (int)_central.fltTyp)));
             }
             else
             {
@@ -512,7 +512,7 @@ namespace TORRORO
                 {
                     textBox1.Text += "Skickar data RequestSekStatus()\r\n";
                 }
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, 0x00)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, 0x00)));
             }
             else if (_central.fltTyp == 2)
             {
@@ -522,7 +522,7 @@ namespace TORRORO
                     {
                         textBox1.Text += "Skickar data ClassicSekVarningStatus()\r\n";
                     }
-                    con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSekVarningStatus(_central)));
+                    con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSekVarningStatus(_central)));
                 }
             }
 
@@ -550,11 +550,11 @@ namespace TORRORO
             // Classic* commands.
             if (_central.fltTyp == 3)
             {
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.CentralOn(_central)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.CentralOn(_central)));
             }
             else 
             {
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicOn(_central)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicOn(_central)));
             }
         }
         protected void buttonOff_Click(object sender, EventArgs e)
@@ -565,11 +565,11 @@ namespace TORRORO
 
             if (_central.fltTyp == 3)
             {
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.CentralOff(_central)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.CentralOff(_central)));
             }
             else
             {
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicOff(_central)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicOff(_central)));
             }
         }
         protected void buttonSpecial_Click(object sender, EventArgs e)
@@ -580,11 +580,11 @@ namespace TORRORO
 
             if (_central.fltTyp == 3)
             {
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.CentralSpecial(_central)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.CentralSpecial(_central)));
             }
             else 
             {
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSpecial(_central)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSpecial(_central)));
             }
         }
         /// <summary>
@@ -599,7 +599,7 @@ namespace TORRORO
                 {
                     textBox1.Text += "Skickar data RequestSekStatus()\r\n";
                 }
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, 0x00)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, 0x00)));
             }
             else if (_central.fltTyp == 2)
             {
@@ -607,7 +607,7 @@ namespace TORRORO
                 {
                     textBox1.Text += "Skickar data ClassicSekStatus()\r\n";
                 }
-                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSekStatus(_central)));
+                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSekStatus(_central)));
             }
         }
         /// <summary>
