@@ -1332,7 +1332,7 @@ namespace Central3000ConfigModule {
                 if ((this.io1.treeView1.SelectedNode.Tag.GetType() == typeof(ClassLibrary.db.tblCE))) {
                     ClassLibrary.db.tblCE _ce = context.tblCEs.FirstOrDefault<ClassLibrary.db.tblCE>(row => (row.id == ((ClassLibrary.db.tblCE)(this.io1.treeView1.SelectedNode.Tag)).id));
                     if ((_ce != null)) {
-                        ViewCentralLiveForm live = new ViewCentralLiveForm(_ce);
+                        LiveCentralForm live = new LiveCentralForm(_ce);
                         System.Windows.Forms.Form thisMDI = this.MdiParent;
                         live.MdiParent = thisMDI;
                         live.Show();
@@ -1341,7 +1341,7 @@ namespace Central3000ConfigModule {
                 else {
                     ClassLibrary.db.tblUC _uc = context.tblUCs.FirstOrDefault<ClassLibrary.db.tblUC>(row => (row.id == ((ClassLibrary.db.tblUC)(this.io1.treeView1.SelectedNode.Tag)).id));
                     if ((_uc != null)) {
-                        ViewCentralLiveForm live = new ViewCentralLiveForm(_uc);
+                        LiveCentralForm live = new LiveCentralForm(_uc);
                         System.Windows.Forms.Form thisMDI = this.MdiParent;
                         live.MdiParent = thisMDI;
                         live.Show();
@@ -1430,7 +1430,11 @@ namespace Central3000ConfigModule {
                             }
                         }
                     }
-                    return;
+                    // Group nodes without a Tag, and the zones of a type 6 panel, are done here.
+                    // Nodes with a Tag go on to the checks below.
+                    if ((this.io1.treeView1.SelectedNode.Tag == null) || addLarmNetZoneMenuItem.Visible) {
+                        return;
+                    }
                 }
             }
             if (((this.io1.treeView1.SelectedNode.Text == "Läsare") 

@@ -9,6 +9,7 @@ using ClassLibrary.db;
 using ClassLibraryClient;
 using System.Linq.Expressions;
 using System.Data.Linq;
+using SektionControl = TORRORO.SektionControl;
 
 namespace Central3000ConfigModule
 {
@@ -702,6 +703,7 @@ namespace Central3000ConfigModule
 
         protected void buttonReset_Click(object sender, EventArgs e)
         {
+            con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClearStatus(_central.id)));
         }
 
         protected void buttonClose_Click(object sender, EventArgs e)
@@ -1025,38 +1027,38 @@ namespace Central3000ConfigModule
             this.radioButtonDebug = new System.Windows.Forms.CheckBox();
             this.buttonVarningStatus = new System.Windows.Forms.Button();
             this.blinkTimer = new System.Windows.Forms.Timer(this.components);
-            this.sektionControl32 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl31 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl30 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl29 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl28 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl27 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl26 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl25 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl24 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl23 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl22 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl21 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl20 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl19 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl18 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl17 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl16 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl15 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl14 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl13 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl12 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl11 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl10 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl9 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl8 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl7 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl6 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl5 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl4 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl3 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl2 = new Central3000ConfigModule.SektionControl();
-            this.sektionControl1 = new Central3000ConfigModule.SektionControl();
+            this.sektionControl32 = new TORRORO.SektionControl();
+            this.sektionControl31 = new TORRORO.SektionControl();
+            this.sektionControl30 = new TORRORO.SektionControl();
+            this.sektionControl29 = new TORRORO.SektionControl();
+            this.sektionControl28 = new TORRORO.SektionControl();
+            this.sektionControl27 = new TORRORO.SektionControl();
+            this.sektionControl26 = new TORRORO.SektionControl();
+            this.sektionControl25 = new TORRORO.SektionControl();
+            this.sektionControl24 = new TORRORO.SektionControl();
+            this.sektionControl23 = new TORRORO.SektionControl();
+            this.sektionControl22 = new TORRORO.SektionControl();
+            this.sektionControl21 = new TORRORO.SektionControl();
+            this.sektionControl20 = new TORRORO.SektionControl();
+            this.sektionControl19 = new TORRORO.SektionControl();
+            this.sektionControl18 = new TORRORO.SektionControl();
+            this.sektionControl17 = new TORRORO.SektionControl();
+            this.sektionControl16 = new TORRORO.SektionControl();
+            this.sektionControl15 = new TORRORO.SektionControl();
+            this.sektionControl14 = new TORRORO.SektionControl();
+            this.sektionControl13 = new TORRORO.SektionControl();
+            this.sektionControl12 = new TORRORO.SektionControl();
+            this.sektionControl11 = new TORRORO.SektionControl();
+            this.sektionControl10 = new TORRORO.SektionControl();
+            this.sektionControl9 = new TORRORO.SektionControl();
+            this.sektionControl8 = new TORRORO.SektionControl();
+            this.sektionControl7 = new TORRORO.SektionControl();
+            this.sektionControl6 = new TORRORO.SektionControl();
+            this.sektionControl5 = new TORRORO.SektionControl();
+            this.sektionControl4 = new TORRORO.SektionControl();
+            this.sektionControl3 = new TORRORO.SektionControl();
+            this.sektionControl2 = new TORRORO.SektionControl();
+            this.sektionControl1 = new TORRORO.SektionControl();
             this.statusTimer = new System.Windows.Forms.Timer(this.components);
             this.groupBox_Sek1.SuspendLayout();
             this.groupBox2.SuspendLayout();

@@ -67,6 +67,7 @@ namespace Central3000ConfigModule
 
                     forms[0].MdiParent = mainForm;
                     forms[0].WindowState = System.Windows.Forms.FormWindowState.Normal;
+                    forms[0].Show();
                     forms[0].Activate();
                 }
                 forms[0].Focus();
@@ -78,6 +79,7 @@ namespace Central3000ConfigModule
                     forms[1] = new CE_UC_StatusForm();
                     forms[1].MdiParent = mainForm;
                     forms[1].WindowState = System.Windows.Forms.FormWindowState.Normal;
+                    forms[1].Show();
                     forms[1].Activate();
                 }
                 forms[1].Focus();
@@ -89,6 +91,7 @@ namespace Central3000ConfigModule
                     forms[2] = new ZonStatusForm();
                     forms[2].MdiParent = mainForm;
                     forms[2].WindowState = System.Windows.Forms.FormWindowState.Normal;
+                    forms[2].Show();
                     forms[2].Activate();
                 }
                 forms[2].Focus();

@@ -31,6 +31,10 @@ namespace TORRORO
 
         public byte SekNum { get; set; }
         public int Central { get; set; }
+        /// <summary>
+        /// Number of the sub-central the section belongs to; 0 is the central itself.
+        /// </summary>
+        public int UC { get; set; }
         public byte Type { get; set; }
 
         public String SekName
@@ -218,6 +222,18 @@ namespace TORRORO
         {
             // Each call flips the ellipse color. The change shows only after a repaint.
             ellipseColor = ellipseColor != blinkColor ? blinkColor : statusColor;
+        }
+
+        /// <summary>
+        /// Blinks in step with the caller's blink byte: 0 shows the blink color and any other value
+        /// the status color. Only a section with BlinkOn changes, and it is repainted at once.
+        /// </summary>
+        public void Blink(byte blink)
+        {
+            if (!blinkon)
+                return;
+            ellipseColor = blink == 0 ? blinkColor : statusColor;
+            this.Refresh();
         }
 
         protected override void OnPaint(PaintEventArgs paintEvnt)
