@@ -49,10 +49,10 @@ namespace SqlServerStandIn
             string file = FileOf(dataDir, name);
             if (!create && !File.Exists(file))
                 throw new SqlError(4060, "Cannot open database \"" + name + "\" requested by the login. The login failed.");
-            conn = new SqliteConnection("Data Source=" + file + ";Version=3");
+            // WAL: readers and one writer at a time, over several connections (Mono.Data.Sqlite would else set its default, Delete, on each open)
+            conn = new SqliteConnection("Data Source=" + file + ";Version=3;Journal Mode=WAL;Default Timeout=30");
             conn.Open();
             Run("PRAGMA busy_timeout = 30000");
-            Run("PRAGMA journal_mode = WAL");
             Run("PRAGMA foreign_keys = ON");
             // the same file under the name dbo, so that [dbo].[tblX] names the table. Read-only, so that it takes no write lock
             // beside main's; the translator sends dbo.X to main, so a transaction reads its own writes.

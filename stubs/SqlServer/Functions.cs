@@ -91,6 +91,33 @@ namespace SqlServerStandIn
             }
         }
 
+        [SqliteFunction(Name = "TSQLDATE", FuncType = FunctionType.Collation)]
+        public class DateCollation : SqliteFunction
+        {
+            // datetime columns keep text; values written in another form ('2025-01-01T00:00:00') still compare by their time
+            public override int Compare(string a, string b) { return CompareDates(a, b, false); }
+        }
+
+        [SqliteFunction(Name = "TSQLSMALLDATE", FuncType = FunctionType.Collation)]
+        public class SmallDateCollation : SqliteFunction
+        {
+            // smalldatetime keeps whole minutes
+            public override int Compare(string a, string b) { return CompareDates(a, b, true); }
+        }
+
+        static int CompareDates(string a, string b, bool minutes)
+        {
+            DateTime x, y;
+            if (!TryDate(a, out x) || !TryDate(b, out y)) return string.CompareOrdinal(a, b);
+            if (minutes) { x = RoundMinute(x); y = RoundMinute(y); }
+            return x.CompareTo(y);
+        }
+
+        public static DateTime RoundMinute(DateTime d)
+        {
+            return new DateTime(d.Year, d.Month, d.Day, d.Hour, d.Minute, 0).AddMinutes(d.Second >= 30 ? 1 : 0);
+        }
+
         [SqliteFunction(Name = "__plus", Arguments = 2, FuncType = FunctionType.Scalar)]
         public class Plus : SqliteFunction
         {
@@ -148,7 +175,7 @@ namespace SqlServerStandIn
                 if (!TryDate(a[0], out d)) return DBNull.Value;
                 string t = Str(a[1]);
                 if (t == "date") d = d.Date;
-                if (t == "smalldatetime") d = new DateTime(d.Year, d.Month, d.Day, d.Hour, d.Minute, 0).AddMinutes(d.Second >= 30 ? 1 : 0);
+                if (t == "smalldatetime") d = RoundMinute(d);
                 return d.ToString(DateFormat, Inv);
             }
         }

@@ -387,6 +387,9 @@ namespace SqlServerStandIn
                     if (restClean[k].Is("NOT") && restClean[k + 1].Is("NULL")) { restClean.RemoveRange(k, 2); break; }
             if (restClean.Count > 0) sb.Append(' ').Append(Join(restClean));
             if (isChar) sb.Append(" COLLATE TSQL");
+            string bt = BaseType(type);
+            if (bt == "smalldatetime") sb.Append(" COLLATE TSQLSMALLDATE");
+            else if (bt == "datetime" || bt == "datetime2" || bt == "date") sb.Append(" COLLATE TSQLDATE");
             return sb.ToString();
         }
 
