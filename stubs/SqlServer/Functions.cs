@@ -107,10 +107,17 @@ namespace SqlServerStandIn
 
         static int CompareDates(string a, string b, bool minutes)
         {
+            // values written through parameters or GETDATE() all have the one form, whose text sorts as its time
+            if (Canonical(a) && Canonical(b) && (!minutes || a.EndsWith(":00.000") && b.EndsWith(":00.000"))) return string.CompareOrdinal(a, b);
             DateTime x, y;
             if (!TryDate(a, out x) || !TryDate(b, out y)) return string.CompareOrdinal(a, b);
             if (minutes) { x = RoundMinute(x); y = RoundMinute(y); }
             return x.CompareTo(y);
+        }
+
+        static bool Canonical(string s)
+        {
+            return s != null && s.Length == 23 && s[4] == '-' && s[7] == '-' && s[10] == ' ' && s[13] == ':' && s[16] == ':' && s[19] == '.';
         }
 
         public static DateTime RoundMinute(DateTime d)
