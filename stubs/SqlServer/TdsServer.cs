@@ -102,15 +102,28 @@ namespace SqlServerStandIn
                             if (db.InTransaction) db.Rollback();
                             db.IdentityInsert.Clear();
                         }
-                        switch (type)
+                        if (type == PRELOGIN) { PreLogin(); continue; }
+                        if (type == LOGIN7) { if (!Login(msg)) return; continue; }
+                        if (type == ATTENTION) { var w = new TdsWriter(); Done(w, 0xFD, DONE_ATTN, 0, 0); Send(w); continue; }
+                        try
                         {
-                            case PRELOGIN: PreLogin(); break;
-                            case LOGIN7: if (!Login(msg)) return; break;
-                            case SQLBATCH: Batch(msg); break;
-                            case RPC: Rpc(msg); break;
-                            case TRANSACTION: Transaction(msg); break;
-                            case ATTENTION: var w = new TdsWriter(); Done(w, 0xFD, DONE_ATTN, 0, 0); Send(w); break;
-                            default: var e = new TdsWriter(); Error(e, 50000, "Unsupported TDS message type " + type + "."); Done(e, 0xFD, DONE_ERROR, 0, 0); Send(e); break;
+                            if (db == null) throw new SqlError(18456, "Login failed: no LOGIN7 before the request.");
+                            switch (type)
+                            {
+                                case SQLBATCH: Batch(msg); break;
+                                case RPC: Rpc(msg); break;
+                                case TRANSACTION: Transaction(msg); break;
+                                default: throw new SqlError(50000, "Unsupported TDS message type " + type + ".");
+                            }
+                        }
+                        catch (IOException) { throw; }
+                        catch (Exception e)
+                        {
+                            // a request this stand-in cannot read or run still gets an answer, as an error
+                            var w = new TdsWriter();
+                            Error(w, e is SqlError ? ((SqlError)e).Number : 50000, e.Message);
+                            Done(w, 0xFD, DONE_ERROR, 0, 0);
+                            Send(w);
                         }
                     }
                 }
@@ -349,9 +362,9 @@ namespace SqlServerStandIn
                     else if (results.Count == 0) Done(w, 0xFD, DONE_FINAL, 0, 0);
                     all.Bytes(w.Stream.ToArray());
                 }
-                catch (SqlError e)
+                catch (Exception e)
                 {
-                    Error(all, e.Number, e.Message);
+                    Error(all, e is SqlError ? ((SqlError)e).Number : 50000, e.Message);
                     Done(all, rpc ? (byte)0xFE : (byte)0xFD, DONE_ERROR, 0, 0);
                 }
             }
