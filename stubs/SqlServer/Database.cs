@@ -47,6 +47,8 @@ namespace SqlServerStandIn
             if (name.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || name.Contains("..") || name.Length == 0)
                 throw new SqlError(4060, "Cannot open database \"" + name + "\" requested by the login. The login failed.");
             string file = FileOf(dataDir, name);
+            if (!create && !File.Exists(file) && Directory.Exists(dataDir)) // database names are not case-sensitive
+                file = Directory.GetFiles(dataDir, "*.db").FirstOrDefault(f => string.Equals(Path.GetFileNameWithoutExtension(f), name, StringComparison.OrdinalIgnoreCase)) ?? file;
             if (!create && !File.Exists(file))
                 throw new SqlError(4060, "Cannot open database \"" + name + "\" requested by the login. The login failed.");
             // WAL: readers and one writer at a time, over several connections (Mono.Data.Sqlite would else set its default, Delete, on each open)
