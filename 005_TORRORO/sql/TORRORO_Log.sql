@@ -1,0 +1,42 @@
+-- TORRORO_Log: the log database (Settings.ini: log=, sql_log=).
+-- Tables as LogDataContext (002_ClassLibrary/src/db/LogDataContext.cs) maps them; tblHandelseLog.fltUC is added by
+-- ClassLibrary.UpdateDatabase.
+
+CREATE TABLE tblHandelseLog (
+    id BigInt NOT NULL IDENTITY(1,1),
+    fltTid DateTime NOT NULL,
+    fltHandelseNr Int NOT NULL,
+    fltKortNr NVarChar(50) NOT NULL,
+    fltNamn NVarChar(50) NOT NULL,
+    fltText NVarChar(255) NOT NULL,
+    fltZon Int NOT NULL,
+    fltLasare Int NOT NULL,
+    fltFastighet Int NOT NULL,
+    fltFastighetNamn Text NOT NULL,
+    fltCE TinyInt NOT NULL,
+    fltLopNr NVarChar(MAX) NOT NULL,
+    PRIMARY KEY (id)
+)
+GO
+
+CREATE TABLE tblHandelseTyp (
+    id Int NOT NULL IDENTITY(1,1),
+    fltHandelseNr Int NOT NULL,
+    fltBeskrivning VarChar(100) NOT NULL,
+    fltNiva TinyInt NOT NULL,
+    PRIMARY KEY (id)
+)
+GO
+
+-- The event types that the program itself logs (LogHandler.InsertOpLog callers). id equals fltHandelseNr, because
+-- RapportForm joins tblHandelseLog.fltHandelseNr to tblHandelseTyp.id and LogForm joins it to fltHandelseNr.
+SET IDENTITY_INSERT tblHandelseTyp ON
+INSERT INTO tblHandelseTyp (id, fltHandelseNr, fltBeskrivning, fltNiva) VALUES (276, 276, 'Delsystem borttaget', 0)
+INSERT INTO tblHandelseTyp (id, fltHandelseNr, fltBeskrivning, fltNiva) VALUES (277, 277, 'Operatör ändrad', 0)
+INSERT INTO tblHandelseTyp (id, fltHandelseNr, fltBeskrivning, fltNiva) VALUES (278, 278, 'Operatör tillagd', 0)
+INSERT INTO tblHandelseTyp (id, fltHandelseNr, fltBeskrivning, fltNiva) VALUES (280, 280, 'Kalender ändrad', 0)
+INSERT INTO tblHandelseTyp (id, fltHandelseNr, fltBeskrivning, fltNiva) VALUES (504, 504, 'Larmad på av operatör', 0)
+INSERT INTO tblHandelseTyp (id, fltHandelseNr, fltBeskrivning, fltNiva) VALUES (505, 505, 'Larmad av av operatör', 0)
+INSERT INTO tblHandelseTyp (id, fltHandelseNr, fltBeskrivning, fltNiva) VALUES (506, 506, 'Dörr upplåst av operatör', 0)
+SET IDENTITY_INSERT tblHandelseTyp OFF
+GO
