@@ -194,7 +194,7 @@ namespace SqlServerStandIn
         {
             var prev = cur[cur.Count - 1];
             string first = cur[0].Text.ToUpperInvariant();
-            if (prev.Is("ON") || prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT")) return false;
+            if ((prev.Is("ON") && first != "SET") || prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT")) return false;
             if ((first == "BEGIN" || first == "COMMIT" || first == "ROLLBACK") && cur.Count == 1) return false;
             if (t.Is("SELECT") && first == "INSERT" && !cur.Any(x => x.Is("VALUES") || x.Is("SELECT"))) return false;
             if (t.Is("SET") && (first == "UPDATE" || first == "ALTER")) return false;
