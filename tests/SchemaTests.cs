@@ -43,9 +43,9 @@ namespace TORRORO.Tests
         public void LoggedOperatorEventFindsItsTypeAsRapportFormJoinsIt()
         {
             StandIns.Login();
-            ClassLibraryClient.LogHandler.InsertOpLog(0x114, "ny", "", 0, 0);
+            ClassLibraryClient.LogHandler.InsertOpLog(6, "ny", "", 0, 0);
             using (var log = new LogDataContext(Settings.Instance.SqlLog))
-                Assert.Equal("Delsystem borttaget", log.tblHandelseLogs.Where(l => l.fltText == "ny")
+                Assert.Equal("Lyckad utloggning", log.tblHandelseLogs.Where(l => l.fltText == "ny")
                     .Join(log.tblHandelseTyps, l => l.fltHandelseNr, typ => typ.id, (l, typ) => typ.fltBeskrivning).Single());
         }
     }
