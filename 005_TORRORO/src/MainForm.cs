@@ -895,6 +895,14 @@ namespace TORRORO
                     sF.MdiParent = this;
                     sF.Show();
                     break;
+                case ("status_report"):
+                    if (IsWindowCreated(typeof(RapportForm)))
+                        return;
+
+                    RapportForm rF = new RapportForm();
+                    rF.MdiParent = this;
+                    rF.Show();
+                    break;
 
                 case ("log_show"): // open LogForm
                     if (!IsWindowCreated(typeof(LogForm)))

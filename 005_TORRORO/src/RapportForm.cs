@@ -243,6 +243,13 @@ namespace TORRORO
         {
             using (LogDataContext context = new LogDataContext(Settings.Instance.SqlLog))
             {
+                // Critical events are those of level 1, which the logs show in red.
+                dataGridViewLog.DataSource = context.tblHandelseLogs
+                    .Join(context.tblHandelseTyps, l => l.fltHandelseNr, typ => typ.id, (l, typ) => new { l, typ })
+                    .Where(h => h.l.fltTid >= this.start && h.l.fltTid < this.stop && h.typ.fltNiva == 1)
+                    .OrderBy(h => h.l.fltTid)
+                    .Select(h => h.l).ToArray();
+
                 this.RapportForm_SizeChanged(null, null);
             }
         }

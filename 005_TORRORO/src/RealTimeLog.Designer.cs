@@ -109,7 +109,7 @@ namespace TORRORO
             // 
             // zonColumn
             // 
-            this.zonColumn.DataPropertyName = "Zone";
+            this.zonColumn.DataPropertyName = "Zon";
             this.zonColumn.FillWeight = 49.20523F;
             this.zonColumn.HeaderText = "Zon";
             this.zonColumn.Name = "zonColumn";
