@@ -1,0 +1,82 @@
+// Part of the stand-in for the server that commands the centrals: reads what a CentralCommand
+// from ClassLibraryClient.Output asks for, so that the stand-in can keep the database in step.
+using System;
+using System.Data.SqlClient;
+
+namespace ServerStandIn
+{
+    public class CentralCommandEffect
+    {
+        public bool IsTimeRequest;
+        public string Table;
+        public int Number;
+        public int UC;
+        public byte Value;
+        public string Description = "Kommando";
+
+        public static CentralCommandEffect Decode(byte[] bytes)
+        {
+            CentralCommandEffect effect = new CentralCommandEffect();
+            if (bytes == null || bytes.Length < 2)
+                return effect;
+            string code = "" + (char)bytes[0] + (char)bytes[1];
+            if (code == "ct")
+            {
+                effect.IsTimeRequest = true;
+                effect.Description = "Tidsförfrågan";
+            }
+            else if ((code == "ca" || code == "Ka") && bytes.Length >= 3)
+            {
+                effect.Table = "tblCE";
+                effect.Value = bytes[2];
+                effect.Description = "Centralstatus " + bytes[2] + " (1=till, 2=special, 3=från)";
+            }
+            else if (code == "Cz" && bytes.Length >= 5)
+            {
+                effect.Table = "tblSektion";
+                effect.UC = bytes[2];
+                effect.Number = bytes[3];
+                effect.Value = bytes[4];
+                effect.Description = "Sektion " + bytes[3] + (bytes[4] == 0 ? " inkopplad" : " urkopplad");
+            }
+            else if (code == "Kz" && bytes.Length >= 4)
+            {
+                effect.Table = "tblSektion";
+                effect.Number = bytes[2];
+                effect.Value = bytes[3];
+                effect.Description = "Sektion " + bytes[2] + (bytes[3] == 0 ? " inkopplad" : " urkopplad");
+            }
+            else if (code == "CA" && bytes.Length >= 4)
+            {
+                effect.Table = "tblZon";
+                effect.Number = bytes[2];
+                effect.Value = bytes[3];
+                effect.Description = "Zon " + bytes[2] + (bytes[3] == 1 ? " pålarmad" : " frånkopplad");
+            }
+            else
+            {
+                effect.Description = "Kommando " + code;
+            }
+            return effect;
+        }
+
+        /// <summary>
+        /// Writes the state that the command asks for to the central's row.
+        /// </summary>
+        public void Apply(SqlConnection sys, int central)
+        {
+            SqlCommand cmd;
+            if (Table == "tblCE")
+                cmd = new SqlCommand("UPDATE tblCE SET fltVred = @value WHERE id = @ce", sys);
+            else if (Table == "tblSektion")
+                cmd = new SqlCommand("UPDATE tblSektion SET fltStatus = @value WHERE fltCE = @ce AND fltNr = @nr AND fltUC = @uc", sys);
+            else
+                cmd = new SqlCommand("UPDATE tblZon SET fltStatus = @value WHERE fltCE = @ce AND fltNr = @nr", sys);
+            cmd.Parameters.AddWithValue("@value", Value);
+            cmd.Parameters.AddWithValue("@ce", central);
+            cmd.Parameters.AddWithValue("@nr", Number);
+            cmd.Parameters.AddWithValue("@uc", UC);
+            cmd.ExecuteNonQuery();
+        }
+    }
+}
