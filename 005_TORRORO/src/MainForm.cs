@@ -52,6 +52,7 @@ namespace TORRORO
             {
                 // A failed schema update is swallowed and the program starts anyway.
                 UpdateDatabase.updateDatabase();
+                Common.OnStartup();
             }
             catch (Exception ex)
             {
