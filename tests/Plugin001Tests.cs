@@ -1,0 +1,123 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassLibrary;
+using ClassLibrary.db;
+using Central3000ConfigModule;
+using Xunit;
+
+namespace TORRORO.Tests
+{
+    /// <summary>The plug-in Central3000ConfigModule (001): its editors and the packets they queue in tblUtdata.</summary>
+    public class Plugin001Tests
+    {
+        static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>A 3000 central with its rows, made as CentralForm's "Lägg till central" makes it.</summary>
+        static tblCE NewCentral()
+        {
+            StandIns.Login();
+            using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
+            {
+                var ce = new tblCE { fltTyp = 3, fltNr = db.tblCEs.Count() + 1, fltNamn = "Namnlös", fltIp = "0.0.0.0", fltAktiverad = true, fltSkarm = false,
+                    fltFastighet = ClassLibraryClient.ClientSettings.Instance.CurrentUser.CurrentEstate.Id };
+                db.tblCEs.InsertOnSubmit(ce);
+                db.SubmitChanges();
+                for (int i = 1; i <= 3; i++)
+                {
+                    var sek = new tblSektion { fltNr = (byte)i, fltNamn = "Ingång " + i, tblCE = ce };
+                    db.tblSektionsInstallningars.InsertOnSubmit(new tblSektionsInstallningar { fltResistans = 1, fltTyp = 65, time_stamp = DateTime.Now, tblSektion = sek });
+                    db.tblUtgangs.InsertOnSubmit(new tblUtgang { fltNr = (byte)i, fltNamn = "Utgång " + i, time_stamp = DateTime.Now, tblCE = ce });
+                    db.tblZons.InsertOnSubmit(new tblZon { fltNr = (byte)i, fltNamn = "Zon " + i, tblCE = ce });
+                }
+                db.SubmitChanges();
+                return ce;
+            }
+        }
+
+        static tblUtdata[] Queued(int ce)
+        {
+            using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
+                return db.tblUtdatas.Where(u => u.fltCE == ce).OrderBy(u => u.id).ToArray();
+        }
+
+        [Fact]
+        public void InputSavedAndSentQueuesItsProgZPacket()
+        {
+            tblCE ce = NewCentral();
+            using (var form = new Form())
+            using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
+            {
+                tblSektion sek = db.tblSektions.Single(s => s.fltCE == ce.id && s.fltNr == 2);
+                var ingang = new Ingang();
+                form.Controls.Add(ingang);
+                ingang.setInput(sek, db.tblSektionsInstallningars.Single(s => s.fltSektion == sek.id));
+                Field<TextBox>(ingang, "textBoxInNamn").Text = "Entré";
+                Field<ComboBox>(ingang, "comboBoxInTyp").SelectedItem = "Fördröjd sektion";
+                Field<NumericUpDown>(ingang, "inZon").Value = 7;
+                Call(ingang, "buttonLadda_Click", null, EventArgs.Empty);
+
+                using (var db2 = new LORMETRODataContext(Settings.Instance.SqlSys))
+                    Assert.Equal("Entré", db2.tblSektions.Single(s => s.id == sek.id).fltNamn);
+                tblUtdata ut = Assert.Single(Queued(ce.id));
+                Assert.Equal("progZ", System.Text.Encoding.ASCII.GetString(ut.fltData, 0, 5));
+                Assert.Equal(new byte[] { 2, 66, 1, 7 }, ut.fltData.Skip(5).Take(4).ToArray());
+                Assert.Equal(Checksum.checksum(ut.fltData, 5, ut.fltData.Length), ut.fltChecksumma);
+                Assert.True(ut.fltVantasSvar);
+            }
+        }
+
+        [Fact]
+        public void OutputSavedAndSentQueuesItsProgOPacket()
+        {
+            tblCE ce = NewCentral();
+            using (var form = new Form())
+            using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
+            {
+                var utgang = new Utgang();
+                form.Controls.Add(utgang);
+                tblUtgang row = db.tblUtgangs.Single(u => u.fltCE == ce.id && u.fltNr == 3);
+                utgang.setOutput(row);
+                Field<TextBox>(utgang, "textBoxNamn").Text = "Siren";
+                Field<ComboBox>(utgang, "comboBoxFunktion").SelectedItem = "Utlöst larm";
+                Field<NumericUpDown>(utgang, "numericUpDownAutoTid").Value = 5;
+                Field<NumericUpDown>(utgang, "numericUpDownZon").Value = 2;
+                Call(utgang, "buttonLadda_Click", null, EventArgs.Empty);
+
+                using (var db2 = new LORMETRODataContext(Settings.Instance.SqlSys))
+                    Assert.Equal("Siren", db2.tblUtgangs.Single(u => u.id == row.id).fltNamn);
+                tblUtdata ut = Assert.Single(Queued(ce.id));
+                Assert.Equal(new byte[] { (byte)'p', (byte)'r', (byte)'o', (byte)'g', (byte)'O', 3, 5, 1, 2, 0 }, ut.fltData);
+                Assert.Equal((byte)11, ut.fltChecksumma);
+            }
+        }
+
+        [Fact]
+        public void SendZonQueuesTheZonesProgAPacket()
+        {
+            tblCE ce = NewCentral();
+            int zonId;
+            using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
+            {
+                tblZon zon = db.tblZons.Single(z => z.fltCE == ce.id && z.fltNr == 2);
+                zon.fltTillkopplingsTid = 30;
+                zon.fltOverordnad1 = 1;
+                db.SubmitChanges();
+                zonId = zon.id;
+            }
+            Zon.SendZon(zonId, ce.id, false);
+            tblUtdata ut = Assert.Single(Queued(ce.id));
+            Assert.Equal(new byte[] { (byte)'p', (byte)'r', (byte)'o', (byte)'g', (byte)'A', 2, 30, 0, 1, 0, 0, 0, 0, 0 }, ut.fltData);
+            Assert.Equal((byte)33, ut.fltChecksumma);
+        }
+    }
+}
