@@ -21,10 +21,10 @@ namespace ClassLibraryClient
 
         public UserHandler(Person currentPerson,Operator currentOperator,Estate currentEstate,Company currentCompany)
         {
-            _currentPerson = currentPerson;
-            _currentOperator = currentOperator;
-            _currentEstate = currentEstate;
-            _currentCompany = currentCompany;
+            CurrentPerson = currentPerson;
+            CurrentOperator = currentOperator;
+            CurrentEstate = currentEstate;
+            CurrentCompany = currentCompany;
         }
 
 

@@ -570,6 +570,10 @@ namespace TORRORO
             _loginForm.Dispose();
 
             MenuItem_Click(this.menuItem_archive_estate, null);
+            // Needs the estate (its password period). Checked before loggedIn is set, so a
+            // password that expires within three days is warned about at login only.
+            Common.MainForm = this;
+            Common.CheckChangePassword();
             SetAccess(ClientSettings.Instance.CurrentUser.CurrentOperator.SecLev, true);
             ConnectionEvents.Instance.FireEvent("OnLoggedIn", ClientSettings.Instance.CurrentUser.CurrentEstate.Id);
             Text = "Almerix LORMETRO 5 | Inloggad som: " + ClientSettings.Instance.CurrentUser.CurrentOperator.Akronym + "    Fastighet: " + ClientSettings.Instance.CurrentUser.CurrentEstate.Name;
@@ -1014,6 +1018,7 @@ namespace TORRORO
         {
             AboutBoxForm boxForm = new AboutBoxForm(pluginVersions);
             boxForm.StartPosition = FormStartPosition.CenterParent;
+            boxForm.ShowDialog(this);
         }
 
         private void MainForm_KeyDown(object sender, KeyEventArgs e)

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ClassLibrary;
+using ClassLibrary.db;
+using ClassLibraryClient;
+
+namespace TORRORO
+{
+    /// <summary>
+    /// Picks the estate the operator works in: one of those tblOperatorBehFastighet lets the
+    /// operator use.
+    /// </summary>
+    public partial class BytaFastighet : Form
+    {
+        public BytaFastighet()
+        {
+            InitializeComponent();
+
+            List<tblFastighet> estates;
+            using (LORMETRODataContext dc = new LORMETRODataContext(Settings.Instance.SqlSys))
+            {
+                estates = (from ob in dc.tblOperatorBehFastighets
+                           join f in dc.tblFastighets on ob.fltFastighet equals f.id
+                           where ob.fltOperator == ClientSettings.Instance.CurrentUser.CurrentOperator.Id
+                           orderby f.fltNamn
+                           select f).ToList();
+            }
+
+            // With a single estate there is nothing to choose: it is taken and the form is
+            // disposed, so MainForm does not show it.
+            if (estates.Count == 1)
+            {
+                ClientSettings.Instance.CurrentUser.CurrentEstate = new Estate(estates[0]);
+                Dispose();
+                return;
+            }
+
+            listBoxFastighet.DataSource = estates;
+            listBoxFastighet.DisplayMember = "fltNamn";
+            listBoxFastighet.ValueMember = "id";
+            if (ClientSettings.Instance.CurrentUser.CurrentEstate != null)
+                listBoxFastighet.SelectedValue = ClientSettings.Instance.CurrentUser.CurrentEstate.Id;
+            buttonOk.Enabled = estates.Count > 0;
+        }
+
+        private void buttonOk_Click(object sender, EventArgs e)
+        {
+            tblFastighet f = listBoxFastighet.SelectedItem as tblFastighet;
+            if (f == null)
+                return;
+            ClientSettings.Instance.CurrentUser.CurrentEstate = new Estate(f);
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void listBoxFastighet_DoubleClick(object sender, EventArgs e)
+        {
+            buttonOk_Click(sender, e);
+        }
+    }
+}
