@@ -52,6 +52,7 @@ namespace TORRORO
             {
                 // A failed schema update is swallowed and the program starts anyway.
                 UpdateDatabase.updateDatabase();
+                Common.OnStartup();
             }
             catch (Exception ex)
             {
@@ -898,6 +899,14 @@ namespace TORRORO
                     StatusForm sF = new StatusForm();
                     sF.MdiParent = this;
                     sF.Show();
+                    break;
+                case ("status_report"):
+                    if (IsWindowCreated(typeof(RapportForm)))
+                        return;
+
+                    RapportForm rF = new RapportForm();
+                    rF.MdiParent = this;
+                    rF.Show();
                     break;
 
                 case ("log_show"): // open LogForm
