@@ -61,6 +61,7 @@ namespace TORRORO.Tests
             Assert.Equal("System", user.CurrentPerson.FirstName);
             Assert.Equal("Fastighet 1", user.CurrentEstate.Name);
             Assert.False(user.CurrentEstate.IsGlobal);
+            Assert.Equal(user.CurrentEstate.CompanyId, user.CurrentCompany.Id);
         }
 
         [Fact]

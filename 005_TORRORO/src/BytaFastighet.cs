@@ -32,7 +32,7 @@ namespace TORRORO
             // disposed, so MainForm does not show it.
             if (estates.Count == 1)
             {
-                ClientSettings.Instance.CurrentUser.CurrentEstate = new Estate(estates[0]);
+                Choose(estates[0].id);
                 Dispose();
                 return;
             }
@@ -45,12 +45,25 @@ namespace TORRORO
             buttonOk.Enabled = estates.Count > 0;
         }
 
+        /// <summary>
+        /// Makes the estate, and the company it belongs to, the current ones.
+        /// </summary>
+        private static void Choose(int estateId)
+        {
+            using (LORMETRODataContext dc = new LORMETRODataContext(Settings.Instance.SqlSys))
+            {
+                tblFastighet f = dc.tblFastighets.First(i => i.id == estateId);
+                ClientSettings.Instance.CurrentUser.CurrentEstate = new Estate(f);
+                ClientSettings.Instance.CurrentUser.CurrentCompany = new Company(dc.tblForetags.First(c => c.id == f.fltForetag));
+            }
+        }
+
         private void buttonOk_Click(object sender, EventArgs e)
         {
             tblFastighet f = listBoxFastighet.SelectedItem as tblFastighet;
             if (f == null)
                 return;
-            ClientSettings.Instance.CurrentUser.CurrentEstate = new Estate(f);
+            Choose(f.id);
             DialogResult = DialogResult.OK;
             Close();
         }
