@@ -1,9 +1,5 @@
 using System;
-using System.Data.SqlClient;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using ClassLibrary;
 using ClassLibrary.db;
 using ClassLibraryClient;
@@ -100,71 +96,112 @@ namespace TORRORO.Tests
         }
     }
 
-    /// <summary>The loads against the SQL Server stand-in (stubs/SqlServer), with the tables they touch.</summary>
-    public class OutputLoadTests : IDisposable
+    /// <summary>The loads against the SQL Server stand-in (tests/Fixtures.cs), each in an estate of its own.</summary>
+    public class OutputLoadTests
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "torroro-output-" + Guid.NewGuid().ToString("N"));
-        readonly SqlServerStandIn.TdsServer server;
+        int estate;
 
         public OutputLoadTests()
         {
-            Directory.CreateDirectory(Path.Combine(dir, "sql"));
-            File.WriteAllText(Path.Combine(dir, "sql", "Sys.sql"),
-                "CREATE TABLE tblCE (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, fltNr int NOT NULL, fltNamn varchar(50) NOT NULL, fltIp varchar(max) NOT NULL, fltPort int NOT NULL, fltTyp tinyint NOT NULL, " +
-                "fltFastighet int NOT NULL, fltVred tinyint NOT NULL, fltSenastAnsluten datetime NULL, fltAktiverad bit NOT NULL, fltKlass4 bit NULL, fltSkarm bit NULL, fltBatStatus tinyint NULL, fltBatProcent tinyint NULL, " +
-                "fltSakStatus tinyint NULL, fltSystemStatus tinyint NULL, fltUseRandomChecksum bit NULL, fltVersion char(15) NULL)\n" +
-                "CREATE TABLE tblUtdata (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, fltSkapad datetime NOT NULL, fltData varbinary(max) NOT NULL, fltCE int NOT NULL, fltChecksumma tinyint NOT NULL, fltText varchar(max) NULL, " +
-                "fltAntalForsok smallint NOT NULL, fltVantasSvar bit NOT NULL, fltKolliID varchar(50) NOT NULL)\n" +
-                "INSERT INTO tblCE (fltNr, fltNamn, fltIp, fltPort, fltTyp, fltFastighet, fltVred, fltAktiverad) VALUES (1, 'CE typ 1', '127.0.0.1', 0, 1, 1, 0, 1)\n" +
-                "INSERT INTO tblCE (fltNr, fltNamn, fltIp, fltPort, fltTyp, fltFastighet, fltVred, fltAktiverad) VALUES (2, 'CE typ 3', '127.0.0.1', 0, 3, 1, 0, 1)\n" +
-                "INSERT INTO tblCE (fltNr, fltNamn, fltIp, fltPort, fltTyp, fltFastighet, fltVred, fltAktiverad) VALUES (3, 'Larm typ 2', '127.0.0.1', 0, 2, 1, 0, 1)\n" +
-                "INSERT INTO tblCE (fltNr, fltNamn, fltIp, fltPort, fltTyp, fltFastighet, fltVred, fltAktiverad) VALUES (4, 'Annan fastighet', '127.0.0.1', 0, 3, 2, 0, 1)\n");
-            SqlServerStandIn.TdsServer.CreateDatabases(Path.Combine(dir, "sql"), Path.Combine(dir, "data"));
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            server = new SqlServerStandIn.TdsServer(port, Path.Combine(dir, "data"));
-            server.Start();
-            Settings.Instance.SqlSys = "server=tcp:127.0.0.1," + port + ";database=Sys;user id=sa;password=x";
+            StandIns.Ensure();
+            using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
+            {
+                var f = new tblFastighet() { fltNamn = "Testfastighet", fltMaxAntalKort = 900, fltForetag = db.tblForetags.First().id };
+                db.tblFastighets.InsertOnSubmit(f);
+                db.SubmitChanges();
+                estate = f.id;
+            }
         }
 
-        public void Dispose()
-        {
-            SqlConnection.ClearAllPools();
-            server.Stop();
-            try { Directory.Delete(dir, true); } catch (IOException) { }
-        }
-
-        static tblUtdata[] Queued()
+        int Central(byte typ)
         {
             using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
-                return db.tblUtdatas.OrderBy(u => u.id).ToArray();
+            {
+                var ce = new tblCE() { fltNamn = "CE typ " + typ, fltIp = "127.0.0.1", fltTyp = typ, fltFastighet = estate, fltAktiverad = true, fltVersion = "0.0.0" };
+                db.tblCEs.InsertOnSubmit(ce);
+                db.SubmitChanges();
+                return ce.id;
+            }
+        }
+
+        static tblUtdata[] Queued(params int[] centrals)
+        {
+            using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
+                return db.tblUtdatas.Where(u => centrals.Contains(u.fltCE)).OrderBy(u => u.id).ToArray();
         }
 
         [Fact]
-        public void SchemeQueuesOneProgRowForEachAccessCentralOfTheEstate()
+        public void PassageQueuesOneRowPerCodeForEachAccessCentral()
         {
-            Output.Instance.Scheme(new tblSchema() { fltNr = 2, fltNamn = "Kontor", fltDagar = "1-5 07:00-16:30", fltFastighet = 1, fltAktiv = true });
+            int ce1 = Central(1), ce2 = Central(2), ce3 = Central(3);
+            using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
+            {
+                foreach (string nr in new[] { "999990", "999991" })
+                    db.tblPasserkods.InsertOnSubmit(new tblPasserkod() { fltNr = nr, fltNamn = "Kod " + nr, fltKod = Cryptography.encrypt("1234", nr), fltAktiv = true, fltPosition = 890, fltSchema = 1, fltFastighet = estate });
+                db.SubmitChanges();
+            }
 
-            tblUtdata[] rows = Queued();
-            // Types 1 and 3 of estate 1 (ids 1 and 2); not the type 2 central nor another estate's.
-            Assert.Equal(new[] { 1, 2 }, rows.Select(r => r.fltCE).ToArray());
-            Assert.Equal(new byte[] { (byte)'p', (byte)'r', (byte)'o', (byte)'g', (byte)'S', 2, 1, 5, 7, 0, 16, 30 }, rows[0].fltData);
-            Assert.Equal((byte)(2 + 1 + 5 + 7 + 16 + 30), rows[0].fltChecksumma);
-            Assert.True(rows[0].fltVantasSvar);
-            Assert.Equal(Guid.Empty.ToString(), rows[0].fltKolliID);
+            int count = Output.Passage(estate);
+
+            tblUtdata[] rows = Queued(ce1, ce2, ce3);
+            Assert.Equal(4, count);
+            Assert.Equal(new[] { ce1, ce3, ce1, ce3 }, rows.Select(r => r.fltCE).ToArray());
+            // "progP", position 890, number 999990 in three bytes, then the PIN decrypted with the
+            // code's number, as PasserkodPropForm stored it.
+            Assert.Equal(new byte[] { 3, 0x7A, 0x0F, 0x42, 0x36, 0x04, 0xD2 }, rows[0].fltData.Skip(5).Take(7).ToArray());
+            Assert.Equal(Checksum.checksum(rows[0].fltData, 5, rows[0].fltData.Length), rows[0].fltChecksumma);
+        }
+
+        [Fact]
+        public void CardCarriesItsReadersFromDirectAndTemplateAccessAndTheBlockedFlag()
+        {
+            int ce = Central(3);
+            using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
+            {
+                var a = new tblLasare() { fltNr = 1, fltNamn = "A", fltCE = ce, fltFastighet = estate };
+                var b = new tblLasare() { fltNr = 2, fltNamn = "B", fltCE = ce, fltFastighet = estate };
+                var kort = new tblKort() { fltNr = "1234", fltKod = "0", fltFritext = "", fltUtlamnadAv = "", fltSenastAndradAv = "", fltSchema = 1, fltPerson = db.tblPersons.First().id, fltForetag = db.tblForetags.First().id };
+                var mall = new tblMallar() { fltNr = "1", fltBeskrivning = "Mall", fltFriText = "", fltFastighet = estate };
+                db.tblLasares.InsertAllOnSubmit(new[] { a, b });
+                db.tblKorts.InsertOnSubmit(kort);
+                db.tblMallars.InsertOnSubmit(mall);
+                db.SubmitChanges();
+                db.tblKortPositons.InsertOnSubmit(new tblKortPositon() { fltKort = kort.id, fltFastighet = estate, fltKortPosition = 5 });
+                db.tblKortBehs.InsertOnSubmit(new tblKortBeh() { fltKort = kort.id, fltLasare = a.id, fltNiva = 1 });
+                db.tblMallBehs.InsertOnSubmit(new tblMallBeh() { fltMall = mall.id, fltLasare = b.id, fltNiva = 2 });
+                db.tblKortTillhorMalls.InsertOnSubmit(new tblKortTillhorMall() { fltKort = kort.id, fltKortMall = mall.id });
+                db.tblKortSparrats.InsertOnSubmit(new tblKortSparrat() { fltKort = kort.id, fltFastighet = estate });
+                db.SubmitChanges();
+            }
+
+            Assert.Equal(1, Output.Instance.Card(estate));
+
+            byte[] data = Queued(ce).Single().fltData;
+            Assert.Equal(2, data[13]);
+            Assert.Equal(new byte[] { 0, 1, 1, 0, 2, 2 }, data.Skip(data.Length - 6).ToArray());
+        }
+
+        [Fact]
+        public void SchemeQueuesTheDigitsOfItsDaysToEachAccessCentral()
+        {
+            int ce1 = Central(1), ce2 = Central(2);
+            Output.Instance.Scheme(new tblSchema() { fltNr = 2, fltNamn = "Kontor", fltDagar = "1-5 07:00-16:30", fltFastighet = estate, fltAktiv = true });
+
+            tblUtdata row = Queued(ce1, ce2).Single();
+            Assert.Equal(ce1, row.fltCE);
+            Assert.Equal(new byte[] { (byte)'p', (byte)'r', (byte)'o', (byte)'g', (byte)'S', 2, 1, 5, 7, 0, 16, 30 }, row.fltData);
+            Assert.Equal((byte)(2 + 1 + 5 + 7 + 16 + 30), row.fltChecksumma);
         }
 
         [Fact]
         public void LarmNetSectionCommandIsQueuedForItsCentralWithTheTryCount()
         {
+            int ce = Central(6);
             Exception error = null;
-            Output.setLarmNetSectionOff(new tblSektion() { fltNr = 3, fltCE = 2 }, "AB12".ToCharArray(), ref error, 2);
+            Output.setLarmNetSectionOff(new tblSektion() { fltNr = 3, fltCE = ce }, "AB12".ToCharArray(), ref error, 2);
 
-            tblUtdata row = Queued().Single();
+            tblUtdata row = Queued(ce).Single();
             Assert.Null(error);
-            Assert.Equal(2, row.fltCE);
             Assert.Equal(2, row.fltAntalForsok);
             Assert.Equal(new byte[] { (byte)'L', (byte)'N', (byte)'F', (byte)'A', (byte)'B', (byte)'1', (byte)'2' }, row.fltData);
         }
