@@ -44,6 +44,7 @@ INSERT INTO tblHandelseTyp (id, fltHandelseNr, fltBeskrivning, fltNiva) VALUES (
 INSERT INTO tblHandelseTyp (id, fltHandelseNr, fltBeskrivning, fltNiva) VALUES (283, 283, 'Scheman laddade', 0)
 INSERT INTO tblHandelseTyp (id, fltHandelseNr, fltBeskrivning, fltNiva) VALUES (284, 284, 'Autotillkoppling laddad', 0)
 INSERT INTO tblHandelseTyp (id, fltHandelseNr, fltBeskrivning, fltNiva) VALUES (285, 285, 'Passerkoder laddade', 0)
+INSERT INTO tblHandelseTyp (id, fltHandelseNr, fltBeskrivning, fltNiva) VALUES (297, 297, 'Kommando till central', 2)
 INSERT INTO tblHandelseTyp (id, fltHandelseNr, fltBeskrivning, fltNiva) VALUES (504, 504, 'Larmad på av operatör', 0)
 INSERT INTO tblHandelseTyp (id, fltHandelseNr, fltBeskrivning, fltNiva) VALUES (505, 505, 'Larmad av av operatör', 0)
 INSERT INTO tblHandelseTyp (id, fltHandelseNr, fltBeskrivning, fltNiva) VALUES (506, 506, 'Dörr upplåst av operatör', 0)
