@@ -1,9 +1,12 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using ClassLibrary;
 using ClassLibrary.db;
+using ClassLibraryClient;
 using Central3000ConfigModule;
 using Xunit;
 
@@ -118,6 +121,45 @@ namespace TORRORO.Tests
             tblUtdata ut = Assert.Single(Queued(ce.id));
             Assert.Equal(new byte[] { (byte)'p', (byte)'r', (byte)'o', (byte)'g', (byte)'A', 2, 30, 0, 1, 0, 0, 0, 0, 0 }, ut.fltData);
             Assert.Equal((byte)33, ut.fltChecksumma);
+        }
+    
+        [Fact]
+        public void StatusFormsVersionRequestReachesTheServerAsACentralCommand()
+        {
+            tblCE ce = NewCentral();
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Connection.instance = new Connection();
+            try
+            {
+                Connection.Instance.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+                Socket server = listener.AcceptSocket();
+                server.Blocking = true;
+                server.ReceiveTimeout = 5000;
+                for (int i = 0; i < 100 && !Connection.Instance.isConnected(); i++) System.Threading.Thread.Sleep(20);
+                using (var form = new CE_UC_StatusForm())
+                {
+                    form.Show();
+                    CentralStatus row = Field<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls.Cast<CentralStatus>()
+                        .Single(c => Field<tblCE>(c, "ce").id == ce.id);
+                    row.buttonAskVersion.PerformClick();
+                }
+                byte[] header = new byte[256];
+                for (int read = 0; read < header.Length; ) read += server.Receive(header, read, header.Length - read, SocketFlags.None);
+                string[] fields = System.Text.Encoding.Unicode.GetString(header).Split(';');
+                State state = new State { Type = fields[1], Method = fields[2], Body = new byte[int.Parse(fields[0])] };
+                for (int read = 0; read < state.Body.Length; ) read += server.Receive(state.Body, read, state.Body.Length - read, SocketFlags.None);
+                Assert.Equal("OnSendCentralCommand", state.Method);
+                CentralCommand cmd = Assert.IsType<CentralCommand>(ByteConverter.Deserialize(state));
+                Assert.Equal(ce.id, cmd.Central);
+                Assert.Equal(Output.RequestVersion(ce).Bytes, cmd.Bytes);
+                Connection.Instance.Disconnect();
+            }
+            finally
+            {
+                listener.Stop();
+                Connection.instance = null;
+            }
         }
     }
 }

@@ -117,7 +117,7 @@ namespace Central3000ConfigModule
         }
 
         /// <summary>
-        /// Queues the virtual output for its sub-central as a "Ser" packet with command 'V'.
+        /// Queues the virtual output for its sub-central as a "Ser" packet with command 'H'.
         /// Sub-centrals at version 10101 or higher get a random byte and an inner checksum, as in
         /// Utgang.SendUCUtgang.
         /// </summary>
@@ -128,7 +128,7 @@ namespace Central3000ConfigModule
                 tblVUtgang vutgang = db.tblVUtgangs.FirstOrDefault(i => i.id == id);
                 tblUC uc = db.tblUCs.FirstOrDefault(i => i.id == vutgang.fltUC);
                 tblUtgang utgang = db.tblUtgangs.FirstOrDefault(i => i.id == vutgang.fltUtgang);
-                List<byte> data = new List<byte> { (byte)'S', (byte)'e', (byte)'r', (byte)uc.fltNr, (byte)'V', 0x03,
+                List<byte> data = new List<byte> { (byte)'S', (byte)'e', (byte)'r', (byte)uc.fltNr, (byte)'H', 0x03,
                     (byte)vutgang.fltNr, utgang != null ? utgang.fltNr : (byte)0, (byte)(vutgang.fltAktiv ? 1 : 0) };
                 byte[] buffer;
                 if (Output.VersionToNumeric(uc.fltVersion) >= 10101)
@@ -146,8 +146,8 @@ namespace Central3000ConfigModule
                 tblUtdata ut = new tblUtdata();
                 ut.fltText = "Virtuellt utgångspaket till " + vutgang.fltNamn + " tillhörande " + uc.fltNamn;
                 ut.fltVantasSvar = true;
-                // The stored checksum covers the payload from byte 6 plus the command letter 'V'.
-                ut.fltChecksumma = (byte)(Checksum.checksum(buffer, 6, buffer.Length) + (byte)'V');
+                // The stored checksum covers the payload from byte 6 plus the command letter 'H'.
+                ut.fltChecksumma = (byte)(Checksum.checksum(buffer, 6, buffer.Length) + (byte)'H');
                 ut.fltData = buffer;
                 ut.fltSkapad = DateTime.Now;
                 ut.fltKolliID = Guid.Empty.ToString();
