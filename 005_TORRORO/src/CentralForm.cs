@@ -174,7 +174,7 @@ namespace TORRORO
                     ClassLibrary.db.tblCE central = entities.tblCEs.FirstOrDefault(row => row.id == Int32.Parse(dataGridView_Centrals.SelectedRows[0].Cells["column_id"].Value.ToString()));
                     if (central != null)
                     {
-                        ViewCentralLiveForm vForm = new ViewCentralLiveForm(central);
+                        LiveCentralForm vForm = new LiveCentralForm(central);
                         vForm.MdiParent = this.MdiParent;
                         vForm.Show();
                     }
@@ -233,7 +233,7 @@ namespace TORRORO
 								}
 							}
 
-                            ViewCentralLiveForm vForm = new ViewCentralLiveForm(central);
+                            LiveCentralForm vForm = new LiveCentralForm(central);
 							vForm.MdiParent = this.MdiParent;
 							vForm.Show();
 						}
@@ -341,6 +341,9 @@ namespace TORRORO
 
         private void uppringareToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            CallerPropForm callForm = new CallerPropForm();
+            callForm.ShowDialog();
+            Retrieve();
         }
 
         private void button_erase_Click(object sender, EventArgs e)

@@ -398,12 +398,16 @@ namespace TORRORO
             {
                 IItem prev = (IItem)workingListBox.Items[index];
                 if (prev != null)
+                {
+                    prev.SetName((_window as CentralConfigurationSettings).nbr + ". " + (_window as CentralConfigurationSettings).save());
                     workingListBox.Items[index] = prev;
+                }
                 flowLayoutPanel1.Controls.Remove(_window);
                 _window = null;
             }
             else if ((_window != null) && (item is ListItem))
             {
+                (_window as CentralConfigurationSettings).save();
                 flowLayoutPanel1.Controls.Remove(_window);
                 _window = null;
             }
@@ -470,7 +474,19 @@ namespace TORRORO
                     if (item is SektionItem)
                     {
                         var sektion = (workingListBox.SelectedItem as SektionItem);
-                        _dh.sektionsInstallningar.FirstOrDefault(s => s.tblSektion.id == sektion.id);
+                        // The settings rows run in step with _dh.sektioner (see SubmitData).
+                        int sekIndex = Array.FindIndex(_dh.sektioner, s => s.id == sektion.id);
+                        _window = new CentralConfigurationSettings(sekIndex, _dh.sektionsInstallningar[sekIndex]);
+                    }
+                    else if (item is UtgangItem)
+                    {
+                        var utgang = (workingListBox.SelectedItem as UtgangItem);
+                        _window = new CentralConfigurationSettings(_dh.utgangar.FirstOrDefault(u => u.id == utgang.id));
+                    }
+                    else if (item is ZoneItem)
+                    {
+                        var zon = _dh.zoner.FirstOrDefault(z => z.id == (workingListBox.SelectedItem as ZoneItem).id);
+                        _window = new CentralConfigurationSettings(zon.fltNr, zon);
                     }
                 }
                 if (_window != null)
@@ -544,6 +560,9 @@ namespace TORRORO
         /// </summary>
         private void save()
         {
+            // The open settings panel writes its edits into the in-memory rows first.
+            if (_window != null)
+                (_window as CentralConfigurationSettings).save();
             using (LORMETRODataContext ctx = new LORMETRODataContext(Settings.Instance.SqlSys))
             {
                 if (_dh.newData)

@@ -6,6 +6,13 @@ using ClassLibrary.db;
 
 namespace TORRORO
 {
+    /// <summary>
+    /// Raised when an entry is chosen; lastIndex is the entry selected before.
+    /// </summary>
+    public delegate void ListBoxSelectedIndexChangeEventHandler(ListBox listBox, int lastIndex);
+
+    public delegate void ListBoxRemoveItemEventHandler();
+
     public partial class ListboxLabelButtonControl : UserControl
     {
         private TORRORO.CentralConfiguration.CentralConfigurationsSettingsDataHandler _dh = TORRORO.CentralConfiguration.CentralConfigurationsSettingsDataHandler.Instance;

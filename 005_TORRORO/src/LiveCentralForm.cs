@@ -531,6 +531,7 @@ namespace TORRORO
         #region BUTTON ACTIONS
         protected void buttonReset_Click(object sender, EventArgs e)
         {
+            con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClearStatus(_central.id)));
         }
         protected void buttonClose_Click(object sender, EventArgs e)
         {

@@ -2,12 +2,12 @@ using System;
 using ClassLibrary.db;
 using ClassLibrary;
 
-namespace Central3000ConfigModule {
+namespace TORRORO.CentralConfiguration {
     /// <summary>
     /// Process-wide holder of the panel configuration being edited; every caller reached through
     /// Instance shares the same arrays, so a change made by one form is seen by all.
     /// </summary>
-    class CentralConfigurationsSettingsDataHandler {
+    public class CentralConfigurationsSettingsDataHandler {
         private static volatile CentralConfigurationsSettingsDataHandler _instance;
         public bool newData = false;
         private static object _syncRoot = new Object();
