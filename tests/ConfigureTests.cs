@@ -1,0 +1,95 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using ClassLibrary;
+using ClassLibrary.db;
+using Xunit;
+
+namespace TORRORO.Tests
+{
+    public class ConfigureTests
+    {
+        public ConfigureTests()
+        {
+            StandIns.Ensure();
+            StandIns.Login();
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        static void Click(object form, string handler)
+        {
+            Call(form, handler, null, EventArgs.Empty);
+        }
+
+        static LORMETRODataContext Db()
+        {
+            return new LORMETRODataContext(Settings.Instance.SqlSys);
+        }
+
+        static string Tag(tblUtdata u)
+        {
+            return Encoding.ASCII.GetString(u.fltData.ToArray(), 0, 5);
+        }
+
+        /// <summary>
+        /// Answers the next message box with the given result, from a timer that runs inside its
+        /// modal loop.
+        /// </summary>
+        static void AnswerMessageBox(DialogResult answer)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (box == null) return;
+                timer.Stop();
+                box.DialogResult = answer;
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void NewIndustrialCentralIsStoredAndProgrammed()
+        {
+            using (var form = new ExpandingList((byte)3))
+            {
+                Field<TextBox>(form, "textBox_name").Text = "Industri 3000";
+                Click(form, "button_save_Click");
+                var worker = Field<BackgroundWorker>(form, "backgroundWorker1");
+                var watch = Stopwatch.StartNew();
+                while (worker.IsBusy && watch.Elapsed.TotalSeconds < 30)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            }
+            using (var db = Db())
+            {
+                tblCE ce = db.tblCEs.Single(c => c.fltNamn == "Industri 3000");
+                Assert.Equal(3, ce.fltTyp);
+                Assert.Equal(64, db.tblZons.Count(z => z.fltCE == ce.id));
+                Assert.Equal(16, db.tblSektions.Count(s => s.fltCE == ce.id));
+                Assert.Equal(16, db.tblSektionsInstallningars.Count(s => s.tblSektion.fltCE == ce.id));
+                Assert.Equal(10, db.tblUtgangs.Count(u => u.fltCE == ce.id));
+                var queued = db.tblUtdatas.Where(u => u.fltCE == ce.id && u.fltVantasSvar).ToList().Select(Tag).ToList();
+                Assert.Equal(16, queued.Count(t => t == "progZ"));
+                Assert.Equal(10, queued.Count(t => t == "progO"));
+                Assert.Equal(64, queued.Count(t => t == "progA"));
+            }
+        }
+    }
+}
