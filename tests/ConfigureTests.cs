@@ -62,20 +62,25 @@ namespace TORRORO.Tests
             timer.Start();
         }
 
+        static void SaveAndProgram(ExpandingList form)
+        {
+            Click(form, "button_save_Click");
+            var worker = Field<BackgroundWorker>(form, "backgroundWorker1");
+            var watch = Stopwatch.StartNew();
+            while (worker.IsBusy && watch.Elapsed.TotalSeconds < 30)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
         [Fact]
         public void NewIndustrialCentralIsStoredAndProgrammed()
         {
             using (var form = new ExpandingList((byte)3))
             {
                 Field<TextBox>(form, "textBox_name").Text = "Industri 3000";
-                Click(form, "button_save_Click");
-                var worker = Field<BackgroundWorker>(form, "backgroundWorker1");
-                var watch = Stopwatch.StartNew();
-                while (worker.IsBusy && watch.Elapsed.TotalSeconds < 30)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
+                SaveAndProgram(form);
             }
             using (var db = Db())
             {
@@ -89,6 +94,26 @@ namespace TORRORO.Tests
                 Assert.Equal(16, queued.Count(t => t == "progZ"));
                 Assert.Equal(10, queued.Count(t => t == "progO"));
                 Assert.Equal(64, queued.Count(t => t == "progA"));
+            }
+        }
+    
+        [Fact]
+        public void EditInOpenSectionPanelIsSavedAndProgrammed()
+        {
+            using (var form = new ExpandingList((byte)3))
+            {
+                Field<TextBox>(form, "textBox_name").Text = "Panel 3000";
+                Field<ListboxLabelButtonControl>(form, "listboxLabelButtonControl1").listbox.SelectedIndex = 0;   // Sektioner
+                var sections = (ListboxLabelButtonControl)Field<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls.Find("listbox2", false)[0];
+                sections.listbox.SelectedIndex = 1;
+                Field<TextBox>(form._window, "txtBox_inputName").Text = "Entré";
+                SaveAndProgram(form);
+            }
+            using (var db = Db())
+            {
+                tblCE ce = db.tblCEs.Single(c => c.fltNamn == "Panel 3000");
+                Assert.Equal("Entré", db.tblSektions.Single(s => s.fltCE == ce.id && s.fltNr == 2).fltNamn);
+                Assert.Contains(db.tblUtdatas.Where(u => u.fltCE == ce.id).ToList(), u => u.fltText.Contains("sektion 2 tillEntré"));
             }
         }
     }
