@@ -46,20 +46,26 @@ namespace TORRORO.Tests
         }
 
         /// <summary>
-        /// Answers the next message box with the given result, from a timer that runs inside its
-        /// modal loop.
+        /// Runs act on the next modal window (a dialog or a message box) from a timer that ticks
+        /// inside its modal loop.
         /// </summary>
-        static void AnswerMessageBox(DialogResult answer)
+        static void OnModal(Action<Form> act)
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (box == null) return;
-                timer.Stop();
-                box.DialogResult = answer;
+                Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (modal == null) return;
+                timer.Dispose();
+                act(modal);
             };
             timer.Start();
+        }
+
+        static void Answer(Form dialog, string name)
+        {
+            Field<TextBox>(dialog, "textBoxName").Text = name;
+            Click(dialog, "buttonOk_Click");
         }
 
         static void SaveAndProgram(ExpandingList form)
@@ -114,6 +120,50 @@ namespace TORRORO.Tests
                 tblCE ce = db.tblCEs.Single(c => c.fltNamn == "Panel 3000");
                 Assert.Equal("Entré", db.tblSektions.Single(s => s.fltCE == ce.id && s.fltNr == 2).fltNamn);
                 Assert.Contains(db.tblUtdatas.Where(u => u.fltCE == ce.id).ToList(), u => u.fltText.Contains("sektion 2 tillEntré"));
+            }
+        }
+    
+        [Fact]
+        public void EstateIsCreatedEditedAndDeletedWithItsCentrals()
+        {
+            using (var list = new Fastighet())
+            {
+                list.Show();
+                var grid = Field<DataGridView>(list, "dataGridView_Delsystem");
+                OnModal(f => Answer(f, "Nya huset"));
+                Click(list, "buttonNew_Click");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["column_name"].Value == "Nya huset");
+                int id = (int)row.Cells["id"].Value;
+
+                row.Selected = true;
+                OnModal(f => Answer(f, "Gamla huset"));
+                Call(list, "dataGridViewDelsystem_CellDoubleClick", null, new DataGridViewCellEventArgs(0, row.Index));
+                row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["id"].Value == id);
+                Assert.Equal("Gamla huset", row.Cells["column_name"].Value);
+
+                int ce;
+                using (var db = Db())
+                {
+                    var central = new tblCE { fltNr = 90, fltNamn = "C", fltIp = "", fltTyp = 3, fltFastighet = id };
+                    central.tblZons.Add(new tblZon { fltNr = 1, fltNamn = "Zon 1" });
+                    db.tblCEs.InsertOnSubmit(central);
+                    db.tblLasares.InsertOnSubmit(new tblLasare { fltNr = 1, fltNamn = "L", tblCE = central, fltFastighet = id });
+                    db.SubmitChanges();
+                    ce = central.id;
+                }
+
+                row.Selected = true;
+                OnModal(f => f.DialogResult = DialogResult.Yes);
+                Click(list, "buttonDelete_Click");
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => (int)r.Cells["id"].Value == id);
+                using (var db = Db())
+                {
+                    Assert.False(db.tblFastighets.Any(f => f.id == id));
+                    Assert.False(db.tblOperatorBehFastighets.Any(b => b.fltFastighet == id));
+                    Assert.False(db.tblCEs.Any(c => c.id == ce));
+                    Assert.False(db.tblZons.Any(z => z.fltCE == ce));
+                    Assert.False(db.tblLasares.Any(l => l.fltCE == ce));
+                }
             }
         }
     }
