@@ -166,5 +166,34 @@ namespace TORRORO.Tests
                 }
             }
         }
+    
+        [Fact]
+        public void DiallerIsMadeForTheEstateAndThenEdited()
+        {
+            int estate = ClassLibraryClient.ClientSettings.Instance.CurrentUser.CurrentEstate.Id;
+            using (var form = new CallerPropForm())
+            {
+                Field<TextBox>(form, "textBoxNumber1").Text = "0701234567";
+                Click(form, "buttonOk_Click");
+            }
+            using (var form = new CallerPropForm())
+            {
+                Assert.Equal("0701234567", Field<TextBox>(form, "textBoxNumber1").Text);
+                var code = ((System.Collections.Generic.List<tblUppringarKod>)Field<DataGridView>(form, "dataGridViewCodes").DataSource)[4];
+                code.fltKod = "1234";
+                code.fltAktiv = true;
+                Click(form, "buttonOk_Click");
+            }
+            using (var db = Db())
+            {
+                tblCE ce = db.tblCEs.Single(c => c.fltTyp == 20 && c.fltFastighet == estate);
+                tblUppringare caller = db.tblUppringares.Single(u => u.fltCE == ce.id);
+                Assert.Equal(new[] { "0701234567", "0" }, db.tblUppringarNrs.Where(n => n.fltUppringare == caller.id).OrderBy(n => n.id).Select(n => n.fltNummer).ToArray());
+                Assert.Equal(100, db.tblUppringarKods.Count(k => k.fltUppringare == caller.id));
+                tblUppringarKod kod = db.tblUppringarKods.Single(k => k.fltUppringare == caller.id && k.fltNr == 5);
+                Assert.Equal("1234", kod.fltKod.Trim());
+                Assert.True(kod.fltAktiv);
+            }
+        }
     }
 }
