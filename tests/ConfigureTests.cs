@@ -1,13 +1,16 @@
 using System;
-using System.ComponentModel;
+using BackgroundWorker = System.ComponentModel.BackgroundWorker;
 using System.Diagnostics;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using ClassLibrary;
 using ClassLibrary.db;
+using ClassLibraryClient;
 using Xunit;
 
 namespace TORRORO.Tests
@@ -66,6 +69,64 @@ namespace TORRORO.Tests
         {
             Field<TextBox>(dialog, "textBoxName").Text = name;
             Click(dialog, "buttonOk_Click");
+        }
+
+        static tblCE NewCentral(int nr, byte typ)
+        {
+            using (var db = Db())
+            {
+                var central = new tblCE { fltNr = nr, fltNamn = "Central " + nr, fltIp = "", fltTyp = typ, fltFastighet = ClientSettings.Instance.CurrentUser.CurrentEstate.Id };
+                db.tblCEs.InsertOnSubmit(central);
+                db.SubmitChanges();
+                return central;
+            }
+        }
+
+        /// <summary>
+        /// Plays the server: the program's Connection is connected to a listener on 127.0.0.1.
+        /// </summary>
+        sealed class FakeServer : IDisposable
+        {
+            readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+            public readonly Socket Socket;
+
+            public FakeServer()
+            {
+                _listener.Start();
+                Connection.instance = new Connection();
+                Connection.Instance.Connect("127.0.0.1", ((IPEndPoint)_listener.LocalEndpoint).Port);
+                Socket = _listener.AcceptSocket();
+                Socket.ReceiveTimeout = 5000;
+                for (int i = 0; i < 100 && !Connection.Instance.isConnected(); i++) Thread.Sleep(20);
+            }
+
+            void Read(byte[] buffer)
+            {
+                for (int read = 0; read < buffer.Length; )
+                    read += Socket.Receive(buffer, read, buffer.Length - read, SocketFlags.None);
+            }
+
+            /// <summary>The next frame the program sends with the given method.</summary>
+            public object Next(string method)
+            {
+                while (true)
+                {
+                    State state = new State();
+                    Read(state.Header);
+                    string[] header = Encoding.Unicode.GetString(state.Header).Split(';');
+                    state.Body = new byte[int.Parse(header[0])];
+                    Read(state.Body);
+                    if (header[2] == method)
+                        return ByteConverter.Deserialize(state);
+                }
+            }
+
+            public void Dispose()
+            {
+                Connection.Instance.Disconnect();
+                _listener.Stop();
+                Connection.instance = null;
+            }
         }
 
         static void SaveAndProgram(ExpandingList form)
@@ -170,7 +231,7 @@ namespace TORRORO.Tests
         [Fact]
         public void DiallerIsMadeForTheEstateAndThenEdited()
         {
-            int estate = ClassLibraryClient.ClientSettings.Instance.CurrentUser.CurrentEstate.Id;
+            int estate = ClientSettings.Instance.CurrentUser.CurrentEstate.Id;
             using (var form = new CallerPropForm())
             {
                 Field<TextBox>(form, "textBoxNumber1").Text = "0701234567";
@@ -193,6 +254,72 @@ namespace TORRORO.Tests
                 tblUppringarKod kod = db.tblUppringarKods.Single(k => k.fltUppringare == caller.id && k.fltNr == 5);
                 Assert.Equal("1234", kod.fltKod.Trim());
                 Assert.True(kod.fltAktiv);
+            }
+        }
+    
+        [Fact]
+        public void ReaderEditedFromTheListIsQueuedForItsCentral()
+        {
+            tblCE central = NewCentral(91, 3);
+            using (var db = Db())
+            {
+                db.tblLasares.InsertOnSubmit(new tblLasare { fltNr = 7, fltNamn = "Entré", fltCE = central.id, fltFastighet = central.fltFastighet });
+                db.SubmitChanges();
+            }
+            using (var list = new ReaderForm())
+            {
+                list.Show();
+                var grid = Field<DataGridView>(list, "dataGridViewReaders");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["column_name"].Value == "Entré").Selected = true;
+                OnModal(f =>
+                {
+                    Field<NumericUpDown>(f, "numericUpDownOpenTime").Value = 12;
+                    Answer(f, "Huvudentré");
+                });
+                Click(list, "buttonEdit_Click");
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["column_name"].Value == "Huvudentré");
+            }
+            using (var db = Db())
+            {
+                Assert.Equal(12, db.tblLasares.Single(l => l.fltCE == central.id).fltTidForOppenDorr);
+                // The reader itself and, on a 3000 central, its door configuration.
+                Assert.Equal(2, db.tblUtdatas.Count(u => u.fltCE == central.id));
+            }
+        }
+
+        [Fact]
+        public void ClockOfACentralIsAskedForAndItsReplyShown()
+        {
+            tblCE central = NewCentral(92, 3);
+            using (var server = new FakeServer())
+            using (var form = new TimeForm())
+            {
+                form.Show();
+                var grid = Field<DataGridView>(form, "dataGridViewCentrals");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["column_id"].Value == central.id);
+                grid.ClearSelection();
+                row.Selected = true;
+                Click(form, "buttonGetTime_Click");
+                Assert.Equal(Output.RequestTime(central).Bytes, ((CentralCommand)server.Next("OnSendCentralCommand")).Bytes);
+
+                DateTime time = new DateTime(2026, 1, 2, 3, 4, 5);
+                server.Socket.Send(ByteConverter.Serialize("OnCentralTimeReceived", new CentralTimeStatus { Central = central.id, Time = time, dayType = 2 }));
+                var watch = Stopwatch.StartNew();
+                while ((string)row.Cells["column_time"].Value == "" && watch.Elapsed.TotalSeconds < 5)
+                    Application.DoEvents();
+                Assert.Equal(time.ToString(), row.Cells["column_time"].Value);
+            }
+        }
+
+        [Fact]
+        public void LiveViewResetsTheStatusOfItsCentral()
+        {
+            tblCE central = NewCentral(93, 3);
+            using (var server = new FakeServer())
+            using (var form = new LiveCentralForm(central))
+            {
+                Click(form, "buttonReset_Click");
+                Assert.Equal(Output.ClearStatus(central.id).Bytes, ((CentralCommand)server.Next("OnSendCentralCommand")).Bytes);
             }
         }
     }
