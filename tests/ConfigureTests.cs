@@ -114,6 +114,7 @@ namespace TORRORO.Tests
                     State state = new State();
                     Read(state.Header);
                     string[] header = Encoding.Unicode.GetString(state.Header).Split(';');
+                    state.Type = header[1];
                     state.Body = new byte[int.Parse(header[0])];
                     Read(state.Body);
                     if (header[2] == method)
