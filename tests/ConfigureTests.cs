@@ -309,6 +309,7 @@ namespace TORRORO.Tests
                 while ((string)row.Cells["column_time"].Value == "" && watch.Elapsed.TotalSeconds < 5)
                     Application.DoEvents();
                 Assert.Equal(time.ToString(), row.Cells["column_time"].Value);
+                form.Close();
             }
         }
 
