@@ -213,6 +213,7 @@ namespace GraphicsModule
                         Object[] constructorParams = { l.fltLasare };
                         Form ob = (Form)constructorInfo.Invoke(constructorParams);
                         ob.MdiParent = this.MdiParent;
+                        ob.Show();
                         ob.Focus();
                         // Both paths break, so at most the first reader under the cursor is
                         // opened.
@@ -595,6 +596,7 @@ namespace GraphicsModule
                 Object[] constructorParams = { settingsLasare.fltLasare };
                 Form ob = (Form)constructorInfo.Invoke(constructorParams);
                 ob.MdiParent = MdiParent;
+                ob.Show();
                 ob.Focus();
                 // settingsLasare comes from a right-click on a reader, in any mode, and is cleared
                 // once the form is made.
@@ -635,6 +637,7 @@ namespace GraphicsModule
         {
             AddPlan ap = new AddPlan();
             ap.MdiParent = MdiParent;
+            ap.Show();
             ap.Focus();
             ap.FormClosing += new FormClosingEventHandler(ap_FormClosing);
         }
@@ -658,6 +661,7 @@ namespace GraphicsModule
         {
             AddSymbol addSymbol = new AddSymbol();
             addSymbol.MdiParent = MdiParent;
+            addSymbol.Show();
             addSymbol.Focus();
         }
 

@@ -5,7 +5,6 @@ using ClassLibraryClient;
 using ClassLibrary;
 using System.Data.SqlClient;
 using ClassLibrary.db;
-using ClassLibrary.Language;
 
 
 
@@ -140,6 +139,7 @@ namespace GraphicsModule
                     forms[0].MdiParent = mainForm;
                     forms[0].WindowState = FormWindowState.Normal;
                 }
+                forms[0].Show();
                 forms[0].Focus();
             }
             else if ((sender as MenuItem).Text == theMenuItems[1].Text)
@@ -150,6 +150,7 @@ namespace GraphicsModule
                     forms[1].MdiParent = mainForm;
                     forms[1].WindowState = FormWindowState.Normal;
                 }
+                forms[1].Show();
                 forms[1].Focus();
             }
         }
