@@ -192,8 +192,8 @@
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1.Location = new System.Drawing.Point(0, 0);
             this.splitContainer1.Name = "splitContainer1";
-            this.splitContainer1.Size = new System.Drawing.Size(1184, 861);
-            this.splitContainer1.SplitterDistance = 1100;
+            this.splitContainer1.Size = new System.Drawing.Size(1280, 900);
+            this.splitContainer1.SplitterDistance = 1200;
             this.splitContainer1.TabIndex = 0;
             // 
             // flowLayoutPanel1
@@ -208,7 +208,7 @@
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.flowLayoutPanel1.Location = new System.Drawing.Point(3, 3);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
-            this.flowLayoutPanel1.Size = new System.Drawing.Size(1178, 229);
+            this.flowLayoutPanel1.Size = new System.Drawing.Size(1274, 229);
             this.flowLayoutPanel1.TabIndex = 0;
             this.flowLayoutPanel1.Paint += new System.Windows.Forms.PaintEventHandler(this.flowLayoutPanel1_Paint);
             // 
@@ -222,9 +222,8 @@
             this.groupBox1.Controls.Add(this.label1);
             this.groupBox1.Location = new System.Drawing.Point(3, 3);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(200, 220);
+            this.groupBox1.Size = new System.Drawing.Size(160, 220);
             this.groupBox1.TabIndex = 0;
-            this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Våningsplan";
             this.groupBox1.Enter += new System.EventHandler(this.groupBox1_Enter);
             // 
@@ -242,7 +241,7 @@
             this.comboBox1.FormattingEnabled = true;
             this.comboBox1.Location = new System.Drawing.Point(6, 40);
             this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(186, 21);
+            this.comboBox1.Size = new System.Drawing.Size(146, 21);
             this.comboBox1.TabIndex = 1;
             this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
             this.comboBox1.SelectedValueChanged += new System.EventHandler(this.comboBox1_SelectedValueChanged);
@@ -252,7 +251,7 @@
             // 
             this.AddPButton.Location = new System.Drawing.Point(6, 72);
             this.AddPButton.Name = "AddPButton";
-            this.AddPButton.Size = new System.Drawing.Size(186, 23);
+            this.AddPButton.Size = new System.Drawing.Size(146, 23);
             this.AddPButton.TabIndex = 2;
             this.AddPButton.Text = "Lägg till plan";
             this.AddPButton.UseVisualStyleBackColor = true;
@@ -262,7 +261,7 @@
             // 
             this.AddSButton.Location = new System.Drawing.Point(6, 101);
             this.AddSButton.Name = "AddSButton";
-            this.AddSButton.Size = new System.Drawing.Size(186, 23);
+            this.AddSButton.Size = new System.Drawing.Size(146, 23);
             this.AddSButton.TabIndex = 3;
             this.AddSButton.Text = "Lägg till symbol";
             this.AddSButton.UseVisualStyleBackColor = true;
@@ -272,7 +271,7 @@
             // 
             this.SaveButton.Location = new System.Drawing.Point(6, 162);
             this.SaveButton.Name = "SaveButton";
-            this.SaveButton.Size = new System.Drawing.Size(186, 23);
+            this.SaveButton.Size = new System.Drawing.Size(146, 23);
             this.SaveButton.TabIndex = 4;
             this.SaveButton.Text = "Spara";
             this.SaveButton.UseVisualStyleBackColor = true;
@@ -282,7 +281,7 @@
             // 
             this.ExitButton.Location = new System.Drawing.Point(6, 191);
             this.ExitButton.Name = "ExitButton";
-            this.ExitButton.Size = new System.Drawing.Size(186, 23);
+            this.ExitButton.Size = new System.Drawing.Size(146, 23);
             this.ExitButton.TabIndex = 5;
             this.ExitButton.Text = "Stäng";
             this.ExitButton.UseVisualStyleBackColor = true;
@@ -298,19 +297,18 @@
             this.groupBox2.Controls.Add(this.pictureBox3);
             this.groupBox2.Controls.Add(this.pictureBox2);
             this.groupBox2.Controls.Add(this.pictureBox1);
-            this.groupBox2.Location = new System.Drawing.Point(209, 3);
+            this.groupBox2.Location = new System.Drawing.Point(169, 3);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(170, 220);
+            this.groupBox2.Size = new System.Drawing.Size(140, 220);
             this.groupBox2.TabIndex = 1;
-            this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Läsare";
             // 
             // comboBox2
             // 
             this.comboBox2.FormattingEnabled = true;
-            this.comboBox2.Location = new System.Drawing.Point(90, 57);
+            this.comboBox2.Location = new System.Drawing.Point(80, 57);
             this.comboBox2.Name = "comboBox2";
-            this.comboBox2.Size = new System.Drawing.Size(200, 21);
+            this.comboBox2.Size = new System.Drawing.Size(140, 21);
             this.comboBox2.TabIndex = 5;
             this.comboBox2.Enabled = false;
             this.comboBox2.BindingContextChanged += new System.EventHandler(this.comboBox2_BindingContextChanged);
@@ -330,7 +328,7 @@
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel1.Location = new System.Drawing.Point(11, 238);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(1150, 600);
+            this.panel1.Size = new System.Drawing.Size(1250, 650);
             this.panel1.TabIndex = 1;
             this.panel1.Paint += new System.Windows.Forms.PaintEventHandler(this.panel1_Paint);
             this.panel1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseClick);
@@ -372,9 +370,9 @@
             // 
             // AddButton
             // 
-            this.AddButton.Location = new System.Drawing.Point(296, 55);
+            this.AddButton.Location = new System.Drawing.Point(226, 55);
             this.AddButton.Name = "AddButton";
-            this.AddButton.Size = new System.Drawing.Size(115, 23);
+            this.AddButton.Size = new System.Drawing.Size(105, 23);
             this.AddButton.TabIndex = 6;
             this.AddButton.Text = "Lägg till läsare";
             this.AddButton.UseVisualStyleBackColor = true;
@@ -510,7 +508,7 @@
             // 
             this.buttonUpdateAll.Location = new System.Drawing.Point(6, 19);
             this.buttonUpdateAll.Name = "buttonUpdateAll";
-            this.buttonUpdateAll.Size = new System.Drawing.Size(120, 23);
+            this.buttonUpdateAll.Size = new System.Drawing.Size(110, 23);
             this.buttonUpdateAll.TabIndex = 0;
             this.buttonUpdateAll.Text = "Uppdatera alla";
             this.buttonUpdateAll.UseVisualStyleBackColor = true;
@@ -526,19 +524,18 @@
             this.groupBox3.Controls.Add(this.panel2);
             this.groupBox3.Controls.Add(this.buttonResetAllAlarms);
             this.groupBox3.Controls.Add(this.buttonUpdateAll);
-            this.groupBox3.Location = new System.Drawing.Point(953, 3);
+            this.groupBox3.Location = new System.Drawing.Point(798, 3);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new System.Drawing.Size(560, 220);
+            this.groupBox3.Size = new System.Drawing.Size(463, 220);
             this.groupBox3.TabIndex = 5;
-            this.groupBox3.TabStop = false;
             this.groupBox3.Text = "Lägg till";
             // 
             // comboBox3
             // 
             this.comboBox3.FormattingEnabled = true;
-            this.comboBox3.Location = new System.Drawing.Point(90, 84);
+            this.comboBox3.Location = new System.Drawing.Point(80, 84);
             this.comboBox3.Name = "comboBox3";
-            this.comboBox3.Size = new System.Drawing.Size(200, 21);
+            this.comboBox3.Size = new System.Drawing.Size(140, 21);
             this.comboBox3.TabIndex = 8;
             this.comboBox3.Enabled = false;
             // 
@@ -553,9 +550,9 @@
             // 
             // buttonAddSection
             // 
-            this.buttonAddSection.Location = new System.Drawing.Point(296, 82);
+            this.buttonAddSection.Location = new System.Drawing.Point(226, 82);
             this.buttonAddSection.Name = "buttonAddSection";
-            this.buttonAddSection.Size = new System.Drawing.Size(115, 23);
+            this.buttonAddSection.Size = new System.Drawing.Size(105, 23);
             this.buttonAddSection.TabIndex = 9;
             this.buttonAddSection.Text = "Lägg till sektion";
             this.buttonAddSection.UseVisualStyleBackColor = true;
@@ -564,9 +561,9 @@
             // 
             // addZoneButton
             // 
-            this.addZoneButton.Location = new System.Drawing.Point(296, 109);
+            this.addZoneButton.Location = new System.Drawing.Point(226, 109);
             this.addZoneButton.Name = "addZoneButton";
-            this.addZoneButton.Size = new System.Drawing.Size(115, 23);
+            this.addZoneButton.Size = new System.Drawing.Size(105, 23);
             this.addZoneButton.TabIndex = 12;
             this.addZoneButton.Text = "Lägg till zon";
             this.addZoneButton.UseVisualStyleBackColor = true;
@@ -576,9 +573,9 @@
             // comboBox4
             // 
             this.comboBox4.FormattingEnabled = true;
-            this.comboBox4.Location = new System.Drawing.Point(90, 111);
+            this.comboBox4.Location = new System.Drawing.Point(80, 111);
             this.comboBox4.Name = "comboBox4";
-            this.comboBox4.Size = new System.Drawing.Size(200, 21);
+            this.comboBox4.Size = new System.Drawing.Size(140, 21);
             this.comboBox4.TabIndex = 11;
             this.comboBox4.Enabled = false;
             // 
@@ -684,11 +681,10 @@
             this.groupBox4.Controls.Add(this.pictureBox7);
             this.groupBox4.Controls.Add(this.pictureBox6);
             this.groupBox4.Controls.Add(this.pictureBox5);
-            this.groupBox4.Location = new System.Drawing.Point(385, 3);
+            this.groupBox4.Location = new System.Drawing.Point(315, 3);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new System.Drawing.Size(150, 220);
+            this.groupBox4.Size = new System.Drawing.Size(110, 220);
             this.groupBox4.TabIndex = 2;
-            this.groupBox4.TabStop = false;
             this.groupBox4.Text = "Sektioner";
             // 
             // label9
@@ -779,11 +775,10 @@
             this.groupBox5.Controls.Add(this.pictureBox11);
             this.groupBox5.Controls.Add(this.pictureBox10);
             this.groupBox5.Controls.Add(this.pictureBox9);
-            this.groupBox5.Location = new System.Drawing.Point(541, 3);
+            this.groupBox5.Location = new System.Drawing.Point(431, 3);
             this.groupBox5.Name = "groupBox5";
-            this.groupBox5.Size = new System.Drawing.Size(150, 220);
+            this.groupBox5.Size = new System.Drawing.Size(135, 220);
             this.groupBox5.TabIndex = 3;
-            this.groupBox5.TabStop = false;
             this.groupBox5.Text = "Zoner";
             // 
             // pictureBox11
@@ -865,9 +860,9 @@
             // comboBoxUC
             // 
             this.comboBoxUC.FormattingEnabled = true;
-            this.comboBoxUC.Location = new System.Drawing.Point(90, 30);
+            this.comboBoxUC.Location = new System.Drawing.Point(80, 30);
             this.comboBoxUC.Name = "comboBoxUC";
-            this.comboBoxUC.Size = new System.Drawing.Size(200, 21);
+            this.comboBoxUC.Size = new System.Drawing.Size(140, 21);
             this.comboBoxUC.TabIndex = 3;
             this.comboBoxUC.SelectedIndexChanged += new System.EventHandler(this.comboBoxUC_SelectedIndexChanged);
             // 
@@ -883,9 +878,9 @@
             // comboBoxCE
             // 
             this.comboBoxCE.FormattingEnabled = true;
-            this.comboBoxCE.Location = new System.Drawing.Point(90, 3);
+            this.comboBoxCE.Location = new System.Drawing.Point(80, 3);
             this.comboBoxCE.Name = "comboBoxCE";
-            this.comboBoxCE.Size = new System.Drawing.Size(200, 21);
+            this.comboBoxCE.Size = new System.Drawing.Size(140, 21);
             this.comboBoxCE.TabIndex = 1;
             this.comboBoxCE.SelectedIndexChanged += new System.EventHandler(this.comboBoxCE_SelectedIndexChanged);
             // 
@@ -913,9 +908,9 @@
             this.panel2.Controls.Add(this.label18);
             this.panel2.Controls.Add(this.comboBoxCE);
             this.panel2.Controls.Add(this.label17);
-            this.panel2.Location = new System.Drawing.Point(132, 14);
+            this.panel2.Location = new System.Drawing.Point(122, 14);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(420, 140);
+            this.panel2.Size = new System.Drawing.Size(335, 140);
             this.panel2.TabIndex = 2;
             // 
             // groupBox6
@@ -936,11 +931,10 @@
             this.groupBox6.Controls.Add(this.pictureBox15);
             this.groupBox6.Controls.Add(this.pictureBox14);
             this.groupBox6.Controls.Add(this.pictureBox13);
-            this.groupBox6.Location = new System.Drawing.Point(697, 3);
+            this.groupBox6.Location = new System.Drawing.Point(572, 3);
             this.groupBox6.Name = "groupBox6";
-            this.groupBox6.Size = new System.Drawing.Size(250, 220);
+            this.groupBox6.Size = new System.Drawing.Size(220, 220);
             this.groupBox6.TabIndex = 4;
-            this.groupBox6.TabStop = false;
             this.groupBox6.Text = "Symboler";
             // 
             // pictureBox13
@@ -956,9 +950,9 @@
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.Location = new System.Drawing.Point(156, 29);
+            this.label23.Location = new System.Drawing.Point(141, 29);
             this.label23.Name = "label23";
-            this.label23.Size = new System.Drawing.Size(80, 13);
+            this.label23.Size = new System.Drawing.Size(75, 13);
             this.label23.TabIndex = 12;
             this.label23.Text = "Diverse";
             // 
@@ -967,7 +961,7 @@
             this.label22.AutoSize = true;
             this.label22.Location = new System.Drawing.Point(36, 119);
             this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(80, 13);
+            this.label22.Size = new System.Drawing.Size(75, 13);
             this.label22.TabIndex = 11;
             this.label22.Text = "Branddetektor";
             // 
@@ -976,7 +970,7 @@
             this.label21.AutoSize = true;
             this.label21.Location = new System.Drawing.Point(36, 89);
             this.label21.Name = "label21";
-            this.label21.Size = new System.Drawing.Size(80, 13);
+            this.label21.Size = new System.Drawing.Size(75, 13);
             this.label21.TabIndex = 10;
             this.label21.Text = "Magnetkontakt";
             // 
@@ -985,7 +979,7 @@
             this.label20.AutoSize = true;
             this.label20.Location = new System.Drawing.Point(36, 59);
             this.label20.Name = "label20";
-            this.label20.Size = new System.Drawing.Size(80, 13);
+            this.label20.Size = new System.Drawing.Size(75, 13);
             this.label20.TabIndex = 9;
             this.label20.Text = "Glaskross";
             // 
@@ -994,14 +988,14 @@
             this.label19.AutoSize = true;
             this.label19.Location = new System.Drawing.Point(36, 29);
             this.label19.Name = "label19";
-            this.label19.Size = new System.Drawing.Size(80, 13);
+            this.label19.Size = new System.Drawing.Size(75, 13);
             this.label19.TabIndex = 8;
             this.label19.Text = "IR-detektor";
             // 
             // pictureBox17
             // 
             this.pictureBox17.Image = global::GraphicsModule.Properties.Resources._4;
-            this.pictureBox17.Location = new System.Drawing.Point(130, 25);
+            this.pictureBox17.Location = new System.Drawing.Point(115, 25);
             this.pictureBox17.Name = "pictureBox17";
             this.pictureBox17.Size = new System.Drawing.Size(20, 20);
             this.pictureBox17.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
@@ -1162,16 +1156,16 @@
             // label24
             // 
             this.label24.AutoSize = true;
-            this.label24.Location = new System.Drawing.Point(156, 59);
+            this.label24.Location = new System.Drawing.Point(141, 59);
             this.label24.Name = "label24";
-            this.label24.Size = new System.Drawing.Size(80, 13);
+            this.label24.Size = new System.Drawing.Size(75, 13);
             this.label24.TabIndex = 13;
             this.label24.Text = "Överfall";
             // 
             // pictureBox18
             // 
             this.pictureBox18.Image = global::GraphicsModule.Properties.Resources.Overfall;
-            this.pictureBox18.Location = new System.Drawing.Point(130, 55);
+            this.pictureBox18.Location = new System.Drawing.Point(115, 55);
             this.pictureBox18.Name = "pictureBox18";
             this.pictureBox18.Size = new System.Drawing.Size(20, 20);
             this.pictureBox18.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
@@ -1347,7 +1341,7 @@
             // 
             this.buttonResetAllAlarms.Location = new System.Drawing.Point(6, 48);
             this.buttonResetAllAlarms.Name = "buttonResetAllAlarms";
-            this.buttonResetAllAlarms.Size = new System.Drawing.Size(120, 23);
+            this.buttonResetAllAlarms.Size = new System.Drawing.Size(110, 23);
             this.buttonResetAllAlarms.TabIndex = 1;
             this.buttonResetAllAlarms.Text = "Återställ alla larm";
             this.buttonResetAllAlarms.UseVisualStyleBackColor = true;
@@ -1385,16 +1379,16 @@
             // label26
             // 
             this.label26.AutoSize = true;
-            this.label26.Location = new System.Drawing.Point(156, 119);
+            this.label26.Location = new System.Drawing.Point(141, 119);
             this.label26.Name = "label26";
-            this.label26.Size = new System.Drawing.Size(80, 13);
+            this.label26.Size = new System.Drawing.Size(75, 13);
             this.label26.TabIndex = 15;
             this.label26.Text = "Dörrlarm";
             // 
             // pictureBox20
             // 
             this.pictureBox20.Image = global::GraphicsModule.Properties.Resources.Dörrlarm;
-            this.pictureBox20.Location = new System.Drawing.Point(130, 115);
+            this.pictureBox20.Location = new System.Drawing.Point(115, 115);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(20, 20);
             this.pictureBox20.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
@@ -1404,16 +1398,16 @@
             // label25
             // 
             this.label25.AutoSize = true;
-            this.label25.Location = new System.Drawing.Point(156, 89);
+            this.label25.Location = new System.Drawing.Point(141, 89);
             this.label25.Name = "label25";
-            this.label25.Size = new System.Drawing.Size(80, 13);
+            this.label25.Size = new System.Drawing.Size(75, 13);
             this.label25.TabIndex = 14;
             this.label25.Text = "Vibration";
             // 
             // pictureBox19
             // 
             this.pictureBox19.Image = global::GraphicsModule.Properties.Resources.Vibration;
-            this.pictureBox19.Location = new System.Drawing.Point(130, 85);
+            this.pictureBox19.Location = new System.Drawing.Point(115, 85);
             this.pictureBox19.Name = "pictureBox19";
             this.pictureBox19.Size = new System.Drawing.Size(20, 20);
             this.pictureBox19.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
@@ -1432,7 +1426,7 @@
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(1184, 861);
+            this.ClientSize = new System.Drawing.Size(1280, 900);
             this.Controls.Add(this.splitContainer1);
             this.KeyPreview = true;
             this.Name = "GraphicsForm";
