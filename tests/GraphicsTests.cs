@@ -175,6 +175,25 @@ namespace TORRORO.Tests
         }
 
         [Fact]
+        public void ReaderStatusFromTheSystemDatabaseIsPaintedOnThePlan()
+        {
+            tblLasare reader = SeedCentral();
+            using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
+            {
+                db.tblLasares.Single(l => l.id == reader.id).fltLasStatus = 2; // unlocked
+                db.SubmitChanges();
+            }
+            var form = ViewWithReaderAt30(reader);
+            Call(form, "timerTick", form, EventArgs.Empty);
+            var plan = new Bitmap(100, 100);
+            using (Graphics g = Graphics.FromImage(plan))
+                Call(form, "panel1_Paint", Field<Panel>(form, "panel1"), new PaintEventArgs(g, new Rectangle(0, 0, 100, 100)));
+            // An unlocked reader gets a lime green ring at its place.
+            var ring = from x in Enumerable.Range(28, 22) from y in Enumerable.Range(28, 22) select plan.GetPixel(x, y).ToArgb();
+            Assert.Contains(Color.LimeGreen.ToArgb(), ring);
+        }
+
+        [Fact]
         public void UnlockDoorSendsOutputUnlockThroughConnection()
         {
             tblLasare reader = SeedCentral();

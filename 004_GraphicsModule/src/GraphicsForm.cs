@@ -214,7 +214,7 @@ namespace GraphicsModule
         /// These flags track what an edit-mode click on the plan is currently placing.
         /// </summary>
         bool addingSektion = false, addingLasare = false, drawZone = false;
-        List<Point> zonePoints = new List<Point>();
+        List<Point> zonePoints;
         private Image lasarBild, lasarLarm, dorr1, dorr2, dorr3, dorr4, dorr5, dorr6, dorr62, dorr63, reader;
         private int bgImgHeight, bgImgWidth;
         List<tblGLasare> readerList;
