@@ -264,14 +264,14 @@ namespace TORRORO.Tests
             tblCE central = NewCentral(91, 3);
             using (var db = Db())
             {
-                db.tblLasares.InsertOnSubmit(new tblLasare { fltNr = 7, fltNamn = "Entré", fltCE = central.id, fltFastighet = central.fltFastighet });
+                db.tblLasares.InsertOnSubmit(new tblLasare { fltNr = 7, fltNamn = "Portläsare", fltCE = central.id, fltFastighet = central.fltFastighet });
                 db.SubmitChanges();
             }
             using (var list = new ReaderForm())
             {
                 list.Show();
                 var grid = Field<DataGridView>(list, "dataGridViewReaders");
-                grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["column_name"].Value == "Entré").Selected = true;
+                grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["column_name"].Value == "Portläsare").Selected = true;
                 OnModal(f =>
                 {
                     Field<NumericUpDown>(f, "numericUpDownOpenTime").Value = 12;
@@ -320,8 +320,10 @@ namespace TORRORO.Tests
             using (var server = new FakeServer())
             using (var form = new LiveCentralForm(central))
             {
+                form.Show();
                 Click(form, "buttonReset_Click");
                 Assert.Equal(Output.ClearStatus(central.id).Bytes, ((CentralCommand)server.Next("OnSendCentralCommand")).Bytes);
+                form.Close();
             }
         }
     }

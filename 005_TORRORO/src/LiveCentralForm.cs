@@ -498,6 +498,12 @@ namespace TORRORO
 
         protected void LiveCentralForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // A closed window no longer takes the connection's events.
+            ConnectionEvents.Instance.OnSectionsReceived -= SektionStatus;
+            ConnectionEvents.Instance.OnZoneReceived -= ZoneStatus;
+            ConnectionEvents.Instance.OnVredReceived -= OnVredReceived;
+            ConnectionEvents.Instance.OnConnection -= OnConnection;
+            ConnectionEvents.Instance.OnCentralConnectionStatusChanged -= OnCentralConnectionStatusChanged;
         }
 
         /// <summary>
@@ -687,8 +693,8 @@ namespace TORRORO
         }
 
         /// <summary>
-        /// Disposes the designer container. The event subscriptions made in the constructor are not
-        /// removed here.
+        /// Disposes the designer container. The event subscriptions made in the constructor are
+        /// removed in LiveCentralForm_FormClosing.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
