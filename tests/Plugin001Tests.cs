@@ -25,32 +25,75 @@ namespace TORRORO.Tests
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
-        /// <summary>A 3000 central with its rows, made as CentralForm's "Lägg till central" makes it.</summary>
+        /// <summary>A 3000 central added through CentralForm's "Lägg till central"; the new central is left selected.</summary>
+        static tblCE NewCentral(Central3000ConfigModule.CentralForm form)
+        {
+            Call(form, "addCentralMenuItem_Click", null, EventArgs.Empty);
+            return Assert.IsType<tblCE>(Field<IO>(form, "io1").treeView1.SelectedNode.Tag);
+        }
+
         static tblCE NewCentral()
         {
             StandIns.Login();
-            using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
-            {
-                var ce = new tblCE { fltTyp = 3, fltNr = db.tblCEs.Count() + 1, fltNamn = "Namnlös", fltIp = "0.0.0.0", fltAktiverad = true, fltSkarm = false,
-                    fltFastighet = ClassLibraryClient.ClientSettings.Instance.CurrentUser.CurrentEstate.Id };
-                db.tblCEs.InsertOnSubmit(ce);
-                db.SubmitChanges();
-                for (int i = 1; i <= 3; i++)
-                {
-                    var sek = new tblSektion { fltNr = (byte)i, fltNamn = "Ingång " + i, tblCE = ce };
-                    db.tblSektionsInstallningars.InsertOnSubmit(new tblSektionsInstallningar { fltResistans = 1, fltTyp = 65, time_stamp = DateTime.Now, tblSektion = sek });
-                    db.tblUtgangs.InsertOnSubmit(new tblUtgang { fltNr = (byte)i, fltNamn = "Utgång " + i, time_stamp = DateTime.Now, tblCE = ce });
-                    db.tblZons.InsertOnSubmit(new tblZon { fltNr = (byte)i, fltNamn = "Zon " + i, tblCE = ce });
-                }
-                db.SubmitChanges();
-                return ce;
-            }
+            using (var form = new Central3000ConfigModule.CentralForm())
+                return NewCentral(form);
         }
 
         static tblUtdata[] Queued(int ce)
         {
             using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
                 return db.tblUtdatas.Where(u => u.fltCE == ce).OrderBy(u => u.id).ToArray();
+        }
+
+        [Fact]
+        public void CentralAddedThroughCentralFormHasItsZonesInputsAndOutputs()
+        {
+            tblCE ce = NewCentral();
+            using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
+            {
+                Assert.Equal(3, db.tblCEs.Single(c => c.id == ce.id).fltTyp);
+                Assert.Equal(128, db.tblZons.Count(z => z.fltCE == ce.id && !z.fltAktiv));
+                Assert.Equal(48, db.tblSektionsInstallningars.Count(s => s.tblSektion.fltCE == ce.id && s.fltTyp == 65));
+                Assert.Equal(16, db.tblSektions.Count(s => s.fltCE == ce.id && s.fltNamn.StartsWith("Virtuell")));
+                Assert.Equal(10, db.tblUtgangs.Count(u => u.fltCE == ce.id));
+                Assert.Equal(16, db.tblVUtgangs.Count(u => u.fltCE == ce.id && u.fltUC == 0));
+            }
+        }
+
+        [Fact]
+        public void ContextMenuOfACentralOffersRemovalAndOpensItsLiveView()
+        {
+            StandIns.Login();
+            using (var main = new Form { IsMdiContainer = true })
+            using (var form = new Central3000ConfigModule.CentralForm { MdiParent = main })
+            {
+                main.Show();
+                tblCE ce = NewCentral(form);
+                Call(form, "rightClickContextMenu_Opening", null, new System.ComponentModel.CancelEventArgs());
+                Assert.True(Field<ToolStripMenuItem>(form, "removeMenuItem").Enabled);
+                Assert.True(Field<ToolStripMenuItem>(form, "addUCMenuItem").Enabled);
+                Assert.True(Field<ToolStripMenuItem>(form, "livevisningMenuItem").Enabled);
+
+                Call(form, "livevisningMenuItem_Click", null, EventArgs.Empty);
+                Central3000ConfigModule.LiveCentralForm live = main.MdiChildren.OfType<Central3000ConfigModule.LiveCentralForm>().Single();
+                Assert.Equal(ce.id, live.Central.id);
+                live.Close();
+            }
+        }
+
+        [Fact]
+        public void MenuEntryShowsTheZoneStatusWindow()
+        {
+            StandIns.Login();
+            var plugin = new _Central3000ConfigModule();
+            using (var main = new Form { IsMdiContainer = true })
+            {
+                main.Show();
+                plugin.theMenu_Click(plugin.getMenuItems(main)[2], EventArgs.Empty);
+                Assert.IsType<ZonStatusForm>(BasePlugin.forms[2]);
+                Assert.True(BasePlugin.forms[2].Visible);
+                BasePlugin.forms[2].Close();
+            }
         }
 
         [Fact]

@@ -20,10 +20,15 @@ namespace Central3000ConfigModule
         {
             InitializeComponent();
 
-            // These subscriptions to the singleton are never removed, so the singleton keeps this
-            // control alive for as long as it exists.
+            // The subscriptions to the singleton end when the control is disposed, so a closed
+            // window takes no more replies.
             ClassLibraryClient.ConnectionEvents.Instance.OnCentralTimeReceived += new ClassLibraryClient.CentralTimeReceivedHandler(Instance_OnCentralTimeReceived);
             ClassLibraryClient.ConnectionEvents.Instance.OnResetReceived += new ClassLibraryClient.ResetRecieveHandler(Instance_OnResetReceived);
+            this.Disposed += (s, e) =>
+            {
+                ClassLibraryClient.ConnectionEvents.Instance.OnCentralTimeReceived -= Instance_OnCentralTimeReceived;
+                ClassLibraryClient.ConnectionEvents.Instance.OnResetReceived -= Instance_OnResetReceived;
+            };
             vredTimer.Enabled = true;
 
         }

@@ -699,6 +699,12 @@ namespace Central3000ConfigModule
 
         protected void LiveCentralForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // A closed window no longer takes the connection's events.
+            ConnectionEvents.Instance.OnSectionsReceived -= SektionStatus;
+            ConnectionEvents.Instance.OnZoneReceived -= ZoneStatus;
+            ConnectionEvents.Instance.OnVredReceived -= OnVredReceived;
+            ConnectionEvents.Instance.OnConnection -= OnConnection;
+            ConnectionEvents.Instance.OnCentralConnectionStatusChanged -= OnCentralConnectionStatusChanged;
         }
 
         protected void buttonReset_Click(object sender, EventArgs e)
