@@ -14,6 +14,11 @@ namespace ClassLibraryClient
             InsertLog(type, "", ClientSettings.Instance.CurrentUser.CurrentOperator.Akronym, "", zone, reader);
         }
 
+        public static void InsertOpLog(Int16 type, string text)
+        {
+            InsertLog(type, "", ClientSettings.Instance.CurrentUser.CurrentOperator.Akronym, text, 0, 0);
+        }
+
         public static void InsertOpLog(Int16 type, string text, string card, byte zone, Int16 reader)
         {
             InsertLog(type, card, ClientSettings.Instance.CurrentUser.CurrentOperator.Akronym, text, zone, reader);

@@ -80,6 +80,34 @@ namespace TORRORO
 
 		private void Delete()
 		{
+			if (this.dataGridViewMallar.SelectedRows.Count > 0)
+			{
+				int index = int.Parse(this.dataGridViewMallar.SelectedRows[0].Cells["globalMallId"].Value.ToString());
+				using (LORMETRODataContext dataContext = new LORMETRODataContext(Settings.Instance.SqlSys))
+				{
+					tblGlobalMall mall = dataContext.tblGlobalMalls.FirstOrDefault((tblGlobalMall m) => m.globalMallId == index);
+					if (mall != null)
+					{
+						// The cards and the estates of the linked templates are read before the links go, so
+						// the cards can be sent again without this template's access.
+						int[] cards = dataContext.tblKortTillhorGlobalMalls.Where((tblKortTillhorGlobalMall k) => k.globalMallId == index).Select((tblKortTillhorGlobalMall k) => k.fltKort).ToArray();
+						int[] estates = (from b in dataContext.tblGlobalMallBehs join m in dataContext.tblMallars on b.fltMall equals m.id where b.globalMallId == index select m.fltFastighet).Distinct().ToArray();
+						dataContext.tblGlobalMallBehs.DeleteAllOnSubmit(dataContext.tblGlobalMallBehs.Where((tblGlobalMallBeh b) => b.globalMallId == index).ToArray());
+						dataContext.tblKortTillhorGlobalMalls.DeleteAllOnSubmit(dataContext.tblKortTillhorGlobalMalls.Where((tblKortTillhorGlobalMall k) => k.globalMallId == index).ToArray());
+						Data.Submit(dataContext);
+						dataContext.tblGlobalMalls.DeleteOnSubmit(mall);
+						Data.Submit(dataContext);
+						foreach (int estate in estates)
+						{
+							if (cards.Length > 0)
+							{
+								Output.Instance.Card(cards, estate);
+							}
+						}
+					}
+				}
+				this.Retrieve();
+			}
 		}
 
 		private void buttonNew_Click(object sender, EventArgs e)
@@ -91,6 +119,17 @@ namespace TORRORO
 
 		private void buttonDelete_Click(object sender, EventArgs e)
 		{
+			if (this.dataGridViewMallar.SelectedRows.Count > 0 && MessageBox.Show("Vill du verkligen ta bort " + this.dataGridViewMallar.SelectedRows[0].Cells["fltBeskrivning"].Value + "?", "Bekräfta borttagning", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			{
+				try
+				{
+					this.Delete();
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message, "Fel");
+				}
+			}
 		}
 
 		private void buttonClose_Click(object sender, EventArgs e)
@@ -154,6 +193,13 @@ namespace TORRORO
 
 		private void dataGridViewMallar_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
 		{
+			// A right click selects the row under the pointer and opens the menu there.
+			if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && e.Button == MouseButtons.Right)
+			{
+				this.dataGridViewMallar.Rows[e.RowIndex].Selected = true;
+				Rectangle cell = this.dataGridViewMallar.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
+				this.rightClickMenuStrip1.Show((Control)sender, cell.Left + e.X, cell.Top + e.Y);
+			}
 		}
 
 		private void buttonEdit_Click(object sender, EventArgs e)
@@ -166,22 +212,47 @@ namespace TORRORO
 
 		private void rightClickMenuStrip1_Opening(object sender, CancelEventArgs e)
 		{
+			this.kopieraMallToolStripMenuItem.Visible = this.dataGridViewMallar.SelectedRows.Count >= 1;
+			this.klistraInMallToolStripMenuItem.Visible = this.hasCopy;
 		}
 
 		private void visaBehörigaPersonerToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			tblGlobalMall mall = this.dataGridViewMallar.SelectedRows.Count == 1 ? this.dataGridViewMallar.SelectedRows[0].DataBoundItem as tblGlobalMall : null;
+			if (mall != null)
+			{
+				new MallAccessForm(mall).ShowDialog(this);
+			}
 		}
 
 		private void visaMallensBehörighetToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			tblGlobalMall mall = this.dataGridViewMallar.SelectedRows.Count == 1 ? this.dataGridViewMallar.SelectedRows[0].DataBoundItem as tblGlobalMall : null;
+			if (mall != null)
+			{
+				new MallReaderAccessForm(mall).ShowDialog(this);
+			}
 		}
+
+		private bool hasCopy;
+
+		private int copyIndex = -1;
 
 		private void kopieraMallToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			tblGlobalMall mall = this.dataGridViewMallar.SelectedRows[0].DataBoundItem as tblGlobalMall;
+			if (mall != null)
+			{
+				this.hasCopy = true;
+				this.copyIndex = mall.globalMallId;
+			}
 		}
 
 		private void klistraInMallToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			GlobalMallPropForm globalMallPropForm = new GlobalMallPropForm(this.copyIndex, true);
+			globalMallPropForm.DataRefreshed += new EventHandler(this.DataRefreshed);
+			globalMallPropForm.ShowDialog();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -65,6 +65,11 @@ namespace TORRORO
 
 			Text = "Redigera global mall";
 			SetData();
+			// A pasted copy keeps the name, text and links but is saved as a new global template.
+			if (isCopy)
+			{
+				_mall = new tblGlobalMall { fltNamn = _mall.fltNamn, fltBeskrivning = _mall.fltBeskrivning };
+			}
 		}
 
 		public event EventHandler DataRefreshed;
@@ -76,6 +81,11 @@ namespace TORRORO
 			using (var dc = new LORMETRODataContext(Settings.Instance.SqlSys))
 			{
 				dc.ObjectTrackingEnabled = false;
+
+				foreach (var beh in dc.tblGlobalMallBehs.Where(b => b.globalMallId == _mall.globalMallId))
+				{
+					_mallBeh[beh.fltMall] = beh;
+				}
 
 				//sortering på nr
 				dataGridViewMallar.DataSource =
@@ -117,13 +127,15 @@ namespace TORRORO
 					// Existing links are removed and the set in _mallBeh is inserted again in
 					// their place.
 					dc.tblGlobalMallBehs.DeleteAllOnSubmit(mallBehs);
+					// The old links are gone before the new ones with the same keys go in.
+					dc.SubmitChanges();
 				}
 
-				for (var i = 0; i < _mallBeh.Count; i++)
+				foreach (int mallId in _mallBeh.Keys)
 				{
 					var mallbeh = new tblGlobalMallBeh();
 
-					mallbeh.fltMall = (int)_mallBeh[i];
+					mallbeh.fltMall = mallId;
 					mallbeh.globalMallId = _mall.globalMallId;
 					dc.tblGlobalMallBehs.InsertOnSubmit(mallbeh);
 					dc.SubmitChanges();
@@ -187,11 +199,40 @@ namespace TORRORO
 
 		private void checkBoxTillhorMall_CheckedChanged(object sender, EventArgs e)
 		{
+			// The box is the link of the selected template; setting it from SelectionChanged changes nothing.
+			if (dataGridViewMallar.SelectedRows.Count > 0)
+			{
+				var mallId = int.Parse(dataGridViewMallar.SelectedRows[0].Cells["mallid"].Value.ToString());
+				if (!checkBoxTillhorMall.Checked)
+					_mallBeh.Remove(mallId);
+				else if (!_mallBeh.ContainsKey(mallId))
+					_mallBeh[mallId] = new tblGlobalMallBeh { fltMall = mallId };
+			}
 			dataGridViewMallar.Refresh();
 		}
 
 		private void button1_Click(object sender, EventArgs e)
 		{
+			try
+			{
+				SubmitData();
+				// All cards of the global template are sent to every estate that one of its templates belongs to.
+				using (var dc = new LORMETRODataContext(Settings.Instance.SqlSys))
+				{
+					var cards = dc.tblKortTillhorGlobalMalls.Where(k => k.globalMallId == _mall.globalMallId).Select(k => k.fltKort).ToArray();
+					var estates = (from b in dc.tblGlobalMallBehs join m in dc.tblMallars on b.fltMall equals m.id where b.globalMallId == _mall.globalMallId select m.fltFastighet).Distinct().ToArray();
+					foreach (var estate in estates)
+					{
+						if (cards.Length > 0)
+							Output.Instance.Card(cards, estate);
+					}
+				}
+				Close();
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "Fel");
+			}
 		}
 
 		protected override void Dispose(bool disposing)

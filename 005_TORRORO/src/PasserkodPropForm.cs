@@ -726,12 +726,12 @@ namespace TORRORO
 
         private void buttonOk_Click(object sender, EventArgs e)
         {
-
+            panel_allControls.Enabled = groupBox1.Enabled = groupBox2.Enabled = true;
         }
 
         private void buttonClose_Click(object sender, EventArgs e)
         {
-
+            ThreadPool.QueueUserWorkItem(buildLoadPackage);
         }
 
         private void textBox_name_TextChanged(object sender, EventArgs e)

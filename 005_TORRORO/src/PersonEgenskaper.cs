@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ClassLibrary.guiControl;
 using ClassLibrary.db;
 using TORRORO.Forms.UserInput;
 using ClassLibraryClient;
@@ -203,6 +202,26 @@ namespace TORRORO
         {
             lockForm();
             unlockThisForm("dispose", null);
+        }
+
+        private void kortToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            _parent.addCardToPerson();
+        }
+
+        private void operatörToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            _parent.addOperatorToPerson();
+        }
+
+        private void redigeraToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            unlockForm();
+        }
+
+        private void raderaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            _parent.deletePerson();
         }
         #endregion
 
@@ -470,12 +489,14 @@ namespace TORRORO
             this.kortToolStripMenuItem.Name = "kortToolStripMenuItem";
             this.kortToolStripMenuItem.Size = new System.Drawing.Size(121, 22);
             this.kortToolStripMenuItem.Text = "Kort";
+            this.kortToolStripMenuItem.Click += new System.EventHandler(this.kortToolStripMenuItem_Click);
             // 
             // operatörToolStripMenuItem
             // 
             this.operatörToolStripMenuItem.Name = "operatörToolStripMenuItem";
             this.operatörToolStripMenuItem.Size = new System.Drawing.Size(121, 22);
             this.operatörToolStripMenuItem.Text = "Operatör";
+            this.operatörToolStripMenuItem.Click += new System.EventHandler(this.operatörToolStripMenuItem_Click);
             // 
             // nycklarToolStripMenuItem
             // 
@@ -488,12 +509,14 @@ namespace TORRORO
             this.redigeraToolStripMenuItem.Name = "redigeraToolStripMenuItem";
             this.redigeraToolStripMenuItem.Size = new System.Drawing.Size(120, 22);
             this.redigeraToolStripMenuItem.Text = "Redigera";
+            this.redigeraToolStripMenuItem.Click += new System.EventHandler(this.redigeraToolStripMenuItem_Click);
             // 
             // raderaToolStripMenuItem
             // 
             this.raderaToolStripMenuItem.Name = "raderaToolStripMenuItem";
             this.raderaToolStripMenuItem.Size = new System.Drawing.Size(120, 22);
             this.raderaToolStripMenuItem.Text = "Radera";
+            this.raderaToolStripMenuItem.Click += new System.EventHandler(this.raderaToolStripMenuItem_Click);
             // 
             // label1
             // 
@@ -519,6 +542,7 @@ namespace TORRORO
             this.Controls.Add(this.groupBox_personInformation);
             this.Controls.Add(this.btn_cancel);
             this.Controls.Add(this.btn_save);
+            this.ContextMenuStrip = this.contextMenuStrip_datagridViewInventory;
             this.Name = "PersonEgenskaper";
             this.Size = new System.Drawing.Size(368, 404);
             this.groupBox_personInformation.ResumeLayout(false);
