@@ -11,7 +11,8 @@ namespace TORRORO
     /// <summary>
     /// The schedules (tblSchema) of the current estate: list, new, edit and delete.
     /// fltDagar holds one entry per day type (Måndag..Söndag, Helgdag, Bdag, Cdag, as in the
-    /// calendar) separated by ';', each a ','-separated list of "HH:mm-HH:mm" intervals.
+    /// calendar) separated by ';', each two ','-separated "HH:mm-HH:mm" intervals; an unused
+    /// interval is "00:00-00:00", so every schedule has the same number of times.
     /// </summary>
     public partial class SchemaForm : Form
     {
@@ -53,7 +54,7 @@ namespace TORRORO
                 string[] intervals = i < days.Length ? days[i].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries) : new string[0];
                 for (int j = 0; j < 2; j++)
                 {
-                    string[] times = j < intervals.Length ? intervals[j].Split('-') : new[] { "", "" };
+                    string[] times = j < intervals.Length && intervals[j] != "00:00-00:00" ? intervals[j].Split('-') : new[] { "", "" };
                     dataGridViewDagar.Rows[i].Cells[1 + 2 * j].Value = times[0];
                     dataGridViewDagar.Rows[i].Cells[2 + 2 * j].Value = times.Length > 1 ? times[1] : "";
                 }
@@ -73,8 +74,7 @@ namespace TORRORO
                 {
                     string from = Time(dataGridViewDagar.Rows[i].Cells[1 + 2 * j].Value, i);
                     string to = Time(dataGridViewDagar.Rows[i].Cells[2 + 2 * j].Value, i);
-                    if (from != "" || to != "")
-                        intervals.Add(from + "-" + to);
+                    intervals.Add((from == "" ? "00:00" : from) + "-" + (to == "" ? "00:00" : to));
                 }
                 days[i] = string.Join(",", intervals.ToArray());
             }
