@@ -58,7 +58,8 @@ namespace TORRORO
                 textBox_Email.Text = _person.fltEpost;
                 textBox_company.Text = _person.fltFtg;
                 textBox_Fritext.Text = _person.fltFritext;
-                textBoxPersnnr.Text = _person.fltPersonnr;
+                // fltPersonnr is NULL on rows older than the column; a MaskedTextBox takes no null under Mono.
+                textBoxPersnnr.Text = _person.fltPersonnr ?? "";
                 maskedTextBox_mobileNbr.Text = _person.fltTelNr;
             }
 
