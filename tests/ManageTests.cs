@@ -1,0 +1,183 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassLibrary;
+using ClassLibrary.db;
+using ClassLibraryClient;
+using Xunit;
+
+namespace TORRORO.Tests
+{
+    /// <summary>Persons, operators, passage codes, templates, schedules and auto-arming (issue 9).</summary>
+    public class ManageTests
+    {
+        public ManageTests()
+        {
+            StandIns.Login();
+        }
+
+        static object Get(object o, string field)
+        {
+            return o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Click(object o, string handler)
+        {
+            Call(o, handler, null, EventArgs.Empty);
+        }
+
+        static void Call(object o, string method, params object[] args)
+        {
+            try
+            {
+                o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>A central of type 3 with one reader in the seeded estate; returns the central's id.</summary>
+        static int AddCentral(out int readerId)
+        {
+            using (var db = Sys())
+            {
+                var ce = new tblCE { fltNr = 1, fltNamn = "Central", fltIp = "127.0.0.1", fltPort = 0, fltTyp = 3, fltFastighet = Estate, fltAktiverad = true };
+                db.tblCEs.InsertOnSubmit(ce);
+                db.SubmitChanges();
+                var reader = new tblLasare { fltNr = 1, fltNamn = "Entré", fltCE = ce.id, fltFastighet = Estate };
+                db.tblLasares.InsertOnSubmit(reader);
+                db.SubmitChanges();
+                readerId = reader.id;
+                return ce.id;
+            }
+        }
+
+        /// <summary>Whether a row for the central is queued in tblUtdata within 5 s.</summary>
+        static bool Queued(int ce)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                using (var db = Sys())
+                    if (db.tblUtdatas.Any(u => u.fltCE == ce))
+                        return true;
+                System.Threading.Thread.Sleep(50);
+            }
+            return false;
+        }
+
+        static int Estate
+        {
+            get { return ClientSettings.Instance.CurrentUser.CurrentEstate.Id; }
+        }
+
+        static LORMETRODataContext Sys()
+        {
+            return new LORMETRODataContext(Settings.Instance.SqlSys);
+        }
+
+        [Fact]
+        public void OperatorSavedThroughOpPropLogsIn()
+        {
+            int personId;
+            using (var db = Sys())
+            {
+                var person = new tblPerson { fltFNamn = "Karl", fltENamn = "Ek", fltEpost = "", fltAnstnr = "", fltFtg = "", fltAvd = "", fltFritext = "", fltTelNr = "", fltSenastSparad = DateTime.Now };
+                db.tblPersons.InsertOnSubmit(person);
+                db.SubmitChanges();
+                personId = person.id;
+            }
+            using (var form = new Form())
+            {
+                var op = new OpProp(personId, false);
+                form.Controls.Add(op);
+                ((TextBox)Get(op, "textBoxUser")).Text = "karl";
+                ((TextBox)Get(op, "textBoxPass1")).Text = "hemligt";
+                ((TextBox)Get(op, "textBoxPass2")).Text = "hemligt";
+                ((CheckBox)Get(op, "checkBox_Log")).Checked = true;
+                Click(op, "buttonOk_Click");
+            }
+            using (var db = Sys())
+            {
+                var row = db.tblOperators.Single(o => o.fltAkronym == "karl");
+                // LoginForm's rule: the password encrypted with the row's time stamp is the stored one.
+                Assert.Equal(row.fltLosenord, Cryptography.encrypt("hemligt", row.time_stamp.ToString()));
+                Assert.Equal(64, row.fltSecLev);
+                Assert.Equal(personId, row.fltPerson);
+            }
+        }
+
+        [Fact]
+        public void ScheduleSavedIsReadBack()
+        {
+            using (var form = new SchemaForm())
+            {
+                ((NumericUpDown)Get(form, "numericUpDownNr")).Value = 3;
+                ((TextBox)Get(form, "textBoxNamn")).Text = "Kontorstid";
+                var days = (DataGridView)Get(form, "dataGridViewDagar");
+                days.Rows[0].Cells[1].Value = "7:30";
+                days.Rows[0].Cells[2].Value = "16:00";
+                Call(form, "SubmitData");
+            }
+            using (var db = Sys())
+            {
+                var schema = db.tblSchemas.Single(s => s.fltFastighet == Estate && s.fltNamn == "Kontorstid");
+                Assert.Equal("Kontorstid", schema.fltNamn);
+                Assert.StartsWith("07:30-16:00,00:00-00:00;00:00-00:00,00:00-00:00;", schema.fltDagar);
+            }
+            using (var form = new SchemaForm())
+            {
+                var days = (DataGridView)Get(form, "dataGridViewDagar");
+                Assert.Equal("07:30", days.Rows[0].Cells[1].Value);
+                Assert.Equal("", days.Rows[1].Cells[1].Value);
+            }
+        }
+
+        [Fact]
+        public void AutoArmingSavedIsReadBack()
+        {
+            using (var form = new AutoTillkForm())
+            {
+                ((ComboBox)Get(form, "comboBoxDagTyp")).SelectedIndex = 5;
+                ((TextBox)Get(form, "textBoxTid")).Text = "22:15";
+                Call(form, "SubmitData");
+            }
+            using (var db = Sys())
+            {
+                var row = db.tblAutoTillks.Where(a => a.fltFastighet == Estate).ToList().Single(a => a.fltTid == "22:15");
+                Assert.Equal(6, row.fltDagTyp);
+                Assert.Equal("22:15", row.fltTid);
+                Assert.Null(row.fltOnTid);
+            }
+        }
+
+        [Fact]
+        public void GlobalTemplateSavedKeepsItsLinks()
+        {
+            int globalId;
+            using (var db = Sys())
+            {
+                var mall = new tblMallar { fltNr = "1", fltBeskrivning = "Entré", fltFriText = "", fltFastighet = Estate };
+                var global = new tblGlobalMall { fltNamn = "Alla", fltBeskrivning = "", fltFastighet = Estate };
+                db.tblMallars.InsertOnSubmit(mall);
+                db.tblGlobalMalls.InsertOnSubmit(global);
+                db.SubmitChanges();
+                db.tblGlobalMallBehs.InsertOnSubmit(new tblGlobalMallBeh { globalMallId = global.globalMallId, fltMall = mall.id });
+                db.SubmitChanges();
+                globalId = global.globalMallId;
+            }
+            using (var form = new GlobalMallPropForm(globalId))
+            {
+                ((TextBox)Get(form, "textBox_Namn")).Text = "Alla dörrar";
+                Call(form, "SubmitData", false);
+            }
+            using (var db = Sys())
+            {
+                Assert.Equal("Alla dörrar", db.tblGlobalMalls.Single(g => g.globalMallId == globalId).fltNamn);
+                Assert.Equal(1, db.tblGlobalMallBehs.Count(b => b.globalMallId == globalId));
+            }
+        }
+    }
+}
