@@ -160,7 +160,7 @@ namespace TORRORO
 
         /// <summary>
         /// Deletes the selected person after a question; the person's cards and operator account
-        /// go with it (ON DELETE CASCADE), and the cards are sent again so the centrals drop them.
+        /// go with it (ON DELETE CASCADE).
         /// </summary>
         public void deletePerson()
         {
@@ -172,14 +172,11 @@ namespace TORRORO
                 using (var dc = new LORMETRODataContext(Settings.Instance.SqlSys))
                 {
                     var person = dc.tblPersons.FirstOrDefault(p => p.id == _personId);
-                    var cards = dc.tblKorts.Where(k => k.fltPerson == _personId).Select(k => k.id).ToArray();
                     if (person != null)
                     {
                         dc.tblPersons.DeleteOnSubmit(person);
                         Data.Submit(dc);
                     }
-                    if (cards.Length > 0)
-                        Output.Instance.Card(cards, ClientSettings.Instance.CurrentUser.CurrentEstate.Id);
                 }
             }
             catch (Exception ex)
