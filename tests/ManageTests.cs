@@ -179,5 +179,57 @@ namespace TORRORO.Tests
                 Assert.Equal(1, db.tblGlobalMallBehs.Count(b => b.globalMallId == globalId));
             }
         }
+
+        [Fact]
+        public void PassageCodeSavedIsStoredEncryptedAndItsLoadIsQueued()
+        {
+            int readerId;
+            int ce = AddCentral(out readerId);
+            int id;
+            using (var form = new PasserkodPropForm())
+            {
+                ((TextBox)Get(form, "textBoxCode1")).Text = "4711";
+                ((TextBox)Get(form, "textBoxCode2")).Text = "4711";
+                Click(form, "button_spara_Click");
+                id = ((tblPasserkod)Get(form, "passerkod")).id;
+            }
+            using (var db = Sys())
+            {
+                var code = db.tblPasserkods.Single(p => p.id == id);
+                Assert.NotEqual("4711", code.fltKod);
+                Assert.Equal("4711", Cryptography.decrypt(code.fltKod, code.fltNr));
+            }
+            Assert.True(Queued(ce));
+        }
+
+        [Fact]
+        public void TemplateEditedResendsItsCards()
+        {
+            int readerId;
+            int ce = AddCentral(out readerId);
+            int mallId;
+            using (var db = Sys())
+            {
+                var mall = new tblMallar { fltNr = "1", fltBeskrivning = "Personal", fltFriText = "", fltFastighet = Estate };
+                db.tblMallars.InsertOnSubmit(mall);
+                db.tblSchemas.InsertOnSubmit(new tblSchema { fltNr = 2, fltNamn = "Dagtid", fltDagar = "", fltFastighet = Estate, fltAktiv = true });
+                var kort = new tblKort { fltNr = "123456", fltKod = Cryptography.encrypt("1234", "123456"), fltFritext = "", fltUtlamnadAv = "", fltSenastAndradAv = "", fltPerson = ClientSettings.Instance.CurrentUser.CurrentPerson.Id, fltForetag = ClientSettings.Instance.CurrentUser.CurrentEstate.CompanyId };
+                db.tblKorts.InsertOnSubmit(kort);
+                db.SubmitChanges();
+                db.tblKortPositons.InsertOnSubmit(new tblKortPositon { fltKort = kort.id, fltFastighet = Estate, fltKortPosition = 1 });
+                db.tblKortTillhorMalls.InsertOnSubmit(new tblKortTillhorMall { fltKort = kort.id, fltKortMall = mall.id });
+                db.SubmitChanges();
+                mallId = mall.id;
+            }
+            using (var form = new MallPropForm(mallId, false))
+            {
+                ((DataGridView)Get(form, "dataGridViewLasare")).Rows.Cast<DataGridViewRow>()
+                    .Single(r => (int)r.Cells["lasareId"].Value == readerId).Cells["schema"].Value = (byte)2;
+                Call(form, "SubmitData");
+            }
+            using (var db = Sys())
+                Assert.Equal(readerId, db.tblMallBehs.Single(b => b.fltMall == mallId && b.fltSchema == 2).fltLasare);
+            Assert.True(Queued(ce));
+        }
     }
 }
