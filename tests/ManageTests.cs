@@ -9,8 +9,17 @@ using Xunit;
 
 namespace TORRORO.Tests
 {
+    /// <summary>Leaves fresh databases to the test classes that run after ManageTests.</summary>
+    public class ManageFixture : IDisposable
+    {
+        public void Dispose()
+        {
+            StandIns.Reset();
+        }
+    }
+
     /// <summary>Persons, operators, passage codes, templates, schedules and auto-arming (issue 9).</summary>
-    public class ManageTests
+    public class ManageTests : IClassFixture<ManageFixture>
     {
         public ManageTests()
         {
