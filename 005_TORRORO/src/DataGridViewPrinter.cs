@@ -48,12 +48,14 @@ namespace TORRORO
         /// </summary>
         public bool DrawDataGridView(Graphics g)
         {
-            Rectangle margins = thePrintDocument.DefaultPageSettings.Bounds;
-            Margins m = thePrintDocument.DefaultPageSettings.Margins;
-            float left = m.Left;
-            float top = m.Top;
-            float pageWidth = margins.Width - m.Left - m.Right;
-            float bottom = margins.Height - m.Bottom;
+            // The page is what the printer's graphics offers, less the 0.4 inch margins that the
+            // callers set on the document.
+            RectangleF page = g.VisibleClipBounds;
+            Margins m = new Margins(40, 40, 40, 40);
+            float left = page.Left + m.Left;
+            float top = page.Top + m.Top;
+            float pageWidth = page.Width - m.Left - m.Right;
+            float bottom = page.Bottom - m.Bottom;
             Font font = theDataGridView.Font;
             float rowHeight = font.GetHeight(g) + 6;
 
@@ -72,7 +74,7 @@ namespace TORRORO
                 using (Brush titleBrush = new SolidBrush(theTitleColor))
                 {
                     SizeF size = g.MeasureString(theTitleText, theTitleFont, (int)pageWidth);
-                    float x = isCenterOnPage ? m.Left + (pageWidth - size.Width) / 2 : m.Left;
+                    float x = isCenterOnPage ? page.Left + m.Left + (pageWidth - size.Width) / 2 : page.Left + m.Left;
                     g.DrawString(theTitleText, theTitleFont, titleBrush, x, y);
                     y += size.Height;
                 }
@@ -93,7 +95,7 @@ namespace TORRORO
             {
                 string text = "Sida " + pageNumber;
                 SizeF size = g.MeasureString(text, font);
-                g.DrawString(text, font, Brushes.Black, m.Left + (pageWidth - size.Width) / 2, bottom + 4);
+                g.DrawString(text, font, Brushes.Black, page.Left + m.Left + (pageWidth - size.Width) / 2, bottom + 4);
             }
 
             if (currentRow < theDataGridView.Rows.Count)
