@@ -88,6 +88,34 @@ namespace TORRORO.Tests
         }
 
         [Fact]
+        public void PersonAddedThroughPersonEgenskaperIsStoredAndLogged()
+        {
+            using (var form = new PersonForm())
+            {
+                Click(form, "buttonNew_Click");
+                var panel = (PersonEgenskaper)Get(form, "_personPanel");
+                ((TextBox)Get(panel, "textBox_FName")).Text = "Anna";
+                ((TextBox)Get(panel, "textBox_SName")).Text = "Berg";
+                // The question after adding is answered "Ja" from a timer of the dialog's own message loop.
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<Forms.UserInput.MessageBoxUserOperator>().FirstOrDefault();
+                    if (dialog != null) { timer.Stop(); Click(dialog, "buttonYes_Click"); }
+                };
+                timer.Start();
+                Click(panel, "btn_save_Click");
+                timer.Dispose();
+
+                Assert.True(((GroupBox)Get(form, "groupBoxNyttKort")).Enabled);
+            }
+            using (var db = Sys())
+                Assert.Equal(1, db.tblPersons.Count(p => p.fltFNamn == "Anna" && p.fltENamn == "Berg"));
+            using (var log = new LogDataContext(Settings.Instance.SqlLog))
+                Assert.Equal(1, log.tblHandelseLogs.Count(l => l.fltHandelseNr == (int)LogClass.PersonAdded && l.fltText == "Anna Berg"));
+        }
+
+        [Fact]
         public void OperatorSavedThroughOpPropLogsIn()
         {
             int personId;
