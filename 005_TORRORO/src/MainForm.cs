@@ -177,10 +177,11 @@ namespace TORRORO
                 // seconds.
                 if (oper == null || dc.tblOperatorBehFastighets.FirstOrDefault(l => l.fltOperator == ClientSettings.Instance.CurrentUser.CurrentOperator.Id && l.fltFastighet == ClientSettings.Instance.CurrentUser.CurrentEstate.Id) == null)
                 {
-                    // MenuItem_Click with a null sender throws on the Tag lookup, so the message
-                    // below is not reached.
-                    MenuItem_Click(null, new EventArgs());
+                    // Told first, while the estate is still the current one; then signed out
+                    // through the menu's logout, which opens the login again.
+                    _checkSecLev.Stop();
                     MessageBox.Show("Du är inte behörig till " + ClientSettings.Instance.CurrentUser.CurrentEstate.Name + " längre");
+                    MenuItem_Click(menuItem_archive_logout, new EventArgs());
                     return;
                 }
 
