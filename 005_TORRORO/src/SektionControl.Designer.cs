@@ -24,7 +24,7 @@ namespace TORRORO
             // 
             this.sektionLabel.AutoSize = true;
             this.sektionLabel.Location = new System.Drawing.Point(3, 5);
-            this.sektionLabel.MaximumSize = new System.Drawing.Size(280, 13);
+            this.sektionLabel.MaximumSize = new System.Drawing.Size(280, 14);
             this.sektionLabel.Name = "sektionLabel";
             this.sektionLabel.Size = new System.Drawing.Size(0, 13);
             this.sektionLabel.TabIndex = 0;

@@ -25,6 +25,13 @@ namespace ServerStandIn
                 effect.IsTimeRequest = true;
                 effect.Description = "Tidsförfrågan";
             }
+            else if (code == "cv" || (code == "Se" && bytes.Length >= 5 && bytes[4] == (byte)'V'))
+            {
+                // A version request: the stand-in answers with its own version, as the unit would with its firmware's.
+                effect.Table = code == "cv" ? "tblCE.version" : "tblUC.version";
+                effect.UC = code == "cv" ? 0 : bytes[3];
+                effect.Description = "Versionsförfrågan";
+            }
             else if ((code == "ca" || code == "Ka") && bytes.Length >= 3)
             {
                 effect.Table = "tblCE";
@@ -66,7 +73,11 @@ namespace ServerStandIn
         public void Apply(SqlConnection sys, int central)
         {
             SqlCommand cmd;
-            if (Table == "tblCE")
+            if (Table == "tblCE.version")
+                cmd = new SqlCommand("UPDATE tblCE SET fltVersion = @version, fltSenastAnsluten = @now WHERE id = @ce", sys);
+            else if (Table == "tblUC.version")
+                cmd = new SqlCommand("UPDATE tblUC SET fltVersion = @version, fltSenasteVersionSvar = @now WHERE fltCE = @ce AND fltNr = @uc", sys);
+            else if (Table == "tblCE")
                 cmd = new SqlCommand("UPDATE tblCE SET fltVred = @value WHERE id = @ce", sys);
             else if (Table == "tblSektion")
                 cmd = new SqlCommand("UPDATE tblSektion SET fltStatus = @value WHERE fltCE = @ce AND fltNr = @nr AND fltUC = @uc", sys);
@@ -76,6 +87,8 @@ namespace ServerStandIn
             cmd.Parameters.AddWithValue("@ce", central);
             cmd.Parameters.AddWithValue("@nr", Number);
             cmd.Parameters.AddWithValue("@uc", UC);
+            cmd.Parameters.AddWithValue("@version", "Stand-in " + typeof(CentralCommandEffect).Assembly.GetName().Version.ToString(2));
+            cmd.Parameters.AddWithValue("@now", DateTime.Now);
             cmd.ExecuteNonQuery();
         }
     }
