@@ -204,5 +204,52 @@ namespace TORRORO.Tests
                 Connection.instance = null;
             }
         }
+
+        [Fact]
+        public void SectionSwitchedOffInASubCentralsLiveViewAddressesTheSubCentral()
+        {
+            StandIns.Login();
+            tblUC uc;
+            using (var form = new Central3000ConfigModule.CentralForm())
+            {
+                NewCentral(form);
+                Call(form, "addUC", 16, 4);
+                uc = Assert.IsType<tblUC>(Field<IO>(form, "io1").treeView1.SelectedNode.Tag);
+            }
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Connection.instance = new Connection();
+            try
+            {
+                Connection.Instance.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+                Socket server = listener.AcceptSocket();
+                server.ReceiveTimeout = 5000;
+                for (int i = 0; i < 100 && !Connection.Instance.isConnected(); i++) System.Threading.Thread.Sleep(20);
+                using (var live = new Central3000ConfigModule.LiveCentralForm(uc))
+                {
+                    live.Show(); // so that Close leaves the connection's events
+                    Field<TORRORO.SektionControl[]>(live, "_sektions")[0].setSectionOff();
+                    live.Close();
+                }
+                CentralCommand cmd = null;
+                while (cmd == null) // the live view's status request comes first
+                {
+                    byte[] header = new byte[256];
+                    for (int read = 0; read < header.Length; ) read += server.Receive(header, read, header.Length - read, SocketFlags.None);
+                    string[] fields = System.Text.Encoding.Unicode.GetString(header).Split(';');
+                    State state = new State { Type = fields[1], Method = fields[2], Body = new byte[int.Parse(fields[0])] };
+                    for (int read = 0; read < state.Body.Length; ) read += server.Receive(state.Body, read, state.Body.Length - read, SocketFlags.None);
+                    cmd = ByteConverter.Deserialize(state) as CentralCommand;
+                }
+                Assert.Equal(Output.SektionOff(uc.fltCE, 1, (byte)uc.fltNr).Bytes, cmd.Bytes);
+                Connection.Instance.Disconnect();
+            }
+            finally
+            {
+                listener.Stop();
+                Connection.instance = null;
+                StandIns.Reset(); // the sub-central stays out of the other tests' status lists
+            }
+        }
     }
 }

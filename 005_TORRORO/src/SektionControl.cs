@@ -298,7 +298,7 @@ namespace TORRORO
             if (Type == 3)
             {
                 // Central is narrowed to byte, so only its low 8 bits are sent.
-                Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.SektionOn((byte)Central, SekNum, 0)));
+                Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.SektionOn((byte)Central, SekNum, (byte)UC)));
                 expectedStatus = 0; //Skall bli inkopplat
             }
             else if (Type == 2)
@@ -323,7 +323,7 @@ namespace TORRORO
             offButton.Enabled = false;
             if (Type == 3)
             {
-                Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.SektionOff((byte)Central, SekNum, 0)));
+                Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.SektionOff((byte)Central, SekNum, (byte)UC)));
                 expectedStatus = 4; //Skall bli urkopplat
             }
             else if (Type == 2)

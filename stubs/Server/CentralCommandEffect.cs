@@ -80,7 +80,9 @@ namespace ServerStandIn
             else if (Table == "tblCE")
                 cmd = new SqlCommand("UPDATE tblCE SET fltVred = @value WHERE id = @ce", sys);
             else if (Table == "tblSektion")
-                cmd = new SqlCommand("UPDATE tblSektion SET fltStatus = @value WHERE fltCE = @ce AND fltNr = @nr AND fltUC = @uc", sys);
+                // The command names a sub-central by its number; tblSektion.fltUC holds the sub-central's id.
+                cmd = new SqlCommand("UPDATE tblSektion SET fltStatus = @value WHERE fltCE = @ce AND fltNr = @nr AND fltUC = "
+                    + "CASE WHEN @uc = 0 THEN 0 ELSE (SELECT id FROM tblUC WHERE fltCE = @ce AND fltNr = @uc) END", sys);
             else
                 cmd = new SqlCommand("UPDATE tblZon SET fltStatus = @value WHERE fltCE = @ce AND fltNr = @nr", sys);
             cmd.Parameters.AddWithValue("@value", Value);
