@@ -8,7 +8,8 @@ namespace ServerStandIn
     public class CentralCommandEffect
     {
         public bool IsTimeRequest;
-        public string Table;
+        /// <summary>The UPDATE that writes what the command asks for; null when it asks for no state.</summary>
+        public string Sql;
         public int Number;
         public int UC;
         public byte Value;
@@ -28,34 +29,29 @@ namespace ServerStandIn
             else if (code == "cv" || (code == "Se" && bytes.Length >= 5 && bytes[4] == (byte)'V'))
             {
                 // A version request: the stand-in answers with its own version, as the unit would with its firmware's.
-                effect.Table = code == "cv" ? "tblCE.version" : "tblUC.version";
+                effect.Sql = code == "cv"
+                    ? "UPDATE tblCE SET fltVersion = @version, fltSenastAnsluten = @now WHERE id = @ce"
+                    : "UPDATE tblUC SET fltVersion = @version, fltSenasteVersionSvar = @now WHERE fltCE = @ce AND fltNr = @uc";
                 effect.UC = code == "cv" ? 0 : bytes[3];
                 effect.Description = "Versionsförfrågan";
             }
             else if ((code == "ca" || code == "Ka") && bytes.Length >= 3)
             {
-                effect.Table = "tblCE";
+                effect.Sql = "UPDATE tblCE SET fltVred = @value WHERE id = @ce";
                 effect.Value = bytes[2];
                 effect.Description = "Centralstatus " + bytes[2] + " (1=till, 2=special, 3=från)";
             }
             else if (code == "Cz" && bytes.Length >= 5)
             {
-                effect.Table = "tblSektion";
-                effect.UC = bytes[2];
-                effect.Number = bytes[3];
-                effect.Value = bytes[4];
-                effect.Description = "Sektion " + bytes[3] + (bytes[4] == 0 ? " inkopplad" : " urkopplad");
+                effect.Section(bytes[2], bytes[3], bytes[4]);
             }
             else if (code == "Kz" && bytes.Length >= 4)
             {
-                effect.Table = "tblSektion";
-                effect.Number = bytes[2];
-                effect.Value = bytes[3];
-                effect.Description = "Sektion " + bytes[2] + (bytes[3] == 0 ? " inkopplad" : " urkopplad");
+                effect.Section(0, bytes[2], bytes[3]);
             }
             else if (code == "CA" && bytes.Length >= 4)
             {
-                effect.Table = "tblZon";
+                effect.Sql = "UPDATE tblZon SET fltStatus = @value WHERE fltCE = @ce AND fltNr = @nr";
                 effect.Number = bytes[2];
                 effect.Value = bytes[3];
                 effect.Description = "Zon " + bytes[2] + (bytes[3] == 1 ? " pålarmad" : " frånkopplad");
@@ -67,24 +63,23 @@ namespace ServerStandIn
             return effect;
         }
 
+        private void Section(int uc, byte number, byte value)
+        {
+            // The command names a sub-central by its number; tblSektion.fltUC holds the sub-central's id.
+            Sql = "UPDATE tblSektion SET fltStatus = @value WHERE fltCE = @ce AND fltNr = @nr AND fltUC = "
+                + "CASE WHEN @uc = 0 THEN 0 ELSE (SELECT id FROM tblUC WHERE fltCE = @ce AND fltNr = @uc) END";
+            UC = uc;
+            Number = number;
+            Value = value;
+            Description = "Sektion " + number + (value == 0 ? " inkopplad" : " urkopplad");
+        }
+
         /// <summary>
         /// Writes the state that the command asks for to the central's row.
         /// </summary>
         public void Apply(SqlConnection sys, int central)
         {
-            SqlCommand cmd;
-            if (Table == "tblCE.version")
-                cmd = new SqlCommand("UPDATE tblCE SET fltVersion = @version, fltSenastAnsluten = @now WHERE id = @ce", sys);
-            else if (Table == "tblUC.version")
-                cmd = new SqlCommand("UPDATE tblUC SET fltVersion = @version, fltSenasteVersionSvar = @now WHERE fltCE = @ce AND fltNr = @uc", sys);
-            else if (Table == "tblCE")
-                cmd = new SqlCommand("UPDATE tblCE SET fltVred = @value WHERE id = @ce", sys);
-            else if (Table == "tblSektion")
-                // The command names a sub-central by its number; tblSektion.fltUC holds the sub-central's id.
-                cmd = new SqlCommand("UPDATE tblSektion SET fltStatus = @value WHERE fltCE = @ce AND fltNr = @nr AND fltUC = "
-                    + "CASE WHEN @uc = 0 THEN 0 ELSE (SELECT id FROM tblUC WHERE fltCE = @ce AND fltNr = @uc) END", sys);
-            else
-                cmd = new SqlCommand("UPDATE tblZon SET fltStatus = @value WHERE fltCE = @ce AND fltNr = @nr", sys);
+            SqlCommand cmd = new SqlCommand(Sql, sys);
             cmd.Parameters.AddWithValue("@value", Value);
             cmd.Parameters.AddWithValue("@ce", central);
             cmd.Parameters.AddWithValue("@nr", Number);

@@ -30,7 +30,7 @@ namespace SqlServerStandIn
             BIGCHAR = 0xAF, BIGVARCHR = 0xA7, NCHAR = 0xEF, NVARCHAR = 0xE7, BIGBINARY = 0xAD, BIGVARBIN = 0xA5, TEXT = 0x23, NTEXT = 0x63, IMAGE = 0x22;
         public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 }; // SQL_Latin1_General_CP1_CI_AS
         public static readonly Encoding Ansi = GetAnsi();
-        static readonly DateTime Base1900 = new DateTime(1900, 1, 1);
+        internal static readonly DateTime Base1900 = new DateTime(1900, 1, 1);
 
         static Encoding GetAnsi()
         {

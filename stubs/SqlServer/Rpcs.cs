@@ -7,7 +7,6 @@ namespace SqlServerStandIn
 {
     static class Rpcs
     {
-        static readonly DateTime Base1900 = new DateTime(1900, 1, 1);
 
         /// <summary>Reads TYPE_INFO and then the value; null for NULL.</summary>
         public static object ReadValue(BinaryReader r)
@@ -124,13 +123,13 @@ namespace SqlServerStandIn
         {
             int days = r.ReadInt32();
             uint ticks = r.ReadUInt32();
-            return Base1900.AddDays(days).AddTicks((long)Math.Round(ticks * 10000000.0 / 300.0));
+            return ColType.Base1900.AddDays(days).AddTicks((long)Math.Round(ticks * 10000000.0 / 300.0));
         }
 
         static DateTime SmallDate(BinaryReader r)
         {
             int days = r.ReadUInt16(), minutes = r.ReadUInt16();
-            return Base1900.AddDays(days).AddMinutes(minutes);
+            return ColType.Base1900.AddDays(days).AddMinutes(minutes);
         }
 
         static decimal Money8(BinaryReader r)

@@ -26,7 +26,6 @@ namespace SqlServerStandIn
 
         public void Start()
         {
-            Functions.Register();
             Directory.CreateDirectory(dataDir);
             listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
@@ -121,8 +120,7 @@ namespace SqlServerStandIn
                         {
                             // a request this stand-in cannot read or run still gets an answer, as an error
                             var w = new TdsWriter();
-                            Error(w, e is SqlError ? ((SqlError)e).Number : 50000, e.Message);
-                            Done(w, 0xFD, DONE_ERROR, 0, 0);
+                            Fail(w, e);
                             Send(w);
                         }
                     }
@@ -222,8 +220,7 @@ namespace SqlServerStandIn
                 try { db = new Database(server.dataDir, name, false); }
                 catch (SqlError e)
                 {
-                    Error(w, e.Number, e.Message);
-                    Done(w, 0xFD, DONE_ERROR, 0, 0);
+                    Fail(w, e);
                     Send(w);
                     return false;
                 }
@@ -328,8 +325,7 @@ namespace SqlServerStandIn
                 }
                 catch (SqlError e)
                 {
-                    Error(w, e.Number, e.Message);
-                    Done(w, 0xFD, DONE_ERROR, 0, 0);
+                    Fail(w, e);
                 }
                 Send(w);
             }
@@ -364,8 +360,7 @@ namespace SqlServerStandIn
                 }
                 catch (Exception e)
                 {
-                    Error(all, e is SqlError ? ((SqlError)e).Number : 50000, e.Message);
-                    Done(all, rpc ? (byte)0xFE : (byte)0xFD, DONE_ERROR, 0, 0);
+                    Fail(all, e, rpc ? (byte)0xFE : (byte)0xFD);
                 }
             }
 
@@ -395,6 +390,13 @@ namespace SqlServerStandIn
             static void Done(TdsWriter w, byte token, ushort status, ushort cmd, long count)
             {
                 w.Byte(token); w.UShort(status); w.UShort(cmd); w.Long(count);
+            }
+
+            /// <summary>An error, then the DONE that ends the failed request.</summary>
+            static void Fail(TdsWriter w, Exception e, byte token = 0xFD)
+            {
+                Error(w, e is SqlError ? ((SqlError)e).Number : 50000, e.Message);
+                Done(w, token, DONE_ERROR, 0, 0);
             }
 
             static void Error(TdsWriter w, int number, string message)

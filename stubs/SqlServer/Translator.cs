@@ -251,8 +251,10 @@ namespace SqlServerStandIn
                     Sql = Join(Expr(t, db)), Command = "INSERT",
                     Check = d =>
                     {
+                        if (cols.Count == 0 || d.IdentityInsert.Contains(table))
+                            return null;
                         string id = d.IdentityColumn(table);
-                        if (id != null && !d.IdentityInsert.Contains(table) && cols.Any(c => string.Equals(c, id, StringComparison.OrdinalIgnoreCase)))
+                        if (id != null && cols.Any(c => string.Equals(c, id, StringComparison.OrdinalIgnoreCase)))
                             return "Cannot insert explicit value for identity column in table '" + table + "' when IDENTITY_INSERT is set to OFF.";
                         return null;
                     },
