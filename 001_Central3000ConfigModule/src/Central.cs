@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ClassLibrary;
+using ByteConverter = ClassLibrary.ByteConverter;
 
 namespace Central3000ConfigModule
 {
@@ -244,7 +245,7 @@ namespace Central3000ConfigModule
         /// </summary>
         public void GetTime()
         {
-            ClassLibraryClient.Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RequestTime(ce)));
+            ClassLibraryClient.Connection.Instance.Send(ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RequestTime(ce)));
         }
 
         /// <summary>
@@ -252,7 +253,7 @@ namespace Central3000ConfigModule
         /// </summary>
         public void ResetCentral()
         {
-            ClassLibraryClient.Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.ClearStatus(ce.id)));
+            ClassLibraryClient.Connection.Instance.Send(ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.ClearStatus(ce.id)));
         }
 
         private void setTime(DateTime dt)
@@ -271,14 +272,14 @@ namespace Central3000ConfigModule
 
         public void SetTime(DateTime dt)
         {
-            ClassLibraryClient.Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.SetTime(ce, DateTime.Now)));
+            ClassLibraryClient.Connection.Instance.Send(ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.SetTime(ce, DateTime.Now)));
         }
 
         private void buttonTill_Click(object sender, EventArgs e)
         {
             if (this.ce != null)
             {
-                ClassLibraryClient.Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.CentralOn(this.ce)));
+                ClassLibraryClient.Connection.Instance.Send(ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.CentralOn(this.ce)));
             }
             else
             {
@@ -290,7 +291,7 @@ namespace Central3000ConfigModule
         {
             if (this.ce != null)
             {
-                ClassLibraryClient.Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.CentralOff(this.ce)));
+                ClassLibraryClient.Connection.Instance.Send(ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.CentralOff(this.ce)));
             }
             else
             {
@@ -300,7 +301,7 @@ namespace Central3000ConfigModule
 
         private void buttonSpecial_Click(object sender, EventArgs e)
         {
-            ClassLibraryClient.Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.CentralSpecial(ce)));
+            ClassLibraryClient.Connection.Instance.Send(ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.CentralSpecial(ce)));
         }
 
         /// <summary>

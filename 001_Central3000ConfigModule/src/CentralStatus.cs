@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 using ClassLibrary;
 using ClassLibrary.db;
+using ByteConverter = ClassLibrary.ByteConverter;
 
 namespace Central3000ConfigModule {
     public partial class CentralStatus : UserControl {
@@ -108,16 +109,16 @@ namespace Central3000ConfigModule {
         private void askCEVersion() {
             // Only sends the request; the answer is picked up later when readValueFromDB reads the
             // updated row.
-            ClassLibraryClient.Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RequestVersion(ce)));
+            ClassLibraryClient.Connection.Instance.Send(ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RequestVersion(ce)));
         }
         private void askUCVersion() {
-            ClassLibraryClient.Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RequestVersion(uc)));
+            ClassLibraryClient.Connection.Instance.Send(ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RequestVersion(uc)));
         }
         private void restartCE() {
-            ClassLibraryClient.Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RestartCE(ce)));
+            ClassLibraryClient.Connection.Instance.Send(ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RestartCE(ce)));
         }
         private void restartUC() {
-            ClassLibraryClient.Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RestartUC(uc)));
+            ClassLibraryClient.Connection.Instance.Send(ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.RestartUC(uc)));
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ using ClassLibraryClient;
 using System.Linq.Expressions;
 using System.Data.Linq;
 using SektionControl = TORRORO.SektionControl;
+using ByteConverter = ClassLibrary.ByteConverter;
 
 namespace Central3000ConfigModule
 {
@@ -313,7 +314,7 @@ namespace Central3000ConfigModule
             if (connected)
             {
                 ConnectionEvents.Instance.OnCentralConnectionStatusChanged += OnCentralConnectionStatusChanged;
-                Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("GetCentralStatus",
+                Connection.Instance.Send(ByteConverter.Serialize("GetCentralStatus",
                     new GetCentralStatus(_central.id, _central.fltTyp)));
             }
             else
@@ -709,7 +710,7 @@ namespace Central3000ConfigModule
 
         protected void buttonReset_Click(object sender, EventArgs e)
         {
-            con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClearStatus(_central.id)));
+            con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClearStatus(_central.id)));
         }
 
         protected void buttonClose_Click(object sender, EventArgs e)
@@ -727,9 +728,9 @@ namespace Central3000ConfigModule
             btn_special.Enabled = false;
             btn_off.Enabled = false;
             if (_central.fltTyp == 3)
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.CentralOn(_central)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.CentralOn(_central)));
             else
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicOn(_central)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicOn(_central)));
         }
 
         protected void buttonOff_Click(object sender, EventArgs e)
@@ -738,9 +739,9 @@ namespace Central3000ConfigModule
             btn_special.Enabled = false;
             btn_off.Enabled = false;
             if (_central.fltTyp == 3)
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.CentralOff(_central)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.CentralOff(_central)));
             else
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicOff(_central)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicOff(_central)));
         }
 
         protected void buttonSpecial_Click(object sender, EventArgs e)
@@ -749,9 +750,9 @@ namespace Central3000ConfigModule
             btn_special.Enabled = false;
             btn_off.Enabled = false;
             if (_central.fltTyp == 3)
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.CentralSpecial(_central)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.CentralSpecial(_central)));
             else
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSpecial(_central)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSpecial(_central)));
         }
 
         /// <summary>
@@ -768,10 +769,10 @@ namespace Central3000ConfigModule
                 }
                 if (_uc == null)
                     con.Send(
-                        ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, (byte) 0)));
+                        ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, (byte) 0)));
                 else
                     con.Send(
-                        ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, (byte) _uc.fltNr)));
+                        ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, (byte) _uc.fltNr)));
             }
             else if (_central.fltTyp == 2)
             {
@@ -779,7 +780,7 @@ namespace Central3000ConfigModule
                 {
                     textBox1.Text += "Skickar data ClassicSekStatus()\r\n";
                 }
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSekStatus(_central)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSekStatus(_central)));
             }
 
         }
@@ -884,10 +885,10 @@ namespace Central3000ConfigModule
                 }
                 if (_uc == null)
                     con.Send(
-                        ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, (byte) 0)));
+                        ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, (byte) 0)));
                 else
                     con.Send(
-                        ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, (byte) _uc.fltNr)));
+                        ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, (byte) _uc.fltNr)));
             }
             else if ((_central.fltTyp == 2) && (groupBox_Sek1.Text.Contains("Varning")))
             {
@@ -895,7 +896,7 @@ namespace Central3000ConfigModule
                 {
                     textBox1.Text += "Skickar data ClassicSekVarningStatus()\r\n";
                 }
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSekVarningStatus(_central)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSekVarningStatus(_central)));
             }
         }
 

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ClassLibraryClient;
 using ClassLibrary;
 using ClassLibrary.db;
+using ByteConverter = ClassLibrary.ByteConverter;
 
 namespace TORRORO
 {
@@ -94,7 +95,7 @@ namespace TORRORO
                 ConnectionEvents.Instance.OnCentralConnectionStatusChanged += new CentralConectionStatusHandler(OnCentralConnectionStatusChanged);
                 // Asks for this panel's status at once, so the form does not have to wait for a
                 // change before it shows the panel's current state.
-                Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("GetCentralStatus", new GetCentralStatus(_central.id, (int)_central.fltTyp)));
+                Connection.Instance.Send(ByteConverter.Serialize("GetCentralStatus", new GetCentralStatus(_central.id, (int)_central.fltTyp)));
             }
             else
             {
@@ -518,7 +519,7 @@ namespace TORRORO
                 {
                     textBox1.Text += "Skickar data RequestSekStatus()\r\n";
                 }
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, 0x00)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, 0x00)));
             }
             else if (_central.fltTyp == 2)
             {
@@ -528,7 +529,7 @@ namespace TORRORO
                     {
                         textBox1.Text += "Skickar data ClassicSekVarningStatus()\r\n";
                     }
-                    con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSekVarningStatus(_central)));
+                    con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSekVarningStatus(_central)));
                 }
             }
 
@@ -537,7 +538,7 @@ namespace TORRORO
         #region BUTTON ACTIONS
         protected void buttonReset_Click(object sender, EventArgs e)
         {
-            con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClearStatus(_central.id)));
+            con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClearStatus(_central.id)));
         }
         protected void buttonClose_Click(object sender, EventArgs e)
         {
@@ -557,11 +558,11 @@ namespace TORRORO
             // Classic* commands.
             if (_central.fltTyp == 3)
             {
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.CentralOn(_central)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.CentralOn(_central)));
             }
             else 
             {
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicOn(_central)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicOn(_central)));
             }
         }
         protected void buttonOff_Click(object sender, EventArgs e)
@@ -572,11 +573,11 @@ namespace TORRORO
 
             if (_central.fltTyp == 3)
             {
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.CentralOff(_central)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.CentralOff(_central)));
             }
             else
             {
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicOff(_central)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicOff(_central)));
             }
         }
         protected void buttonSpecial_Click(object sender, EventArgs e)
@@ -587,11 +588,11 @@ namespace TORRORO
 
             if (_central.fltTyp == 3)
             {
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.CentralSpecial(_central)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.CentralSpecial(_central)));
             }
             else 
             {
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSpecial(_central)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSpecial(_central)));
             }
         }
         /// <summary>
@@ -606,7 +607,7 @@ namespace TORRORO
                 {
                     textBox1.Text += "Skickar data RequestSekStatus()\r\n";
                 }
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, 0x00)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.RequestSekStatus(_central, 0x00)));
             }
             else if (_central.fltTyp == 2)
             {
@@ -614,7 +615,7 @@ namespace TORRORO
                 {
                     textBox1.Text += "Skickar data ClassicSekStatus()\r\n";
                 }
-                con.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSekStatus(_central)));
+                con.Send(ByteConverter.Serialize("OnSendCentralCommand", Output.ClassicSekStatus(_central)));
             }
         }
         /// <summary>
