@@ -56,9 +56,6 @@ namespace SqlServerStandIn
             conn.Open();
             Run("PRAGMA busy_timeout = 30000");
             Run("PRAGMA foreign_keys = ON");
-            // the same file under the name dbo, so that [dbo].[tblX] names the table. Read-only, so that it takes no write lock
-            // beside main's; the translator sends dbo.X to main, so a transaction reads its own writes.
-            Run("ATTACH DATABASE 'file:" + file.Replace("%", "%25").Replace("?", "%3F").Replace("#", "%23").Replace("'", "''") + "?mode=ro' AS dbo");
         }
 
         public void Dispose()
