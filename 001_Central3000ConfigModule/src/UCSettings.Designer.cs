@@ -66,7 +66,6 @@ namespace Central3000ConfigModule
             0,
             0,
             0});
-            this.numericUpDownIn.ValueChanged += new System.EventHandler(this.numericUpDownIn_ValueChanged);
             // 
             // numericUpDownUt
             // 
@@ -84,7 +83,6 @@ namespace Central3000ConfigModule
             0,
             0,
             0});
-            this.numericUpDownUt.ValueChanged += new System.EventHandler(this.numericUpDownUt_ValueChanged);
             // 
             // button1
             // 

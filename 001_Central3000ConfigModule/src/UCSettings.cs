@@ -9,25 +9,15 @@ namespace Central3000ConfigModule
     /// </summary>
     public partial class UCSettings : Form
     {
-        public int nIn = 16;
-        public int nUt = 4;
+        public int nIn { get { return (int)numericUpDownIn.Value; } }
+        public int nUt { get { return (int)numericUpDownUt.Value; } }
 
         public UCSettings()
         {
             InitializeComponent();
-            numericUpDownIn.Value = nIn;
-            numericUpDownUt.Value = nUt;
+            numericUpDownIn.Value = 16;
+            numericUpDownUt.Value = 4;
             button2.Tag = this;
-        }
-
-        private void numericUpDownIn_ValueChanged(object sender, EventArgs e)
-        {
-            nIn = (int)numericUpDownIn.Value;
-        }
-
-        private void numericUpDownUt_ValueChanged(object sender, EventArgs e)
-        {
-            nUt = (int)numericUpDownUt.Value;
         }
 
         private void button1_Click(object sender, EventArgs e)

@@ -88,27 +88,14 @@ namespace Central3000ConfigModule
                 utgangNr = utgang != null ? utgang.fltNr : (byte)0;
                 ceNamn = db.tblCEs.FirstOrDefault(i => i.id == vutgang.fltCE).fltNamn;
             }
-            byte[] command = new byte[]
+            byte[] command = Output.Prog('V', new byte[]
             {
-                (byte)'p',
-                (byte)'r',
-                (byte)'o',
-                (byte)'g',
-                (byte)'V',
                 (byte)vutgang.fltNr,
                 utgangNr,
                 (byte)(vutgang.fltAktiv ? 1 : 0),
                 0x00
-            };
-            tblUtdata ut = new tblUtdata();
-            ut.fltText = "Virtuellt utgångspaket till " + vutgang.fltNamn + " tillhörande " + ceNamn;
-            ut.fltVantasSvar = true;
-            // The checksum starts at byte 5, the first byte after "progV".
-            ut.fltChecksumma = Checksum.checksum(command, 5, command.Length);
-            ut.fltData = command;
-            ut.fltSkapad = DateTime.Now;
-            ut.fltKolliID = Guid.Empty.ToString();
-            ut.fltCE = vutgang.fltCE;
+            });
+            tblUtdata ut = Output.Utdata(vutgang.fltCE, command, "Virtuellt utgångspaket till " + vutgang.fltNamn + " tillhörande " + ceNamn, Guid.Empty.ToString(), true);
             using (LORMETRODataContext db = new LORMETRODataContext(Settings.Instance.SqlSys))
             {
                 db.tblUtdatas.InsertOnSubmit(ut);
@@ -128,30 +115,14 @@ namespace Central3000ConfigModule
                 tblVUtgang vutgang = db.tblVUtgangs.FirstOrDefault(i => i.id == id);
                 tblUC uc = db.tblUCs.FirstOrDefault(i => i.id == vutgang.fltUC);
                 tblUtgang utgang = db.tblUtgangs.FirstOrDefault(i => i.id == vutgang.fltUtgang);
-                List<byte> data = new List<byte> { (byte)'S', (byte)'e', (byte)'r', (byte)uc.fltNr, (byte)'H', 0x03,
-                    (byte)vutgang.fltNr, utgang != null ? utgang.fltNr : (byte)0, (byte)(vutgang.fltAktiv ? 1 : 0) };
+                byte[] data = new byte[] { (byte)vutgang.fltNr, utgang != null ? utgang.fltNr : (byte)0, (byte)(vutgang.fltAktiv ? 1 : 0) };
                 byte[] buffer;
                 if (Output.VersionToNumeric(uc.fltVersion) >= 10101)
-                {
-                    data[5] = 0x05;
-                    data.Add((byte)rnd.Next(255));
-                    data.Add(0x00);
-                    buffer = data.ToArray();
-                    buffer[buffer.Length - 1] = Checksum.checksum(buffer, 3, buffer.Length - 1);
-                }
+                    buffer = Output.SerSealed(uc.fltNr, 'H', data, (byte)rnd.Next(255));
                 else
-                {
-                    buffer = data.ToArray();
-                }
-                tblUtdata ut = new tblUtdata();
-                ut.fltText = "Virtuellt utgångspaket till " + vutgang.fltNamn + " tillhörande " + uc.fltNamn;
-                ut.fltVantasSvar = true;
+                    buffer = Output.Ser(uc.fltNr, 'H', data);
                 // The stored checksum covers the payload from byte 6 plus the command letter 'H'.
-                ut.fltChecksumma = (byte)(Checksum.checksum(buffer, 6, buffer.Length) + (byte)'H');
-                ut.fltData = buffer;
-                ut.fltSkapad = DateTime.Now;
-                ut.fltKolliID = Guid.Empty.ToString();
-                ut.fltCE = vutgang.fltCE;
+                tblUtdata ut = Output.Utdata(vutgang.fltCE, buffer, "Virtuellt utgångspaket till " + vutgang.fltNamn + " tillhörande " + uc.fltNamn, Guid.Empty.ToString(), true);
                 db.tblUtdatas.InsertOnSubmit(ut);
                 db.SubmitChanges();
             }

@@ -106,8 +106,8 @@ namespace Central3000ConfigModule
 
         /// <summary>
         /// Queues one "progA" packet for a zone on central ce (tblCE.id), the same zone packet
-        /// the central configuration in the main program sends. lcd also queues the zone's name
-        /// and status for the central's own screen.
+        /// the central configuration in the main program sends. lcd is not used (every caller
+        /// passes false); SetLcdZon and SetLcdZonStatus send to a screen.
         /// </summary>
         public static void SendZon(int id, int ce, bool lcd)
         {
@@ -118,13 +118,8 @@ namespace Central3000ConfigModule
                 zon = db.tblZons.FirstOrDefault(i => i.id == id);
                 ceNamn = db.tblCEs.FirstOrDefault(i => i.id == ce).fltNamn;
             }
-            byte[] command = new byte[]
+            byte[] command = Output.Prog('A', new byte[]
             {
-                (byte)'p',
-                (byte)'r',
-                (byte)'o',
-                (byte)'g',
-                (byte)'A',
                 zon.fltNr,
                 zon.fltTillkopplingsTid,
                 zon.fltAutoTillk,
@@ -134,25 +129,12 @@ namespace Central3000ConfigModule
                 zon.fltFranKopplarAven,
                 0x00,
                 0x00
-            };
-            tblUtdata ut = new tblUtdata();
-            ut.fltText = "Zonpaket till " + zon.fltNamn + " tillhörande " + ceNamn;
-            ut.fltVantasSvar = true;
-            // The checksum starts at byte 5, the first byte after "progA".
-            ut.fltChecksumma = Checksum.checksum(command, 5, command.Length);
-            ut.fltData = command;
-            ut.fltSkapad = DateTime.Now;
-            ut.fltKolliID = Guid.Empty.ToString();
-            ut.fltCE = ce;
+            });
+            tblUtdata ut = Output.Utdata(ce, command, "Zonpaket till " + zon.fltNamn + " tillhörande " + ceNamn, Guid.Empty.ToString(), true);
             using (LORMETRODataContext db = new LORMETRODataContext(Settings.Instance.SqlSys))
             {
                 db.tblUtdatas.InsertOnSubmit(ut);
                 db.SubmitChanges();
-            }
-            if (lcd)
-            {
-                SetLcdZon(id, 0);
-                SetLcdZonStatus(id, 0);
             }
         }
 
@@ -167,31 +149,15 @@ namespace Central3000ConfigModule
             {
                 tblZon zon = db.tblZons.FirstOrDefault(i => i.id == id);
                 tblUC uc = db.tblUCs.FirstOrDefault(i => i.fltCE == ce && i.fltNr == ucNr && i.fltTyp == 5);
-                List<byte> data = new List<byte> { (byte)'S', (byte)'e', (byte)'r', (byte)ucNr, (byte)'A', 0x07,
-                    zon.fltNr, zon.fltTillkopplingsTid, zon.fltAutoTillk, zon.fltOverordnad1, zon.fltOverordnad2,
+                byte[] data = new byte[] { zon.fltNr, zon.fltTillkopplingsTid, zon.fltAutoTillk, zon.fltOverordnad1, zon.fltOverordnad2,
                     zon.fltTillkopplarAven, zon.fltFranKopplarAven };
                 byte[] buffer;
                 if (uc != null && Output.VersionToNumeric(uc.fltVersion) >= 10101)
-                {
-                    data[5] = 0x09;
-                    data.Add((byte)rnd.Next(255));
-                    data.Add(0x00);
-                    buffer = data.ToArray();
-                    buffer[buffer.Length - 1] = Checksum.checksum(buffer, 3, buffer.Length - 1);
-                }
+                    buffer = Output.SerSealed(ucNr, 'A', data, (byte)rnd.Next(255));
                 else
-                {
-                    buffer = data.ToArray();
-                }
-                tblUtdata ut = new tblUtdata();
-                ut.fltText = "Zonpaket till " + zon.fltNamn + " tillhörande " + (uc != null ? uc.fltNamn : "UC " + ucNr);
-                ut.fltVantasSvar = true;
+                    buffer = Output.Ser(ucNr, 'A', data);
                 // The stored checksum covers the payload from byte 6 plus the command letter 'A'.
-                ut.fltChecksumma = (byte)(Checksum.checksum(buffer, 6, buffer.Length) + (byte)'A');
-                ut.fltData = buffer;
-                ut.fltSkapad = DateTime.Now;
-                ut.fltKolliID = Guid.Empty.ToString();
-                ut.fltCE = ce;
+                tblUtdata ut = Output.Utdata(ce, buffer, "Zonpaket till " + zon.fltNamn + " tillhörande " + (uc != null ? uc.fltNamn : "UC " + ucNr), Guid.Empty.ToString(), true);
                 db.tblUtdatas.InsertOnSubmit(ut);
                 db.SubmitChanges();
             }
@@ -228,16 +194,7 @@ namespace Central3000ConfigModule
                     data[11] = namn[numb * 4 + 2];
                     data[12] = namn[numb * 4 + 3];
                     data[13] = 0x08;
-                    tblUtdata u = new tblUtdata()
-                    {
-                        fltText = "Zonpaket " + (numb + 1) + " till skärm för zon " + zon.fltNamn + " till UC " + ucnr,
-                        fltVantasSvar = false,
-                        fltChecksumma = Checksum.checksum(data, 3, data.Length),
-                        fltData = data,
-                        fltSkapad = DateTime.Now,
-                        fltKolliID = Guid.Empty.ToString(),
-                        fltCE = zon.fltCE
-                    };
+                    tblUtdata u = Output.Utdata(zon.fltCE, data, "Zonpaket " + (numb + 1) + " till skärm för zon " + zon.fltNamn + " till UC " + ucnr, Guid.Empty.ToString(), false);
                     db.tblUtdatas.InsertOnSubmit(u);
                 }
                 db.SubmitChanges();
@@ -265,16 +222,7 @@ namespace Central3000ConfigModule
                 data[8] = (byte)(zon.fltAktiv ? 0x01 : 0x00);
                 data[9] = zon.fltStatus;
                 data[13] = 0x04;
-                tblUtdata u = new tblUtdata()
-                {
-                    fltText = "Zonpaket typ 6 till skärm för zon " + zon.fltNamn + " till UC " + ucnr,
-                    fltVantasSvar = false,
-                    fltChecksumma = Checksum.checksum(data, 3, data.Length),
-                    fltData = data,
-                    fltSkapad = DateTime.Now,
-                    fltKolliID = Guid.Empty.ToString(),
-                    fltCE = zon.fltCE
-                };
+                tblUtdata u = Output.Utdata(zon.fltCE, data, "Zonpaket typ 6 till skärm för zon " + zon.fltNamn + " till UC " + ucnr, Guid.Empty.ToString(), false);
                 db.tblUtdatas.InsertOnSubmit(u);
                 db.SubmitChanges();
             }

@@ -42,14 +42,14 @@ namespace ClassLibraryClient
             return new CentralCommand() { Central = central, Bytes = bytes, Checksum = 0, WaitReply = false, TryCount = 0, IsPrio = false };
         }
 
-        private static byte[] Prog(char letter, IEnumerable<byte> data)
+        public static byte[] Prog(char letter, IEnumerable<byte> data)
         {
             List<byte> bytes = new List<byte>(Encoding.ASCII.GetBytes("prog" + letter));
             bytes.AddRange(data);
             return bytes.ToArray();
         }
 
-        private static byte[] Ser(int ucNr, char letter, IEnumerable<byte> data)
+        public static byte[] Ser(int ucNr, char letter, IEnumerable<byte> data)
         {
             byte[] d = data.ToArray();
             List<byte> bytes = new List<byte>() { (byte)'S', (byte)'e', (byte)'r', (byte)ucNr, (byte)letter, (byte)d.Length };
@@ -58,10 +58,25 @@ namespace ClassLibraryClient
         }
 
         /// <summary>
+        /// The "Ser" form for sub-centrals at version 10101 or higher: the data, then the given
+        /// random byte and an inner checksum, the byte sum from byte 3 up to the last byte. The
+        /// length byte counts the random byte and the checksum.
+        /// </summary>
+        public static byte[] SerSealed(int ucNr, char letter, IEnumerable<byte> data, byte random)
+        {
+            List<byte> d = new List<byte>(data);
+            d.Add(random);
+            d.Add(0x00);
+            byte[] bytes = Ser(ucNr, letter, d);
+            bytes[bytes.Length - 1] = Checksum.checksum(bytes, 3, bytes.Length - 1);
+            return bytes;
+        }
+
+        /// <summary>
         /// The stored checksum of a packet: "prog" packets sum from byte 5, "Ser" packets from byte
         /// 6 plus their letter, the LarmNet packets from byte 3.
         /// </summary>
-        private static byte PacketChecksum(byte[] data)
+        public static byte PacketChecksum(byte[] data)
         {
             if (data[0] == 'S')
                 return (byte)(Checksum.checksum(data, 6, data.Length) + data[4]);
@@ -70,7 +85,7 @@ namespace ClassLibraryClient
             return Checksum.checksum(data, 5, data.Length);
         }
 
-        private static tblUtdata Utdata(int ce, byte[] data, string text, string kolliId, bool waitReply)
+        public static tblUtdata Utdata(int ce, byte[] data, string text, string kolliId, bool waitReply)
         {
             return new tblUtdata()
             {
@@ -378,6 +393,10 @@ namespace ClassLibraryClient
                 tblFastighet estate = db.tblFastighets.FirstOrDefault(f => f.id == estateId);
                 bool mifare = estate != null && estate.fltHarMifare;
                 tblCE[] centrals = AccessCentrals(db, estateId);
+                Dictionary<int, tblLasare[]> readersByCe = new Dictionary<int, tblLasare[]>();
+                foreach (tblCE ce in centrals)
+                    if (!readersByCe.ContainsKey(ce.id))
+                        readersByCe[ce.id] = db.tblLasares.Where(l => l.fltCE == ce.id).OrderBy(l => l.fltNr).ToArray();
                 tblKortPositon[] positions = db.tblKortPositons.Where(p => p.fltFastighet == estateId).ToArray();
                 if (cardIds != null)
                     positions = positions.Where(p => cardIds.Contains(p.fltKort)).ToArray();
@@ -403,7 +422,7 @@ namespace ClassLibraryClient
                     foreach (tblCE ce in centrals)
                     {
                         List<byte> data = new List<byte>(head);
-                        foreach (tblLasare reader in db.tblLasares.Where(l => l.fltCE == ce.id).OrderBy(l => l.fltNr).ToArray())
+                        foreach (tblLasare reader in readersByCe[ce.id])
                         {
                             var levels = access.Where(a => a.fltLasare == reader.id).ToArray();
                             if (levels.Length > 0)
@@ -446,6 +465,10 @@ namespace ClassLibraryClient
                 tblFastighet estate = db.tblFastighets.FirstOrDefault(f => f.id == estateId);
                 bool mifare = estate != null && estate.fltHarMifare;
                 tblCE[] centrals = AccessCentrals(db, estateId);
+                Dictionary<int, tblLasare[]> readersByCe = new Dictionary<int, tblLasare[]>();
+                foreach (tblCE ce in centrals)
+                    if (!readersByCe.ContainsKey(ce.id))
+                        readersByCe[ce.id] = db.tblLasares.Where(l => l.fltCE == ce.id).OrderBy(l => l.fltNr).ToArray();
                 tblPasserkod[] codes = db.tblPasserkods.Where(p => p.fltFastighet == estateId).ToArray().Where(p => nr == null || p.fltNr == nr).ToArray();
                 foreach (tblPasserkod code in codes)
                 {
@@ -463,7 +486,7 @@ namespace ClassLibraryClient
                     foreach (tblCE ce in centrals)
                     {
                         List<byte> data = new List<byte>(head);
-                        foreach (tblLasare reader in db.tblLasares.Where(l => l.fltCE == ce.id).OrderBy(l => l.fltNr).ToArray())
+                        foreach (tblLasare reader in readersByCe[ce.id])
                         {
                             if (readers.Contains(reader.id))
                                 data.AddRange(Short(reader.fltNr));
