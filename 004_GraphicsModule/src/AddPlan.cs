@@ -12,6 +12,9 @@ namespace GraphicsModule
     /// </summary>
     public partial class AddPlan : Form
     {
+        // The bytes of the file shown in the preview, saved as they are; null when there is no preview.
+        private byte[] _bild;
+
         public AddPlan()
         {
             InitializeComponent();
@@ -29,11 +32,14 @@ namespace GraphicsModule
         {
             // The preview is read from a copy of the bytes so the file is not kept open.
             pictureBoxBild.Image = null;
+            _bild = null;
             if (File.Exists(textBoxFil.Text))
             {
                 try
                 {
-                    pictureBoxBild.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(textBoxFil.Text)));
+                    byte[] bild = File.ReadAllBytes(textBoxFil.Text);
+                    pictureBoxBild.Image = Image.FromStream(new MemoryStream(bild));
+                    _bild = bild;
                 }
                 catch (Exception)
                 {
@@ -58,7 +64,7 @@ namespace GraphicsModule
                 tblGPlan plan = new tblGPlan();
                 plan.fltFastighet = ClientSettings.Instance.CurrentUser.CurrentEstate.Id;
                 plan.fltNamn = textBoxNamn.Text.Trim();
-                plan.fltBild = new System.Data.Linq.Binary(File.ReadAllBytes(textBoxFil.Text));
+                plan.fltBild = new System.Data.Linq.Binary(_bild);
                 gdc.tblGPlans.InsertOnSubmit(plan);
                 gdc.SubmitChanges();
             }

@@ -11,6 +11,9 @@ namespace GraphicsModule
     /// </summary>
     public partial class AddSymbol : Form
     {
+        // The bytes of the file shown in the preview, saved as they are; null when there is no preview.
+        private byte[] _bild;
+
         public AddSymbol()
         {
             InitializeComponent();
@@ -28,11 +31,14 @@ namespace GraphicsModule
         {
             // The preview is read from a copy of the bytes so the file is not kept open.
             pictureBoxBild.Image = null;
+            _bild = null;
             if (File.Exists(textBoxFil.Text))
             {
                 try
                 {
-                    pictureBoxBild.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(textBoxFil.Text)));
+                    byte[] bild = File.ReadAllBytes(textBoxFil.Text);
+                    pictureBoxBild.Image = Image.FromStream(new MemoryStream(bild));
+                    _bild = bild;
                 }
                 catch (Exception)
                 {
@@ -56,7 +62,7 @@ namespace GraphicsModule
             {
                 tblGSymbol symbol = new tblGSymbol();
                 symbol.fltNamn = textBoxNamn.Text.Trim();
-                symbol.fltBild = new System.Data.Linq.Binary(File.ReadAllBytes(textBoxFil.Text));
+                symbol.fltBild = new System.Data.Linq.Binary(_bild);
                 gdc.tblGSymbols.InsertOnSubmit(symbol);
                 gdc.SubmitChanges();
             }

@@ -13,8 +13,8 @@ namespace TORRORO
     /// </summary>
     public partial class AutoTillkForm : Form
     {
-        private static readonly string[] DayType = new string[] { "Måndag", "Tisdag", "Onsdag", "Torsdag",
-                        "Fredag", "Lördag", "Söndag", "Helgdag", "Bdag", "Cdag" };
+        // The calendar's day types; position plus one is the code kept in fltDagTyp.
+        private static readonly string[] DayType = KalenderForm.Kalender.DayType;
 
         private int _autoTillkId;
 
@@ -36,7 +36,7 @@ namespace TORRORO
             {
                 dataGridViewAutoTillk.DataSource = dc.tblAutoTillks.Where(a => a.fltFastighet == ClientSettings.Instance.CurrentUser.CurrentEstate.Id)
                     .OrderBy(a => a.fltNr).ToList()
-                    .Select(a => new { a.id, a.fltNr, DagTyp = a.fltDagTyp > 0 && a.fltDagTyp <= DayType.Length ? DayType[a.fltDagTyp - 1] : "", a.fltTid }).ToList();
+                    .Select(a => new { a.id, a.fltNr, DagTyp = KalenderForm.Kalender.GetDayName(a.fltDagTyp), a.fltTid }).ToList();
             }
         }
 

@@ -82,10 +82,7 @@ namespace TORRORO
                 {
                     ce = new tblCE();
                     // The lowest free central number, as ExpandingList numbers a new central.
-                    int[] nrs = db.tblCEs.Select(c => c.fltNr).ToArray();
-                    for (int i = 1; i < Int16.MaxValue && ce.fltNr == 0; i++)
-                        if (!nrs.Contains(i))
-                            ce.fltNr = i;
+                    ce.fltNr = Common.LowestFreeNumber(db.tblCEs.Select(c => c.fltNr).ToArray(), Int16.MaxValue - 1);
                     ce.fltTyp = CallerType;
                     ce.fltFastighet = ClientSettings.Instance.CurrentUser.CurrentEstate.Id;
                     db.tblCEs.InsertOnSubmit(ce);

@@ -96,6 +96,21 @@ namespace TORRORO
             return (i >= 0);
         }
 
+        /// <summary>
+        /// The lowest number from 1 up to and including max that is not in used, or 0 when all
+        /// of them are taken; ExpandingList numbers a new central this way.
+        /// </summary>
+        public static int LowestFreeNumber(System.Collections.Generic.IEnumerable<int> used, int max)
+        {
+            var taken = new System.Collections.Generic.HashSet<int>(used);
+            for (int i = 1; i <= max; i++)
+            {
+                if (!taken.Contains(i))
+                    return i;
+            }
+            return 0;
+        }
+
         public static int GetFreeCardpositions(int fastighet, LORMETRODataContext dc)
         {
             int antalHyrKort =

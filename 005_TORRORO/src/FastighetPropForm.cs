@@ -24,15 +24,10 @@ namespace TORRORO
             using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
             {
                 // Offers the lowest number from 1 upward that no property has.
-                byte[] nrs = db.tblFastighets.Select(f => f.fltNr).ToArray();
-                for (int i = 1; i <= byte.MaxValue; i++)
-                {
-                    if (!nrs.Contains((byte)i))
-                    {
-                        numericUpDownNr.Value = i;
-                        break;
-                    }
-                }
+                // When all 1..255 are taken the designer's value stays.
+                int nr = Common.LowestFreeNumber(db.tblFastighets.Select(f => f.fltNr).ToArray().Select(n => (int)n), byte.MaxValue);
+                if (nr != 0)
+                    numericUpDownNr.Value = nr;
             }
         }
 

@@ -90,20 +90,13 @@ namespace TORRORO
 					{
 						// The cards and the estates of the linked templates are read before the links go, so
 						// the cards can be sent again without this template's access.
-						int[] cards = dataContext.tblKortTillhorGlobalMalls.Where((tblKortTillhorGlobalMall k) => k.globalMallId == index).Select((tblKortTillhorGlobalMall k) => k.fltKort).ToArray();
-						int[] estates = (from b in dataContext.tblGlobalMallBehs join m in dataContext.tblMallars on b.fltMall equals m.id where b.globalMallId == index select m.fltFastighet).Distinct().ToArray();
+						Action sendCards = GlobalMallPropForm.CardSender(dataContext, index);
 						dataContext.tblGlobalMallBehs.DeleteAllOnSubmit(dataContext.tblGlobalMallBehs.Where((tblGlobalMallBeh b) => b.globalMallId == index).ToArray());
 						dataContext.tblKortTillhorGlobalMalls.DeleteAllOnSubmit(dataContext.tblKortTillhorGlobalMalls.Where((tblKortTillhorGlobalMall k) => k.globalMallId == index).ToArray());
 						Data.Submit(dataContext);
 						dataContext.tblGlobalMalls.DeleteOnSubmit(mall);
 						Data.Submit(dataContext);
-						foreach (int estate in estates)
-						{
-							if (cards.Length > 0)
-							{
-								Output.Instance.Card(cards, estate);
-							}
-						}
+						sendCards();
 					}
 				}
 				this.Retrieve();

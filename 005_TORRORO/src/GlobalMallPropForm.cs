@@ -219,13 +219,7 @@ namespace TORRORO
 				// All cards of the global template are sent to every estate that one of its templates belongs to.
 				using (var dc = new LORMETRODataContext(Settings.Instance.SqlSys))
 				{
-					var cards = dc.tblKortTillhorGlobalMalls.Where(k => k.globalMallId == _mall.globalMallId).Select(k => k.fltKort).ToArray();
-					var estates = (from b in dc.tblGlobalMallBehs join m in dc.tblMallars on b.fltMall equals m.id where b.globalMallId == _mall.globalMallId select m.fltFastighet).Distinct().ToArray();
-					foreach (var estate in estates)
-					{
-						if (cards.Length > 0)
-							Output.Instance.Card(cards, estate);
-					}
+					CardSender(dc, _mall.globalMallId)();
 				}
 				Close();
 			}
@@ -233,6 +227,25 @@ namespace TORRORO
 			{
 				MessageBox.Show(ex.Message, "Fel");
 			}
+		}
+
+		/// <summary>
+		/// Reads, now, the cards of the global template and the estates its templates belong to,
+		/// and returns what sends those cards (Output.Instance.Card) to each of those estates. The
+		/// reading comes first so a delete can send them after the links are gone.
+		/// </summary>
+		internal static Action CardSender(LORMETRODataContext dc, int globalMallId)
+		{
+			var cards = dc.tblKortTillhorGlobalMalls.Where(k => k.globalMallId == globalMallId).Select(k => k.fltKort).ToArray();
+			var estates = (from b in dc.tblGlobalMallBehs join m in dc.tblMallars on b.fltMall equals m.id where b.globalMallId == globalMallId select m.fltFastighet).Distinct().ToArray();
+			return () =>
+			{
+				foreach (var estate in estates)
+				{
+					if (cards.Length > 0)
+						Output.Instance.Card(cards, estate);
+				}
+			};
 		}
 
 		protected override void Dispose(bool disposing)

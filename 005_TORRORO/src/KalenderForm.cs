@@ -47,7 +47,7 @@ namespace TORRORO {
         /// <summary>
         /// One grid row, either generated for a date or loaded from tblKalender.
         /// </summary>
-        class Kalender {
+        internal class Kalender {
             public int id { get; set; }
             public DateTime fltDatum { get; set; }
             public byte fltDagTyp { get; set; }
@@ -90,7 +90,7 @@ namespace TORRORO {
             /// </summary>
             /// <param name="day">Dagtyp nummer</param>
             /// <returns>Dagtyp/Tom sträng</returns>
-            public static string GetDayName(int day) {
+            internal static string GetDayName(int day) {
                 // Codes outside 1..DayType.Length, such as 0, give an empty name.
                 if(day>0 && day<=DayType.Length)
                     return DayType[day-1];
@@ -101,7 +101,7 @@ namespace TORRORO {
             /// The array position plus one is the day-type code kept in fltDagTyp, so 1..7 are
             /// weekdays, 8 is Helgdag, 9 Bdag and 10 Cdag.
             /// </summary>
-            readonly static string[] DayType = new string[] { "Måndag", "Tisdag", "Onsdag", "Torsdag", 
+            internal readonly static string[] DayType = new string[] { "Måndag", "Tisdag", "Onsdag", "Torsdag", 
                         "Fredag", "Lördag", "Söndag", "Helgdag", "Bdag", "Cdag" };
         }
 

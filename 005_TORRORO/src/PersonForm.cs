@@ -25,6 +25,14 @@ namespace TORRORO
             dataGridViewPersoner.AutoGenerateColumns = false;
             dataGridViewKort.AutoGenerateColumns = false;
 
+            // The estate's templates do not depend on the person, so they are read once.
+            using (var dc = new LORMETRODataContext(Settings.Instance.SqlSys))
+            {
+                comboBoxMall.DataSource = dc.tblMallars.Where(m => m.fltFastighet == ClientSettings.Instance.CurrentUser.CurrentEstate.Id && !m.fltSenecta).OrderBy(m => m.fltNr).ToList();
+            }
+            comboBoxMall.DisplayMember = "fltBeskrivning";
+            comboBoxMall.SelectedIndex = -1;
+
             Retrieve(0);
         }
 
@@ -89,9 +97,7 @@ namespace TORRORO
             using (var dc = new LORMETRODataContext(Settings.Instance.SqlSys))
             {
                 dataGridViewKort.DataSource = dc.tblKorts.Where(k => k.fltPerson == _personId).OrderBy(k => k.fltNr).ToList();
-                comboBoxMall.DataSource = dc.tblMallars.Where(m => m.fltFastighet == ClientSettings.Instance.CurrentUser.CurrentEstate.Id && !m.fltSenecta).OrderBy(m => m.fltNr).ToList();
             }
-            comboBoxMall.DisplayMember = "fltBeskrivning";
             comboBoxMall.SelectedIndex = -1;
         }
 
@@ -253,16 +259,14 @@ namespace TORRORO
                         fltUtlamnadAv = op,
                         fltSenastAndradAv = op,
                         fltPerson = _personId,
-                        fltForetag = dc.tblFastighets.First(f => f.id == estate).fltForetag
+                        fltForetag = ClientSettings.Instance.CurrentUser.CurrentEstate.CompanyId
                     };
                     dc.tblKorts.InsertOnSubmit(kort);
                     Data.Submit(dc);
 
                     // The lowest position of the estate that no card holds.
                     var used = dc.tblKortPositons.Where(p => p.fltFastighet == estate).Select(p => p.fltKortPosition).ToList();
-                    short pos = 1;
-                    while (used.Contains(pos))
-                        pos++;
+                    short pos = (short)Common.LowestFreeNumber(used.Select(p => (int)p), short.MaxValue);
                     dc.tblKortPositons.InsertOnSubmit(new tblKortPositon { fltKort = kort.id, fltFastighet = estate, fltKortPosition = pos });
                     var mall = comboBoxMall.SelectedItem as tblMallar;
                     if (mall != null)

@@ -16,8 +16,8 @@ namespace TORRORO
     /// </summary>
     public partial class SchemaForm : Form
     {
-        private static readonly string[] DayType = new string[] { "Måndag", "Tisdag", "Onsdag", "Torsdag",
-                        "Fredag", "Lördag", "Söndag", "Helgdag", "Bdag", "Cdag" };
+        // The calendar's day types; position plus one is the code kept in fltDagTyp.
+        private static readonly string[] DayType = KalenderForm.Kalender.DayType;
 
         private int _schemaId;
 
