@@ -82,6 +82,22 @@ namespace TORRORO.Tests
         }
 
         [Fact]
+        public void ContextMenuWithNothingSelectedOffersOnlyNewCentrals()
+        {
+            StandIns.Login();
+            using (var form = new Central3000ConfigModule.CentralForm())
+            {
+                Call(form, "unselectMenuItem_Click", null, EventArgs.Empty);
+                Call(form, "rightClickContextMenu_Opening", null, new System.ComponentModel.CancelEventArgs());
+                Assert.False(Field<ToolStripMenuItem>(form, "addUCMenuItem").Enabled);
+                Assert.False(Field<ToolStripMenuItem>(form, "livevisningMenuItem").Enabled);
+                Assert.True(Field<ToolStripMenuItem>(form, "addNordicCEMenuItem").Available);
+                Call(form, "addNordicCEMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(5, Assert.IsType<tblCE>(Field<IO>(form, "io1").treeView1.SelectedNode.Tag).fltTyp);
+            }
+        }
+
+        [Fact]
         public void MenuEntryShowsTheZoneStatusWindow()
         {
             StandIns.Login();

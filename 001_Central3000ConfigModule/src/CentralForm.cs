@@ -1352,7 +1352,7 @@ namespace Central3000ConfigModule {
         
         /// <summary>
         /// Every item is first reset to visible and enabled, then switched off or on to suit the
-        /// selected node. With nothing selected, only the defaults below apply.
+        /// selected node. With nothing selected, only the items that add a panel are offered.
         /// </summary>
         private void rightClickContextMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e) {
             foreach (System.Windows.Forms.ToolStripMenuItem item in this.rightClickContextMenu.Items) {
@@ -1376,6 +1376,9 @@ namespace Central3000ConfigModule {
             addNordicCEMenuItem.Visible = false;
             addNordicIngangMenuItem.Visible = false;
             if ((this.io1.treeView1.SelectedNode == null)) {
+                addUCMenuItem.Enabled = false;
+                livevisningMenuItem.Enabled = false;
+                addNordicCEMenuItem.Visible = true;
                 return;
             }
             if (((this.io1.treeView1.SelectedNode != null) 
@@ -1385,19 +1388,16 @@ namespace Central3000ConfigModule {
                 addLarmnetCAMenuItem.Enabled = true;
                 addCentralMenuItem.Enabled = true;
                 addCI4MenuItem.Enabled = true;
-                if ((this.io1.treeView1.SelectedNode == null)) {
-                    addNordicCEMenuItem.Visible = true;
-                }
                 livevisningMenuItem.Enabled = false;
                 if ((this.io1.treeView1.SelectedNode != null)) {
                     addCentralMenuItem.Enabled = false;
                     addCI4MenuItem.Enabled = false;
                     addLarmnetCAMenuItem.Enabled = false;
-                    // Group nodes are recognised by their text, and their parent's Tag must be a
-                    // tblCE. Panels of type 6 get the add-input item instead of the push item.
+                    // Group nodes are recognised by their text. Panels (tblCE) of type 6 get the
+                    // add-input item instead of the push item; sub-panels (tblUC) get the push item.
                     if ((this.io1.treeView1.SelectedNode.Text == "Ingångar")) {
-                        if ((((ClassLibrary.db.tblCE)(this.io1.treeView1.SelectedNode.Parent.Tag)).fltTyp 
-                                    == 6)) {
+                        if (((this.io1.treeView1.SelectedNode.Parent.Tag is ClassLibrary.db.tblCE) 
+                                    && (((ClassLibrary.db.tblCE)(this.io1.treeView1.SelectedNode.Parent.Tag)).fltTyp == 6))) {
                             addLarmNetIngangMenuItem.Visible = true;
                             sendIngangsMenuItem.Visible = false;
                         }
@@ -1417,8 +1417,8 @@ namespace Central3000ConfigModule {
                                 // Zones of a type 6 panel are added one by one rather than pushed,
                                 // so the push item is hidden for them.
                                 if ((this.io1.treeView1.SelectedNode.Text == "Zoner")) {
-                                    if ((((ClassLibrary.db.tblCE)(this.io1.treeView1.SelectedNode.Parent.Tag)).fltTyp 
-                                                == 6)) {
+                                    if (((this.io1.treeView1.SelectedNode.Parent.Tag is ClassLibrary.db.tblCE) 
+                                                && (((ClassLibrary.db.tblCE)(this.io1.treeView1.SelectedNode.Parent.Tag)).fltTyp == 6))) {
                                         removeMenuItem.Visible = false;
                                         addLarmNetZoneMenuItem.Visible = true;
                                         sendZonesMenuItem.Visible = false;
