@@ -29,6 +29,7 @@ namespace Central3000ConfigModule
             vutgang1.OnVUtgangSaved += new ChangeEvents.IngangEventHandler(vutgang1_OnVUtgangSaved);
             map1.OnMapSaved += new ChangeEvents.IngangEventHandler(map1_OnMapSaved);
             nordicIngang1.OnIngangSaved += new ChangeEvents.IngangEventHandler(nordicIngang1_OnIngangSaved);
+            larmNetIngang1.OnIngangSaved += new ChangeEvents.IngangEventHandler(nordicIngang1_OnIngangSaved);
 
             // Highlight selected node even when focus it outside the control
             treeView1.HideSelection = false;
@@ -136,8 +137,8 @@ namespace Central3000ConfigModule
         {
             using (LORMETRODataContext bdb = new LORMETRODataContext(Settings.Instance.SqlSys))
             {
-                // Inputs of a type 5 unit are listed by name alone, so the number prefix is left
-                // out here too.
+                // Inputs of a type 5 or 6 unit are listed by name alone, so the number prefix is
+                // left out here too.
                 treeView1.SelectedNode.Tag = bdb.tblSektions.FirstOrDefault(i => i.id == (treeView1.SelectedNode.Tag as tblSektion).id);
                 // ändra i trädet
                 treeView1.SelectedNode.Text =  (treeView1.SelectedNode.Tag as tblSektion).fltNamn;
