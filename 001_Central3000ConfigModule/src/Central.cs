@@ -164,6 +164,7 @@ namespace Central3000ConfigModule
             this.checkBox1.Checked = uc.fltAktiverad;
             ladda_som_aktiv_button.Visible = true;
             ladda_som_ej_aktiv_button.Visible = true;
+            checkBox1.Visible = buttonLoadAll.Visible = true;
             checkBox_class4.Visible = false;
             checkBoxSkarm.Visible = false;
             this.groupBox2.Visible = false;
