@@ -67,8 +67,15 @@ namespace TORRORO
             printDialog.AllowSomePages = false;
             printDialog.UseEXDialog = true;
             printDialog.Document = printDocument;
-            if (printDialog.ShowDialog() == DialogResult.OK)
-                printDocument.Print();
+            try
+            {
+                if (printDialog.ShowDialog() == DialogResult.OK)
+                    printDocument.Print();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Kunde inte skriva ut");
+            }
         }
 
         private void buttonClose_Click(object sender, EventArgs e)
