@@ -601,7 +601,6 @@ namespace TORRORO
                 MaximizeBox = false;
                 MinimizeBox = false;
                 ControlBox = false;
-                this.Size = new System.Drawing.Size(0, 0);
 
                 foreach (Type t in thePluginsType)
                 {
