@@ -703,6 +703,15 @@ namespace TORRORO
         }
 
         /// <summary>
+        /// The item of mainMenu with the same texts as the given item and its parents
+        /// </summary>
+        MenuItem MainMenuItem(MenuItem item)
+        {
+            Menu parent = item.Parent is MenuItem ? MainMenuItem((MenuItem)item.Parent) : (Menu)mainMenu;
+            return parent.MenuItems.Cast<MenuItem>().First(i => i.Text == item.Text);
+        }
+
+        /// <summary>
         /// Menu item selected
         /// </summary>
         /// <param name="sender"></param>
@@ -710,8 +719,10 @@ namespace TORRORO
         void MenuItem_Click(object sender, EventArgs e)
         {
             // The Tag string of the clicked item picks the action. Items without a Tag throw here,
-            // and tags with no case, such as "status_alarm", do nothing.
-            switch ((sender as MenuItem).Tag.ToString())
+            // and tags with no case, such as "status_alarm", do nothing. With a maximised MDI child
+            // Mono shows a copy of the menu whose items have no Tag: the mainMenu item with the same
+            // texts has it.
+            switch (((sender as MenuItem).Tag ?? MainMenuItem((MenuItem)sender).Tag).ToString())
             {
                 case ("archive_estate"):
                     // IsWindowCreated focuses an already open window of that type, so each window
