@@ -381,6 +381,13 @@ namespace TORRORO
                             entities.tblMaps.DeleteAllOnSubmit(entities.tblMaps.Where(i => i.fltUC == uc.id).ToArray());
                         }
                         entities.tblUCs.DeleteAllOnSubmit(entities.tblUCs.Where(i => i.fltCE == central.id).ToArray());
+                        // A dialler's numbers and codes likewise go before the dialler.
+                        foreach (var caller in entities.tblUppringares.Where(i => i.fltCE == central.id))
+                        {
+                            entities.tblUppringarNrs.DeleteAllOnSubmit(entities.tblUppringarNrs.Where(i => i.fltUppringare == caller.id).ToArray());
+                            entities.tblUppringarKods.DeleteAllOnSubmit(entities.tblUppringarKods.Where(i => i.fltUppringare == caller.id).ToArray());
+                        }
+                        entities.tblUppringares.DeleteAllOnSubmit(entities.tblUppringares.Where(i => i.fltCE == central.id).ToArray());
 
                         // The dependents are committed in their own submit. Only after that is the
                         // unit row deleted, so it is never removed while rows still point at it.
