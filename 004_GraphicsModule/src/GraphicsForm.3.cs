@@ -198,7 +198,9 @@ namespace GraphicsModule
 
         private void panel1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-
+            // Without a plan the lists stay null and there is nothing to open.
+            if (readerList == null)
+                return;
             foreach (tblGLasare l in readerList)
             {
                 if (e.X >= l.x && e.X < l.x + 20 && e.Y >= l.y && e.Y < l.y + 20)
@@ -354,6 +356,9 @@ namespace GraphicsModule
 
         private void SaveButton_Click(object sender, EventArgs e)
         {
+            // Without a plan the lists stay null and there is nothing to save.
+            if (readerList == null)
+                return;
             foreach (tblGLasare l in readerList)
             {
                 // Only items with no row of that id are inserted. Existing rows are written by the
