@@ -186,6 +186,29 @@ namespace TORRORO.Tests
         }
     
         [Fact]
+        public void SectionChosenInANewFireCentralIsTheOneSaved()
+        {
+            using (var form = new ExpandingList((byte)2))
+            {
+                Field<TextBox>(form, "textBox_name").Text = "Brand 2000";
+                OnModal(f => f.DialogResult = DialogResult.Yes);
+                var sixteen = Field<RadioButton>(form, "radioButton1");
+                sixteen.Checked = true;
+                Call(form, "radioBtn_CheckedChanged", sixteen, EventArgs.Empty);
+                Field<ListboxLabelButtonControl>(form, "listboxLabelButtonControl1").listbox.SelectedIndex = 0;   // Sektioner
+                var sections = (ListboxLabelButtonControl)Field<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls.Find("listbox2", false)[0];
+                sections.listbox.SelectedIndex = 2;
+                Field<TextBox>(form._window, "txtBox_inputClassicName").Text = "Pannrum";
+                Click(form, "button_save_Click");
+            }
+            using (var db = Db())
+            {
+                tblCE ce = db.tblCEs.Single(c => c.fltNamn == "Brand 2000");
+                Assert.Equal(new[] { "Används ej", "Används ej", "Pannrum" }, db.tblSektions.Where(s => s.fltCE == ce.id && s.fltNr <= 3).OrderBy(s => s.fltNr).Select(s => s.fltNamn).ToArray());
+            }
+        }
+    
+        [Fact]
         public void EstateIsCreatedEditedAndDeletedWithItsCentrals()
         {
             using (var list = new Fastighet())

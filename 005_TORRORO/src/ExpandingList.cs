@@ -373,6 +373,7 @@ namespace TORRORO
                         _dh.sektioner[i] = new tblSektion();
                         _dh.sektioner[i].fltNamn = "Används ej";
                         _dh.sektioner[i].fltNr = Byte.Parse((i + 1).ToString());
+                        _dh.sektioner[i].id = _dh.sektioner[i].fltNr;
                         _dh.sektioner[i].fltStatus = (byte)Section_status.Enabled;
                         _dh.sektioner[i].tblCE = _dh.central;
                     }   
@@ -586,7 +587,7 @@ namespace TORRORO
                 else
                 {
                     tblCE ce = ctx.tblCEs.FirstOrDefault(row => row.id == _dh.central.id);
-                    ce.fltNamn = textBox_name.Text;
+                    ce.fltNamn = _dh.central.fltNamn = textBox_name.Text;
                     ce.fltAktiverad = checkBox_activated.Checked;
                     // When editing, an empty port is stored as 0, and any other text is parsed
                     // directly.
