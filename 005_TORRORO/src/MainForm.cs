@@ -38,6 +38,7 @@ namespace TORRORO
 
         public List<Type> thePluginsType = new List<Type>();
         public List<string> thePluginsName = new List<string>();
+        List<MenuItem> thePluginItems = new List<MenuItem>();
         public static MainForm MainFormInstance;
         public static bool loggedIn = false;
         private bool hideRealLog = false;
@@ -444,6 +445,7 @@ namespace TORRORO
                                                             try
                                                             {
                                                                 secLev = int.Parse(item.Tag.ToString());
+                                                                thePluginItems.Add(item);
                                                                 if ((ClientSettings.Instance.CurrentUser.CurrentOperator.SecLev & secLev) != 0)
                                                                 {
                                                                     item.Enabled = true;
@@ -696,6 +698,11 @@ namespace TORRORO
 
             }
 
+            // Plug-in items whose numeric Tag shares a bit with secLev follow the same rule.
+            foreach (MenuItem item in thePluginItems)
+                if ((secLev & int.Parse(item.Tag.ToString())) != 0 || !isSignedIn)
+                    item.Enabled = isSignedIn;
+
             // These items follow only the sign-in state, whatever the SecLev bits.
             menuItem_status.Enabled = isSignedIn;
             menuItem_status_alarm.Enabled = isSignedIn;
@@ -908,6 +915,9 @@ namespace TORRORO
                     RapportForm rF = new RapportForm();
                     rF.MdiParent = this;
                     rF.Show();
+                    break;
+                case ("status_realLog"): // the menu's Ctrl+L
+                    MainForm_KeyDown(sender, new KeyEventArgs(Keys.Control | Keys.L));
                     break;
 
                 case ("log_show"): // open LogForm
