@@ -51,7 +51,7 @@ namespace TORRORO.Tests
         }
 
         [Fact]
-        public void DailyReportShowsTheOperatorEventsOfTheDay()
+        public void DailyReportShowsTheOperatorEventsOfTheDayWithTheirType()
         {
             StandIns.Reset();
             StandIns.Login();
@@ -61,7 +61,11 @@ namespace TORRORO.Tests
             {
                 Call(form, "buttonOperator_Click", null, EventArgs.Empty);
                 DataGridView grid = Field<DataGridView>(form, "dataGridViewLog");
-                Assert.Equal(276, ((tblHandelseLog)grid.Rows.Cast<DataGridViewRow>().Single().DataBoundItem).fltHandelseNr);
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(276, row.Cells["nrColumn"].Value);
+                // The Typ column shows the event type's text, and only the designer's columns show.
+                Assert.Equal("Delsystem borttaget", row.Cells["typColumn"].Value);
+                Assert.Equal(8, grid.Columns.Count);
             }
         }
 

@@ -213,7 +213,7 @@ namespace TORRORO
                         (h.typ.fltHandelseNr >= 172 && h.typ.fltHandelseNr <= 221)))
 
                     .OrderBy(h => h.l.fltTid)
-                    .Select(h => h.l).ToArray();
+                    .Select(h => new { h.l.fltTid, h.l.fltHandelseNr, h.typ.fltBeskrivning, h.l.fltText, h.l.fltLasare, h.l.fltZon, h.l.fltKortNr, h.l.fltNamn }).ToArray();
 
                 // Re-centres the title label, whose width changes with its new text.
                 RapportForm_SizeChanged(null, null);
@@ -233,7 +233,7 @@ namespace TORRORO
 
                     .OrderBy(h => h.l.fltTid)
 
-                    .Select(h => h.l).ToArray();
+                    .Select(h => new { h.l.fltTid, h.l.fltHandelseNr, h.typ.fltBeskrivning, h.l.fltText, h.l.fltLasare, h.l.fltZon, h.l.fltKortNr, h.l.fltNamn }).ToArray();
 
                 this.RapportForm_SizeChanged(null, null);
             }
@@ -248,7 +248,7 @@ namespace TORRORO
                     .Join(context.tblHandelseTyps, l => l.fltHandelseNr, typ => typ.id, (l, typ) => new { l, typ })
                     .Where(h => h.l.fltTid >= this.start && h.l.fltTid < this.stop && h.typ.fltNiva == 1)
                     .OrderBy(h => h.l.fltTid)
-                    .Select(h => h.l).ToArray();
+                    .Select(h => new { h.l.fltTid, h.l.fltHandelseNr, h.typ.fltBeskrivning, h.l.fltText, h.l.fltLasare, h.l.fltZon, h.l.fltKortNr, h.l.fltNamn }).ToArray();
 
                 this.RapportForm_SizeChanged(null, null);
             }
