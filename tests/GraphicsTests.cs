@@ -263,6 +263,28 @@ namespace TORRORO.Tests
             Assert.Equal(Enumerable.Range(2, 10).Reverse().Select(i => "Person " + i), view.Items.Cast<ListViewItem>().Select(i => i.Text));
         }
 
+        [Fact]
+        public void ResetAllAlarmsAcknowledgesTheLarmNetCentralsOfTheCurrentEstate()
+        {
+            tblCE here;
+            using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
+            {
+                // The estate's id differs from its company's, unlike the first estate's.
+                var second = new tblFastighet { fltNr = 2, fltNamn = "Fastighet 2", fltMaxAntalKort = 1000, fltForetag = ClientSettings.Instance.CurrentUser.CurrentCompany.Id };
+                db.tblFastighets.InsertOnSubmit(second);
+                db.SubmitChanges();
+                here = new tblCE { fltNamn = "LarmNet 2", fltIp = "", fltTyp = 6, fltNr = 2, fltFastighet = second.id };
+                db.tblCEs.InsertOnSubmit(here);
+                db.tblCEs.InsertOnSubmit(new tblCE { fltNamn = "LarmNet 1", fltIp = "", fltTyp = 6, fltNr = 1, fltFastighet = estate });
+                db.SubmitChanges();
+                ClientSettings.Instance.CurrentUser.CurrentEstate = new Estate(second);
+            }
+            var form = Open(false);
+            Call(form, "KvitteraAllaLarmnet", (object)null);
+            using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
+                Assert.Equal(new[] { here.id }, db.tblUtdatas.Where(u => u.fltText == "LarmNet: kvittera alla larm").Select(u => u.fltCE).ToArray());
+        }
+
         static tblHandelseLog Passage(int lasare, int fastighet, string namn, DateTime tid)
         {
             return new tblHandelseLog { fltLasare = lasare, fltFastighet = fastighet, fltNamn = namn, fltKortNr = "1234", fltTid = tid, fltText = "", fltFastighetNamn = "", fltLopNr = "" };

@@ -534,10 +534,9 @@ namespace GraphicsModule
                 using (LORMETRODataContext gdc =
                     new LORMETRODataContext(ClassLibrary.Settings.Instance.SqlSys))
                 {
-                    // Only panels whose fltFastighet matches the current user's company are
-                    // visited, and only those of type 6 are acknowledged. The ex passed by ref is
-                    // never read afterwards.
-                    foreach (var ce in gdc.tblCEs.Where(c => c.fltFastighet == ClientSettings.Instance.CurrentUser.CurrentCompany.Id).ToList())
+                    // Only panels of the current estate are visited, and only those of type 6 are
+                    // acknowledged. The ex passed by ref is never read afterwards.
+                    foreach (var ce in gdc.tblCEs.Where(c => c.fltFastighet == ClientSettings.Instance.CurrentUser.CurrentEstate.Id).ToList())
                     {
                         Exception ex = new Exception();
                         if (ce.fltTyp == 6)
