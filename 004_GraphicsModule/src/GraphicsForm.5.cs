@@ -247,14 +247,12 @@ namespace GraphicsModule
 
         private void rotateSection(int sectionid, int rotation)
         {
-            using (GraphicsDataContext gr =
-                new GraphicsDataContext(ClassLibrary.Settings.Instance.SqlModul))
-            {
-                // This changes every tblGSektioner row for the section, on every plan. Only the
-                // database is written here; sektionList and the panel are not touched.
-                var x = gr.ExecuteCommand("UPDATE tblGSektioner set fltRotation={0} WHERE fltSektion = {1}",
-                    rotation, sectionid);
-            }
+            // This changes every tblGSektioner row for the section, on every plan, through the
+            // form's gdc, so the rows sektionList holds are drawn rotated at once.
+            foreach (tblGSektioner s in gdc.tblGSektioners.Where(g => g.fltSektion == sectionid).ToList())
+                s.fltRotation = rotation;
+            gdc.SubmitChanges();
+            panel1.Refresh();
         }
 
         private void toolStripMenuItemRotate45_Click(object sender, EventArgs e)
