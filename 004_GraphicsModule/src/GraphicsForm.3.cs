@@ -17,6 +17,9 @@ namespace GraphicsModule
     {
         private void panel1_MouseClick(object sender, MouseEventArgs e)
         {
+            // A press that panel1_MouseDown already handled as a click is not handled again.
+            if (sender != null && pressHandled)
+                return;
             if (e.Button == System.Windows.Forms.MouseButtons.Left && drawZone == true)
             {
                 // Each 10x10 box starts at a stored point and extends right and down. Clicking in
@@ -228,11 +231,13 @@ namespace GraphicsModule
                 }
             }
         }
+        bool pressHandled;
         private void panel1_MouseDown(object sender, MouseEventArgs e)
         {
-            // While a tooltip marked by Tag is up, this press is also handled as a click. Tag is
-            // cleared first so it happens once.
-            if (toolTip1.Tag!=null)
+            // While a tooltip marked by Tag is up, this press is handled as a click here and its
+            // MouseClick is skipped. Tag is cleared first so it happens once.
+            pressHandled = toolTip1.Tag != null;
+            if (pressHandled)
             {
                 toolTip1.Hide(panel1);
                 toolTip1.Tag = null;
