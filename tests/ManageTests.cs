@@ -218,6 +218,40 @@ namespace TORRORO.Tests
         }
 
         [Fact]
+        public void CardLinkedToGlobalTemplateInPersonFormCarriesItsTemplatesReaders()
+        {
+            int readerId;
+            int ce = AddCentral(out readerId);
+            using (var db = Sys())
+            {
+                var mall = new tblMallar { fltNr = "1", fltBeskrivning = "Entré", fltFriText = "", fltFastighet = Estate };
+                var global = new tblGlobalMall { fltNamn = "Alla entréer", fltBeskrivning = "", fltFastighet = Estate };
+                db.tblMallars.InsertOnSubmit(mall);
+                db.tblGlobalMalls.InsertOnSubmit(global);
+                db.SubmitChanges();
+                db.tblMallBehs.InsertOnSubmit(new tblMallBeh { fltMall = mall.id, fltLasare = readerId, fltNiva = 3 });
+                db.tblGlobalMallBehs.InsertOnSubmit(new tblGlobalMallBeh { globalMallId = global.globalMallId, fltMall = mall.id });
+                db.SubmitChanges();
+            }
+            using (var form = new PersonForm())
+            {
+                form.addCardToPerson();
+                ((TextBox)Get(form, "textBoxKortNr")).Text = "555001";
+                var combo = (ComboBox)Get(form, "comboBoxMall");
+                combo.SelectedIndex = combo.FindStringExact("Alla entréer");
+                Click(form, "buttonSparaKort_Click");
+            }
+            Assert.True(Queued(ce));
+            using (var db = Sys())
+            {
+                Assert.Equal(1, db.tblKortTillhorGlobalMalls.Count(k => k.tblKort.fltNr == "555001"));
+                byte[] data = db.tblUtdatas.Single(u => u.fltCE == ce).fltData;
+                // Reader number 1, then the level of the template that the global template links.
+                Assert.Equal(new byte[] { 0, 1, 3 }, data.Skip(data.Length - 3).ToArray());
+            }
+        }
+
+        [Fact]
         public void PassageCodeSavedIsStoredEncryptedAndItsLoadIsQueued()
         {
             int readerId;

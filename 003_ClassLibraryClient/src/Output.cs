@@ -383,7 +383,7 @@ namespace ClassLibraryClient
         /// <summary>
         /// A card row holds its position, number, code, schedule, flags (1 master, 2 blocked), its
         /// validity dates and then, for each reader of that central the card may use (directly or
-        /// through a template), the reader number and the highest level.
+        /// through a template or a global template's templates), the reader number and the highest level.
         /// </summary>
         private static int Cards(int[] cardIds, int estateId)
         {
@@ -409,6 +409,11 @@ namespace ClassLibraryClient
                     var access = db.tblKortBehs.Where(b => b.fltKort == card.id).Select(b => new { b.fltLasare, b.fltNiva }).ToList();
                     access.AddRange((from t in db.tblKortTillhorMalls
                                      join b in db.tblMallBehs on t.fltKortMall equals b.fltMall
+                                     where t.fltKort == card.id
+                                     select new { b.fltLasare, b.fltNiva }).ToList());
+                    access.AddRange((from t in db.tblKortTillhorGlobalMalls
+                                     join g in db.tblGlobalMallBehs on t.globalMallId equals g.globalMallId
+                                     join b in db.tblMallBehs on g.fltMall equals b.fltMall
                                      where t.fltKort == card.id
                                      select new { b.fltLasare, b.fltNiva }).ToList());
 

@@ -456,4 +456,7 @@ INSERT INTO tblPerson (fltFNamn, fltENamn, fltEpost, fltAnstnr, fltFtg, fltAvd, 
 INSERT INTO tblOperator (fltAkronym, fltLosenord, fltSecLev, [time stamp], fltPerson, fltBytLosenordUtford)
     VALUES (N'admin', '7D3GF2vQr+ktfCTJkUjSXg==', 511, '2025-01-01T00:00:00', 1, NULL)
 INSERT INTO tblOperatorBehFastighet (fltFastighet, fltOperator) VALUES (1, 1)
+-- A global estate, where the global templates are made (Hantera > Globala mallar); no operator is linked to it at first.
+INSERT INTO tblFastighet (fltNr, fltNamn, fltGlobal, fltMaxAntalKort, fltForetag, fltHarMifare, fltMaxLoggDagar, fltBytLosenordDagar)
+    VALUES (2, N'Alla fastigheter', 1, 1000, 1, 0, NULL, NULL)
 GO

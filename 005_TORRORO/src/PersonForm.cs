@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ClassLibrary;
@@ -25,12 +26,18 @@ namespace TORRORO
             dataGridViewPersoner.AutoGenerateColumns = false;
             dataGridViewKort.AutoGenerateColumns = false;
 
-            // The estate's templates do not depend on the person, so they are read once.
+            // The estate's templates, and the global templates that link one of them, do not depend
+            // on the person, so they are read once.
             using (var dc = new LORMETRODataContext(Settings.Instance.SqlSys))
             {
-                comboBoxMall.DataSource = dc.tblMallars.Where(m => m.fltFastighet == ClientSettings.Instance.CurrentUser.CurrentEstate.Id && !m.fltSenecta).OrderBy(m => m.fltNr).ToList();
+                var mallar = dc.tblMallars.Where(m => m.fltFastighet == ClientSettings.Instance.CurrentUser.CurrentEstate.Id && !m.fltSenecta).OrderBy(m => m.fltNr).ToList();
+                var ids = mallar.Select(m => m.id).ToList();
+                var globala = dc.tblGlobalMalls.Where(g => dc.tblGlobalMallBehs.Any(b => b.globalMallId == g.globalMallId && ids.Contains(b.fltMall))).OrderBy(g => g.fltNamn).ToList();
+                comboBoxMall.DataSource = mallar.Select(m => new KeyValuePair<string, object>(m.fltBeskrivning, m))
+                    .Concat(globala.Select(g => new KeyValuePair<string, object>(g.fltNamn, g))).ToList();
             }
-            comboBoxMall.DisplayMember = "fltBeskrivning";
+            comboBoxMall.DisplayMember = "Key";
+            comboBoxMall.ValueMember = "Value";
             comboBoxMall.SelectedIndex = -1;
 
             Retrieve(0);
@@ -180,6 +187,9 @@ namespace TORRORO
                     var person = dc.tblPersons.FirstOrDefault(p => p.id == _personId);
                     if (person != null)
                     {
+                        // The links to global templates have no cascade of their own.
+                        dc.tblKortTillhorGlobalMalls.DeleteAllOnSubmit(dc.tblKortTillhorGlobalMalls.Where(k => k.tblKort.fltPerson == _personId));
+                        Data.Submit(dc);
                         dc.tblPersons.DeleteOnSubmit(person);
                         Data.Submit(dc);
                     }
@@ -268,9 +278,12 @@ namespace TORRORO
                     var used = dc.tblKortPositons.Where(p => p.fltFastighet == estate).Select(p => p.fltKortPosition).ToList();
                     short pos = (short)Common.LowestFreeNumber(used.Select(p => (int)p), short.MaxValue);
                     dc.tblKortPositons.InsertOnSubmit(new tblKortPositon { fltKort = kort.id, fltFastighet = estate, fltKortPosition = pos });
-                    var mall = comboBoxMall.SelectedItem as tblMallar;
+                    var mall = comboBoxMall.SelectedValue as tblMallar;
                     if (mall != null)
                         dc.tblKortTillhorMalls.InsertOnSubmit(new tblKortTillhorMall { fltKort = kort.id, fltKortMall = mall.id });
+                    var globalMall = comboBoxMall.SelectedValue as tblGlobalMall;
+                    if (globalMall != null)
+                        dc.tblKortTillhorGlobalMalls.InsertOnSubmit(new tblKortTillhorGlobalMall { fltKort = kort.id, globalMallId = globalMall.globalMallId });
                     Data.Submit(dc);
 
                     Output.Instance.Card(new[] { kort.id }, estate);
