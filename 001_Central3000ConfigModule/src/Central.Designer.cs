@@ -325,7 +325,7 @@ namespace Central3000ConfigModule
             // Central
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.groupBox1);
             this.Name = "Central";
             this.Size = new System.Drawing.Size(272, 508);

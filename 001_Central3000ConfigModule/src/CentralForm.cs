@@ -1910,7 +1910,6 @@ namespace Central3000ConfigModule {
             this.io1.ContextMenuStrip = this.rightClickContextMenu;
             this.io1.Location = new System.Drawing.Point(0, 0);
             this.io1.Name = "io1";
-            this.io1.Size = new System.Drawing.Size(2109, 521);
             this.io1.TabIndex = 10;
             this.io1.SizeChanged += new System.EventHandler(this.io1_SizeChanged_1);
             // 

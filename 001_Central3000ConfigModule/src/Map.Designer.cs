@@ -134,7 +134,7 @@ namespace Central3000ConfigModule
             // Map
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.groupBoxMap);
             this.Name = "Map";
             this.Size = new System.Drawing.Size(264, 506);

@@ -102,7 +102,7 @@ namespace Central3000ConfigModule
             // UppringarKodProp
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.groupBoxKoder);
             this.Name = "UppringarKodProp";
             this.Size = new System.Drawing.Size(515, 506);

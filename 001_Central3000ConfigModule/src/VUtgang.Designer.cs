@@ -110,7 +110,7 @@ namespace Central3000ConfigModule
             // VUtgang
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.groupBoxVUtgang);
             this.Name = "VUtgang";
             this.Size = new System.Drawing.Size(275, 506);

@@ -270,7 +270,7 @@ namespace Central3000ConfigModule
             // Zon
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.groupBoxZon);
             this.Name = "Zon";
             this.Size = new System.Drawing.Size(287, 506);
