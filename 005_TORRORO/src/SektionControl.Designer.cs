@@ -60,7 +60,7 @@ namespace TORRORO
             // SektionControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.onButton);
             this.Controls.Add(this.offButton);
             this.Controls.Add(this.sektionLabel);
