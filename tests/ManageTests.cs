@@ -240,16 +240,19 @@ namespace TORRORO.Tests
         }
 
         [Fact]
-        public void TemplateEditedResendsItsCards()
+        public void TemplateReaderSchedulesChosenAreSavedAndResendItsCards()
         {
             int readerId;
             int ce = AddCentral(out readerId);
-            int mallId;
+            int mallId, reader2Id;
             using (var db = Sys())
             {
                 var mall = new tblMallar { fltNr = "1", fltBeskrivning = "Personal", fltFriText = "", fltFastighet = Estate };
                 db.tblMallars.InsertOnSubmit(mall);
                 db.tblSchemas.InsertOnSubmit(new tblSchema { fltNr = 2, fltNamn = "Dagtid", fltDagar = "", fltFastighet = Estate, fltAktiv = true });
+                db.tblSchemas.InsertOnSubmit(new tblSchema { fltNr = 4, fltNamn = "Kväll", fltDagar = "", fltFastighet = Estate, fltAktiv = true });
+                var reader2 = new tblLasare { fltNr = 2, fltNamn = "Kontor", fltCE = ce, fltFastighet = Estate };
+                db.tblLasares.InsertOnSubmit(reader2);
                 var kort = new tblKort { fltNr = "123456", fltKod = Cryptography.encrypt("1234", "123456"), fltFritext = "", fltUtlamnadAv = "", fltSenastAndradAv = "", fltPerson = ClientSettings.Instance.CurrentUser.CurrentPerson.Id, fltForetag = ClientSettings.Instance.CurrentUser.CurrentEstate.CompanyId };
                 db.tblKorts.InsertOnSubmit(kort);
                 db.SubmitChanges();
@@ -257,15 +260,27 @@ namespace TORRORO.Tests
                 db.tblKortTillhorMalls.InsertOnSubmit(new tblKortTillhorMall { fltKort = kort.id, fltKortMall = mall.id });
                 db.SubmitChanges();
                 mallId = mall.id;
+                reader2Id = reader2.id;
             }
             using (var form = new MallPropForm(mallId, false))
             {
-                ((DataGridView)Get(form, "dataGridViewLasare")).Rows.Cast<DataGridViewRow>()
-                    .Single(r => (int)r.Cells["lasareId"].Value == readerId).Cells["schema"].Value = (byte)2;
-                Call(form, "SubmitData");
+                form.Show();
+                var grid = (DataGridView)Get(form, "dataGridViewLasare");
+                // Each schedule is chosen in its row's combo as the user does; leaving the grid ends the last edit.
+                foreach (var pick in new[] { Tuple.Create(readerId, "Dagtid"), Tuple.Create(reader2Id, "Kväll") })
+                {
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["lasareId"].Value == pick.Item1).Cells["schema"];
+                    grid.BeginEdit(true);
+                    ((ComboBox)grid.EditingControl).SelectedItem = pick.Item2;
+                }
+                grid.EndEdit();
+                Click(form, "buttonOk_Click");
             }
             using (var db = Sys())
-                Assert.Equal(readerId, db.tblMallBehs.Single(b => b.fltMall == mallId && b.fltSchema == 2).fltLasare);
+            {
+                Assert.Equal(2, db.tblMallBehs.Single(b => b.fltMall == mallId && b.fltLasare == readerId).fltSchema);
+                Assert.Equal(4, db.tblMallBehs.Single(b => b.fltMall == mallId && b.fltLasare == reader2Id).fltSchema);
+            }
             Assert.True(Queued(ce));
         }
     }

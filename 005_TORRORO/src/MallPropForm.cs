@@ -15,6 +15,7 @@ namespace TORRORO
     public partial class MallPropForm : Form
     {
         private int _mallId;
+        private List<tblSchema> _schemas;
 
         public event EventHandler DataRefreshed;
 
@@ -52,12 +53,14 @@ namespace TORRORO
             using (var dc = new LORMETRODataContext(Settings.Instance.SqlSys))
             {
                 int estate = ClientSettings.Instance.CurrentUser.CurrentEstate.Id;
-                var schemas = dc.tblSchemas.Where(s => s.fltFastighet == estate).OrderBy(s => s.fltNr).ToList();
+                var schemas = _schemas = dc.tblSchemas.Where(s => s.fltFastighet == estate).OrderBy(s => s.fltNr).ToList();
                 // Entry 0 is a local placeholder: the reader gives no access through this template.
                 schemas.Insert(0, new tblSchema() { fltNr = 0, fltNamn = "Ingen behörighet" });
-                schema.DataSource = schemas;
-                schema.DisplayMember = "fltNamn";
-                schema.ValueMember = "fltNr";
+                // The cells hold the schedule's name: under Mono a combo cell keeps the text it shows.
+                schema.Items.AddRange(schemas.Select(s => s.fltNamn).ToArray());
+                // Mono makes the form's BindingContext at the first edit of a cell and ends that edit
+                // with the still empty combo's text; made here, before any edit.
+                dataGridViewLasare.BindingContext = BindingContext;
 
                 var mallBeh = new List<tblMallBeh>();
                 if (mall != null)
@@ -74,7 +77,7 @@ namespace TORRORO
                     var beh = mallBeh.FirstOrDefault(b => b.fltLasare == reader.id);
                     // A schedule that no longer exists shows as no access.
                     byte nr = beh != null && schemas.Any(s => s.fltNr == beh.fltSchema) ? beh.fltSchema : (byte)0;
-                    dataGridViewLasare.Rows.Add(reader.id, reader.fltNr, reader.fltNamn, nr, beh != null ? beh.fltNiva : (byte)0);
+                    dataGridViewLasare.Rows.Add(reader.id, reader.fltNr, reader.fltNamn, schemas.First(s => s.fltNr == nr).fltNamn, beh != null ? beh.fltNiva : (byte)0);
                 }
             }
         }
@@ -108,12 +111,13 @@ namespace TORRORO
                 dc.tblMallBehs.DeleteAllOnSubmit(dc.tblMallBehs.Where(b => b.fltMall == mall.id).ToArray());
                 foreach (DataGridViewRow row in dataGridViewLasare.Rows)
                 {
-                    if ((byte)row.Cells["schema"].Value != 0)
+                    byte nr = _schemas[schema.Items.IndexOf(row.Cells["schema"].Value)].fltNr;
+                    if (nr != 0)
                         dc.tblMallBehs.InsertOnSubmit(new tblMallBeh
                         {
                             fltMall = mall.id,
                             fltLasare = (int)row.Cells["lasareId"].Value,
-                            fltSchema = (byte)row.Cells["schema"].Value,
+                            fltSchema = nr,
                             fltNiva = (byte)row.Cells["niva"].Value
                         });
                 }
