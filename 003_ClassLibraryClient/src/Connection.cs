@@ -14,6 +14,7 @@ namespace ClassLibraryClient
         public bool _isConnected;
 
         public Timer _pingTimer;
+        Timer _reconnectTimer;
 
         public bool _isConnecting;
         public int _port;
@@ -68,7 +69,8 @@ namespace ClassLibraryClient
                 _connectArgs.UserToken = _socket;
                 _connectArgs.RemoteEndPoint = _ipEndPoint;
                 _socket.Blocking = true;
-                _isConnecting = _socket.ConnectAsync(_connectArgs);
+                if (!(_isConnecting = _socket.ConnectAsync(_connectArgs)))
+                    ConnectArgs_Completed(_socket, _connectArgs);
             }
         }
 
@@ -164,6 +166,12 @@ namespace ClassLibraryClient
                 read = _socket.EndReceive(result);
             }
             catch
+            {
+                Disconnect();
+                return;
+            }
+            // Nothing read: the server has closed the connection.
+            if (read == 0)
             {
                 Disconnect();
                 return;
@@ -324,8 +332,23 @@ namespace ClassLibraryClient
         {
             if (!_isConnected && !_isConnecting)
             {                
-               _isConnecting= _socket.ConnectAsync(_connectArgs);                
+               _isConnecting = true;
+               _reconnectTimer = new Timer(ConnectAgain, null, 1000, Timeout.Infinite);
             }
+        }
+
+        /// <summary>
+        /// A second after a failed or lost connection. A refused socket, and event args whose connect
+        /// completed at once, cannot connect again under Mono, so both are made anew.
+        /// </summary>
+        void ConnectAgain(object state)
+        {
+            _socket.Close();
+            _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            _connectArgs = new SocketAsyncEventArgs() { UserToken = _socket, RemoteEndPoint = _ipEndPoint };
+            _connectArgs.Completed += ConnectArgs_Completed;
+            if (!_socket.ConnectAsync(_connectArgs))
+                ConnectArgs_Completed(_socket, _connectArgs);
         }
     }
 }
