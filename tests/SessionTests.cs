@@ -198,5 +198,35 @@ namespace TORRORO.Tests
                 Assert.False(cf.Visible);
             }
         }
+
+        [Fact]
+        public void LaddaFormReportsItsLoadRunningThenDone()
+        {
+            StandIns.Login();
+            var reports = new System.Collections.Generic.List<string>();
+            ThreadHandler report = (id, isDeleting) => reports.Add(id + (isDeleting ? " klar" : " pågår"));
+            ClientEvents.Instance.ThreadStatus += report;
+            try
+            {
+                using (var form = new LaddaForm())
+                {
+                    form.Show();
+                    Call(form, "buttonSchema_Click", form, EventArgs.Empty);
+                    string stamp = form._identifyThread[2].ToString();
+                    Assert.Equal(new[] { stamp + " pågår" }, reports);
+
+                    // Closed during the load, as Avsluta closes it: the form closes once the load is done.
+                    form.Close();
+                    var watch = System.Diagnostics.Stopwatch.StartNew();
+                    while (!form.IsDisposed && watch.Elapsed.TotalSeconds < 30)
+                        Application.DoEvents();
+                    Assert.Equal(new[] { stamp + " pågår", stamp + " klar" }, reports);
+                }
+            }
+            finally
+            {
+                ClientEvents.Instance.ThreadStatus -= report;
+            }
+        }
     }
 }

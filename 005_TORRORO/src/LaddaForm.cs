@@ -21,7 +21,8 @@ namespace TORRORO
     {
         /// <summary>
         /// Holds the start time of each load, one slot per load kind. It is written when a load is
-        /// queued and is never read in this class.
+        /// queued and reported through ClientEvents.ThreadStatus as running, then as done when the
+        /// load ends, so MainForm waits for it before it closes.
         /// </summary>
         public DateTime[] _identifyThread;
         /// <summary>
@@ -66,7 +67,8 @@ namespace TORRORO
 
             _identifyThread[0] = System.DateTime.Now;
 
-            ThreadPool.QueueUserWorkItem(BuildCardLoadPackage);
+            ClientEvents.Instance.ThreadStatusChanged(_identifyThread[0].ToString(), false);
+            ThreadPool.QueueUserWorkItem(BuildCardLoadPackage, _identifyThread[0].ToString());
         }
 
         /// <summary>
@@ -157,6 +159,7 @@ namespace TORRORO
                 // run's time.
                 LogHandler.InsertOpLog((short)UpdateTimeLogs.Kort, ClientSettings.Instance.CurrentUser.CurrentPerson.FirstName + " " + ClientSettings.Instance.CurrentUser.CurrentPerson.SurName, "", (byte)0, 0);
                 this.getTimeForLastRun();
+                ClientEvents.Instance.ThreadStatusChanged((string)state, true);
                 
                 // If the user asked to close during the load, this button is now enabled again, so
                 // Close succeeds unless another load is still running.
@@ -175,7 +178,8 @@ namespace TORRORO
             loadReader_animation.Visible = true;
 
             _identifyThread[1] = System.DateTime.Now;
-            ThreadPool.QueueUserWorkItem( BuildReaderLoadPackage );
+            ClientEvents.Instance.ThreadStatusChanged(_identifyThread[1].ToString(), false);
+            ThreadPool.QueueUserWorkItem( BuildReaderLoadPackage, _identifyThread[1].ToString() );
         }
 
         private void BuildReaderLoadPackage( object state )
@@ -201,6 +205,7 @@ namespace TORRORO
                                     loadReader_animation.Visible = false;
                                     LogHandler.InsertOpLog((short)UpdateTimeLogs.Lasare, ClientSettings.Instance.CurrentUser.CurrentPerson.FirstName + " " + ClientSettings.Instance.CurrentUser.CurrentPerson.SurName, "", (byte)0, 0);
                                     getTimeForLastRun();
+                                    ClientEvents.Instance.ThreadStatusChanged((string)state, true);
                                     if (_isClosing)
                                         this.Close();
                                     else
@@ -213,7 +218,8 @@ namespace TORRORO
             buttonSchema.Enabled = false;
             loadSchema_animation.Visible = true;
             _identifyThread[2] = System.DateTime.Now;
-            ThreadPool.QueueUserWorkItem( BuildSchemaLoadPackage );
+            ClientEvents.Instance.ThreadStatusChanged(_identifyThread[2].ToString(), false);
+            ThreadPool.QueueUserWorkItem( BuildSchemaLoadPackage, _identifyThread[2].ToString() );
         }
 
         private void BuildSchemaLoadPackage( object state )
@@ -238,6 +244,7 @@ namespace TORRORO
                                     loadSchema_animation.Visible = false;
                                     LogHandler.InsertOpLog((short)UpdateTimeLogs.Schema, ClientSettings.Instance.CurrentUser.CurrentPerson.FirstName + " " + ClientSettings.Instance.CurrentUser.CurrentPerson.SurName, "", (byte)0, 0);
                                     getTimeForLastRun();
+                                    ClientEvents.Instance.ThreadStatusChanged((string)state, true);
                                     if (_isClosing)
                                         this.Close();
                                     else
@@ -250,7 +257,8 @@ namespace TORRORO
             buttonPasserkod.Enabled = false;
             loadPasserkod_animation.Visible = true;
             _identifyThread[4] = System.DateTime.Now;
-            ThreadPool.QueueUserWorkItem(BuildPasserLoadPackage);
+            ClientEvents.Instance.ThreadStatusChanged(_identifyThread[4].ToString(), false);
+            ThreadPool.QueueUserWorkItem(BuildPasserLoadPackage, _identifyThread[4].ToString());
         }
 
         private void BuildPasserLoadPackage(object state)
@@ -265,6 +273,7 @@ namespace TORRORO
                                     loadPasserkod_animation.Visible = false;
                                     LogHandler.InsertOpLog((short)UpdateTimeLogs.Passer, ClientSettings.Instance.CurrentUser.CurrentPerson.FirstName + " " + ClientSettings.Instance.CurrentUser.CurrentPerson.SurName, "", (byte)0, 0);
                                     getTimeForLastRun();
+                                    ClientEvents.Instance.ThreadStatusChanged((string)state, true);
                                     if (_isClosing)
                                         this.Close();
                                     else
@@ -277,7 +286,8 @@ namespace TORRORO
             buttonKalender.Enabled = false;
             loadCalendar_animation.Visible = true;
             _identifyThread[3] = System.DateTime.Now;
-            ThreadPool.QueueUserWorkItem( BuildCalendarLoadPackage );
+            ClientEvents.Instance.ThreadStatusChanged(_identifyThread[3].ToString(), false);
+            ThreadPool.QueueUserWorkItem( BuildCalendarLoadPackage, _identifyThread[3].ToString() );
         }
 
         /// <summary>
@@ -328,6 +338,7 @@ namespace TORRORO
                                     loadCalendar_animation.Visible = false; 
                                     LogHandler.InsertOpLog((short)UpdateTimeLogs.Kalender, ClientSettings.Instance.CurrentUser.CurrentPerson.FirstName + " " + ClientSettings.Instance.CurrentUser.CurrentPerson.SurName, "", (byte)0, 0);
                                     getTimeForLastRun();
+                                    ClientEvents.Instance.ThreadStatusChanged((string)state, true);
                                     if (_isClosing)
                                         this.Close();
                                     else
@@ -341,7 +352,8 @@ namespace TORRORO
             loadAutotill_animation.Visible = true;
             // This load writes to the same slot as the passage-code load.
             _identifyThread[4] = System.DateTime.Now;
-            ThreadPool.QueueUserWorkItem( BuildAutoLoadPackage );
+            ClientEvents.Instance.ThreadStatusChanged(_identifyThread[4].ToString(), false);
+            ThreadPool.QueueUserWorkItem( BuildAutoLoadPackage, _identifyThread[4].ToString() );
         }
 
         /// <summary>
@@ -369,6 +381,7 @@ namespace TORRORO
                                     loadAutotill_animation.Visible = false;
                                     LogHandler.InsertOpLog((short)UpdateTimeLogs.Autotillkoppling, ClientSettings.Instance.CurrentUser.CurrentPerson.FirstName + " " + ClientSettings.Instance.CurrentUser.CurrentPerson.SurName, "", (byte)0, 0);
                                     getTimeForLastRun();
+                                    ClientEvents.Instance.ThreadStatusChanged((string)state, true);
                                     if (_isClosing)
                                         this.Close();
                                     else

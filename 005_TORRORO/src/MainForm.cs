@@ -139,6 +139,13 @@ namespace TORRORO
         /// </summary>
         private void ThreadStatus(string identifyThread, bool isDeleting)
         {
+            // A load may report from its own thread; the list and Close belong to the UI thread
+            // (a disposed form, whose handle is gone, takes the report where it is).
+            if (InvokeRequired && IsHandleCreated)
+            {
+                BeginInvoke(new MethodInvoker(() => ThreadStatus(identifyThread, isDeleting)));
+                return;
+            }
             if (isDeleting)
             {
                 // Removes one occurrence per call. A thread that reports itself twice must also
@@ -943,15 +950,18 @@ namespace TORRORO
 
             _isClosing = true;
 
-            // Closing is postponed while worker threads are registered. ThreadStatus calls Close
-            // again when the last thread reports it has finished, because _isClosing stays set.
+            // Closing waits in ClosingForm while worker threads are registered. The form is disabled
+            // under that dialog, so the Close from ThreadStatus is not taken there; the close goes on
+            // here once the last thread reports it has finished (and ThreadStatus calls Close again
+            // should the dialog end earlier, because _isClosing stays set).
             if (_activeThread.Count > 0)
             {
                 Visible = false;
                 var cf = new ClosingForm(CountActiveThreads());
                 cf.ShowDialog(this);
-                e.Cancel = true;
-                return;
+                e.Cancel = _activeThread.Count > 0;
+                if (e.Cancel)
+                    return;
             }
             // menuItem_archive is enabled only while signed in, so this stands for "an operator is
             // logged in". Logging errors are ignored so that closing cannot be blocked.

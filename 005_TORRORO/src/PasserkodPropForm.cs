@@ -768,8 +768,12 @@ namespace TORRORO
         private void buildLoadPackage(object stateInfo)
         {
             // This runs on a pool thread and reads only the saved number and the estate id, not
-            // any controls.
+            // any controls. It reports itself running and then done, so MainForm waits for it before
+            // it closes.
+            string identifyThread = (_identifyThread = DateTime.Now).ToString();
+            ClientEvents.Instance.ThreadStatusChanged(identifyThread, false);
             Output.BuildPassage(passerkod.fltNr, ClientSettings.Instance.CurrentUser.CurrentEstate.Id);
+            ClientEvents.Instance.ThreadStatusChanged(identifyThread, true);
         }
 
     }
