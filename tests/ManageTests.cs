@@ -190,21 +190,31 @@ namespace TORRORO.Tests
             }
         }
 
-        [Fact]
-        public void GlobalTemplateSavedKeepsItsLinks()
+        /// <summary>
+        /// A template "Entré" of the estate, giving the reader (if any) level 3, and a global template that links it;
+        /// returns the global template's id.
+        /// </summary>
+        static int GlobalTemplate(string name, int readerId = 0)
         {
-            int globalId;
             using (var db = Sys())
             {
                 var mall = new tblMallar { fltNr = "1", fltBeskrivning = "Entré", fltFriText = "", fltFastighet = Estate };
-                var global = new tblGlobalMall { fltNamn = "Alla", fltBeskrivning = "", fltFastighet = Estate };
+                var global = new tblGlobalMall { fltNamn = name, fltBeskrivning = "", fltFastighet = Estate };
                 db.tblMallars.InsertOnSubmit(mall);
                 db.tblGlobalMalls.InsertOnSubmit(global);
                 db.SubmitChanges();
+                if (readerId != 0)
+                    db.tblMallBehs.InsertOnSubmit(new tblMallBeh { fltMall = mall.id, fltLasare = readerId, fltNiva = 3 });
                 db.tblGlobalMallBehs.InsertOnSubmit(new tblGlobalMallBeh { globalMallId = global.globalMallId, fltMall = mall.id });
                 db.SubmitChanges();
-                globalId = global.globalMallId;
+                return global.globalMallId;
             }
+        }
+
+        [Fact]
+        public void GlobalTemplateSavedKeepsItsLinks()
+        {
+            int globalId = GlobalTemplate("Alla");
             using (var form = new GlobalMallPropForm(globalId))
             {
                 ((TextBox)Get(form, "textBox_Namn")).Text = "Alla dörrar";
@@ -222,17 +232,7 @@ namespace TORRORO.Tests
         {
             int readerId;
             int ce = AddCentral(out readerId);
-            using (var db = Sys())
-            {
-                var mall = new tblMallar { fltNr = "1", fltBeskrivning = "Entré", fltFriText = "", fltFastighet = Estate };
-                var global = new tblGlobalMall { fltNamn = "Alla entréer", fltBeskrivning = "", fltFastighet = Estate };
-                db.tblMallars.InsertOnSubmit(mall);
-                db.tblGlobalMalls.InsertOnSubmit(global);
-                db.SubmitChanges();
-                db.tblMallBehs.InsertOnSubmit(new tblMallBeh { fltMall = mall.id, fltLasare = readerId, fltNiva = 3 });
-                db.tblGlobalMallBehs.InsertOnSubmit(new tblGlobalMallBeh { globalMallId = global.globalMallId, fltMall = mall.id });
-                db.SubmitChanges();
-            }
+            GlobalTemplate("Alla entréer", readerId);
             using (var form = new PersonForm())
             {
                 form.addCardToPerson();
