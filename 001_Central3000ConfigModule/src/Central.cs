@@ -109,12 +109,9 @@ namespace Central3000ConfigModule
                 this.ce = ce;
 
 
-                // Type 5 hides the activation and network fields. Because the name and number are
-                // still shown, the record stays savable.
-                if (ce.fltTyp == 5)
-                {
-                    this.checkBox1.Visible = this.label4.Visible = this.label3.Visible = this.textBoxIP.Visible = this.textBoxPort.Visible = false;
-                }
+                // Type 5 hides the activation and network fields, other types show them. Because the
+                // name and number are still shown, the record stays savable.
+                this.checkBox1.Visible = this.label4.Visible = this.label3.Visible = this.textBoxIP.Visible = this.textBoxPort.Visible = ce.fltTyp != 5;
 
                 if (ce.fltTyp == 6)
                 {
@@ -137,6 +134,7 @@ namespace Central3000ConfigModule
                 this.ce = ce;
                 this.textBoxPort.Visible = true;
                 this.textBoxIP.Visible = true;
+                this.checkBox1.Visible = true;
                 label3.Visible = true;
                 label4.Visible = true;
                 checkBox_class4.Visible = true;
