@@ -771,9 +771,6 @@ namespace TORRORO
                     passForm.WindowState = FormWindowState.Normal;
                     break;
                 case ("archive_logout"):
-                    // This writes a logout log entry, and LoggedOut writes another one when an
-                    // estate is set, so a menu logout can log twice.
-                    LogHandler.InsertOpLog((short)DBLogTypes.OPERATOR_LOGGED_OUT, ClientSettings.Instance.CurrentUser.CurrentPerson.FirstName + " " + ClientSettings.Instance.CurrentUser.CurrentPerson.SurName, "", (byte)DBPersonTypes.Operator, 0);
                     LoggedOut();
                     break;
                 case ("archive_print_cardList"):
