@@ -143,17 +143,26 @@ namespace TORRORO.Tests
         }
 
         [Fact]
-        public void NewIndustrialCentralIsStoredAndProgrammed()
+        public void NewIndustrialCentralIsStoredInTheChosenEstateAndProgrammed()
         {
+            var estate = new tblFastighet { fltNamn = "Annan fastighet", fltMaxAntalKort = 1000, fltForetag = ClientSettings.Instance.CurrentUser.CurrentCompany.Id };
+            using (var db = Db())
+            {
+                db.tblFastighets.InsertOnSubmit(estate);
+                db.SubmitChanges();
+            }
             using (var form = new ExpandingList((byte)3))
             {
                 Field<TextBox>(form, "textBox_name").Text = "Industri 3000";
+                form.BindingContext = new BindingContext();
+                Field<ComboBox>(form, "comboBox_estate").SelectedValue = estate.id;
                 SaveAndProgram(form);
             }
             using (var db = Db())
             {
                 tblCE ce = db.tblCEs.Single(c => c.fltNamn == "Industri 3000");
                 Assert.Equal(3, ce.fltTyp);
+                Assert.Equal(estate.id, ce.fltFastighet);
                 Assert.Equal(64, db.tblZons.Count(z => z.fltCE == ce.id));
                 Assert.Equal(16, db.tblSektions.Count(s => s.fltCE == ce.id));
                 Assert.Equal(16, db.tblSektionsInstallningars.Count(s => s.tblSektion.fltCE == ce.id));

@@ -347,8 +347,8 @@ namespace TORRORO
                 comboBox_estate.DisplayMember = "fltNamn";
                 comboBox_estate.ValueMember = "id";
                 comboBox_estate.SelectedValue = _dh.central.fltFastighet;
-                // The estate can only be changed by a user whose current estate is global. This
-                // overrides the Enabled values set in the constructors.
+                // An existing central's estate can only be changed by a user whose current estate
+                // is global. For a new central the constructor enables the combo after this.
                 comboBox_estate.Enabled = ((ClientSettings.Instance.CurrentUser.CurrentEstate.IsGlobal) ? true : false);               
             }
             textBox_nbr.Text = _dh.central.fltNr.ToString();
@@ -571,6 +571,8 @@ namespace TORRORO
                     _dh.central.fltNamn = textBox_name.Text;
                     _dh.central.fltIp = textBox_ip.Text;
                     _dh.central.fltAktiverad = checkBox_activated.Checked;
+                    if (comboBox_estate.SelectedValue != null)
+                        _dh.central.fltFastighet = (int)comboBox_estate.SelectedValue;
                     try
                     {
                         // An empty or non-numeric port is stored as 0 for a new central.
