@@ -98,17 +98,23 @@ namespace TORRORO.Tests
         }
 
         [Fact]
-        public void MenuEntryShowsTheZoneStatusWindow()
+        public void MenuEntryInAMenuCopyShowsTheStatusWindow()
         {
             StandIns.Login();
             var plugin = new _Central3000ConfigModule();
             using (var main = new Form { IsMdiContainer = true })
             {
                 main.Show();
-                plugin.theMenu_Click(plugin.getMenuItems(main)[2], EventArgs.Empty);
-                Assert.IsType<ZonStatusForm>(BasePlugin.forms[2]);
-                Assert.True(BasePlugin.forms[2].Visible);
-                BasePlugin.forms[2].Close();
+                MenuItem[] items = plugin.getMenuItems(main);
+                items[0].Text = items[1].Text = "Centralapparater";
+                new MenuItem("Konfigurera", new[] { items[0] });
+                new MenuItem("Status", new[] { items[1], items[2] });
+                // The copy of the menu that Mono shows while an MDI child is maximised
+                var copy = new MenuItem("Status", new[] { new MenuItem("Centralapparater") });
+                plugin.theMenu_Click(copy.MenuItems[0], EventArgs.Empty);
+                Assert.IsType<CE_UC_StatusForm>(BasePlugin.forms[1]);
+                Assert.True(BasePlugin.forms[1].Visible);
+                BasePlugin.forms[1].Close();
             }
         }
 
