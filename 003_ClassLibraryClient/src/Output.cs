@@ -182,6 +182,14 @@ namespace ClassLibraryClient
             return db.tblCEs.Where(c => c.fltFastighet == estateId && (c.fltTyp == 1 || c.fltTyp == 3)).ToArray();
         }
 
+        /// <summary>
+        /// The readers of each central, by the central's id, in number order.
+        /// </summary>
+        private static Dictionary<int, tblLasare[]> ReadersByCentral(LORMETRODataContext db, tblCE[] centrals)
+        {
+            return centrals.ToDictionary(ce => ce.id, ce => db.tblLasares.Where(l => l.fltCE == ce.id).OrderBy(l => l.fltNr).ToArray());
+        }
+
         private static int UcNr(LORMETRODataContext db, int? ucId)
         {
             tblUC uc = db.tblUCs.FirstOrDefault(u => u.id == ucId);
@@ -393,10 +401,7 @@ namespace ClassLibraryClient
                 tblFastighet estate = db.tblFastighets.FirstOrDefault(f => f.id == estateId);
                 bool mifare = estate != null && estate.fltHarMifare;
                 tblCE[] centrals = AccessCentrals(db, estateId);
-                Dictionary<int, tblLasare[]> readersByCe = new Dictionary<int, tblLasare[]>();
-                foreach (tblCE ce in centrals)
-                    if (!readersByCe.ContainsKey(ce.id))
-                        readersByCe[ce.id] = db.tblLasares.Where(l => l.fltCE == ce.id).OrderBy(l => l.fltNr).ToArray();
+                Dictionary<int, tblLasare[]> readersByCe = ReadersByCentral(db, centrals);
                 tblKortPositon[] positions = db.tblKortPositons.Where(p => p.fltFastighet == estateId).ToArray();
                 if (cardIds != null)
                     positions = positions.Where(p => cardIds.Contains(p.fltKort)).ToArray();
@@ -470,10 +475,7 @@ namespace ClassLibraryClient
                 tblFastighet estate = db.tblFastighets.FirstOrDefault(f => f.id == estateId);
                 bool mifare = estate != null && estate.fltHarMifare;
                 tblCE[] centrals = AccessCentrals(db, estateId);
-                Dictionary<int, tblLasare[]> readersByCe = new Dictionary<int, tblLasare[]>();
-                foreach (tblCE ce in centrals)
-                    if (!readersByCe.ContainsKey(ce.id))
-                        readersByCe[ce.id] = db.tblLasares.Where(l => l.fltCE == ce.id).OrderBy(l => l.fltNr).ToArray();
+                Dictionary<int, tblLasare[]> readersByCe = ReadersByCentral(db, centrals);
                 tblPasserkod[] codes = db.tblPasserkods.Where(p => p.fltFastighet == estateId).ToArray().Where(p => nr == null || p.fltNr == nr).ToArray();
                 foreach (tblPasserkod code in codes)
                 {
