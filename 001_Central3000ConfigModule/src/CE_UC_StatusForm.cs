@@ -57,9 +57,12 @@ namespace Central3000ConfigModule {
             foreach (CentralStatus d in flowLayoutPanel1.Controls) {
                 d.buttonAskVersion_Click(null, null);
                 // Reads right after sending the request, so it shows the stored values from before
-                // the units answer.
+                // the units answer; readFromDBTimer reads again 2.5 seconds later.
                 d.readValueFromDB();
             }
+            readFromDBTimer.Stop();
+            readFromDBTimer.Interval = 2500;
+            readFromDBTimer.Start();
             timerNormalCheck.Stop();
             timerNormalCheck.Interval = 900000;
             timerNormalCheck.Start();
