@@ -452,7 +452,7 @@ namespace Central3000ConfigModule
 					sendState.fltChecksumma = (byte)((ClassLibrary.Checksum.checksum(data, 6, data.Length)) + 0x46);
 				}
 
-				sendState.fltText = "Ingångspaket 1 till " + ingang.fltNamn + " tillhörande  UC " + UC.fltNamn;
+				sendState.fltText = "Ingångspaket 1 till " + ingang.fltNamn + " tillhörande  UC " + (UC != null ? UC.fltNamn : ucNr.ToString());
 				sendState.fltVantasSvar = true;
 
 				sendState.fltSkapad = DateTime.Now;
@@ -503,7 +503,7 @@ namespace Central3000ConfigModule
 					data[6] = ingang.fltNr;
 					data[7] = seki.fltVUtgang;
 					data[8] = seki.fltVUtgang2;
-					sendState2.fltText = "Ingångspaket 2 till " + ingang.fltNamn + " tillhörande UC " + UC.fltNamn;
+					sendState2.fltText = "Ingångspaket 2 till " + ingang.fltNamn + " tillhörande UC " + (UC != null ? UC.fltNamn : ucNr.ToString());
 					sendState2.fltVantasSvar = true;
 					sendState2.fltData = data;
 					// In the old format the second checksum is derived from the first rather than
@@ -561,6 +561,7 @@ namespace Central3000ConfigModule
 			}
 			// The label is reset first because several types below rename it.
 			label5.Text = "Tillhör larmzon";
+			comboBoxLarmkod.Enabled = true;
 			switch (comboBoxInTyp.SelectedItem as string)
 			{
 				case ("Normal sektion"):
