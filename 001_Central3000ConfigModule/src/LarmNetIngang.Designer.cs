@@ -51,7 +51,8 @@ namespace Central3000ConfigModule
 
                 try
                 {
-                    SqlConnection conn = new SqlConnection(ClassLibrary.Settings.Instance.SqlSys);
+                    using (SqlConnection conn = new SqlConnection(ClassLibrary.Settings.Instance.SqlSys))
+                    {
                     conn.Open();
 
                     SqlCommand cmd = new SqlCommand("SELECT * FROM tblSektion where id = @id", conn);
@@ -68,11 +69,13 @@ namespace Central3000ConfigModule
                         MessageBox.Show("Inställningar för ingången kunde inte läsas in.", "Ett fel uppstod!");
                         this.textBoxID1.Text = "";
                     }
+                    }
 
                  
                 }
                 catch (Exception ex2)
                 {
+                    this.textBoxID1.Text = "";
                     string teest3 = ex2.Message;
                 }
 
@@ -104,7 +107,8 @@ namespace Central3000ConfigModule
             }
 
 
-            SqlConnection conn = new SqlConnection(ClassLibrary.Settings.Instance.SqlSys);
+            using (SqlConnection conn = new SqlConnection(ClassLibrary.Settings.Instance.SqlSys))
+            {
             conn.Open();
 
             string sql = "UPDATE tblSektion set fltLarmNetID = @theId  WHERE id = @id";
@@ -113,6 +117,7 @@ namespace Central3000ConfigModule
             cmd.Parameters.AddWithValue("@theId", this.textBoxID1.Text.Trim());
             cmd.Parameters.AddWithValue("@id", sektion.id);
             cmd.ExecuteNonQuery();
+            }
           
 
 
