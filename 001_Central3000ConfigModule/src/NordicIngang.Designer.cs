@@ -36,6 +36,7 @@ namespace Central3000ConfigModule
         public void setInput(ClassLibrary.db.tblSektion ingang, ClassLibrary.db.tblSektionsInstallningar seki)
         {
             textBoxID1.Text = "";
+            textBoxID2.Text = "";
             try
             {
                 sektion = ingang;
@@ -54,7 +55,8 @@ namespace Central3000ConfigModule
 
                 try
                 {
-                    SqlConnection conn = new SqlConnection(ClassLibrary.Settings.Instance.SqlSys);
+                    using (SqlConnection conn = new SqlConnection(ClassLibrary.Settings.Instance.SqlSys))
+                    {
                     conn.Open();
 
                     SqlCommand cmd = new SqlCommand("SELECT * FROM tblSektion where id = @id", conn);
@@ -81,6 +83,7 @@ namespace Central3000ConfigModule
                         MessageBox.Show("Inställningar för ingången kunde inte läsas in.", "Ett fel uppstod!");
                         this.textBoxID1.Text = "";
                         this.textBoxID2.Text = "";
+                    }
                     }
 
                  
@@ -120,7 +123,8 @@ namespace Central3000ConfigModule
 
 
 
-            SqlConnection conn = new SqlConnection(ClassLibrary.Settings.Instance.SqlSys);
+            using (SqlConnection conn = new SqlConnection(ClassLibrary.Settings.Instance.SqlSys))
+            {
             conn.Open();
 
             byte[] idValue = new byte[4];
@@ -147,6 +151,7 @@ namespace Central3000ConfigModule
             cmd.Parameters.AddWithValue("@nordicId", idValue);
             cmd.Parameters.AddWithValue("@id", sektion.id);
             cmd.ExecuteNonQuery();
+            }
 
 
             if(OnIngangSaved != null)
