@@ -68,10 +68,10 @@ namespace TORRORO.Tests
         }
 
         [Fact]
-        public void MissingRequiredKeyLeavesConnectionStringsUnfinished()
+        public void MissingRequiredKeyIsReportedAsAFormatError()
         {
-            Settings s = Read("serverip=127.0.0.1\nsql_sys=127.0.0.1\nsql_log=127.0.0.1\nsys=Sys\nmodul=Modul\n");
-            Assert.Equal("server=tcp:127.0.0.1;database=", s.SqlSys);
+            Exception e = Assert.ThrowsAny<Exception>(() => Read("serverip=127.0.0.1\nsql_sys=127.0.0.1\nsql_log=127.0.0.1\nsys=Sys\nmodul=Modul\n"));
+            Assert.StartsWith("Felaktigt format i filen", e.Message);
         }
     }
 

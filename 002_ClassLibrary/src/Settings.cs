@@ -130,6 +130,9 @@ namespace ClassLibrary
             catch (Exception)
             {
                 _instance = null;
+                // A missing file is told to the user by MainForm, which checks FilePath.
+                if (File.Exists(FilePath))
+                    throw;
             }
         }
 
