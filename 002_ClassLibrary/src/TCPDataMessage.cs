@@ -41,19 +41,20 @@ namespace ClassLibrary
         {
             int length = theUserData.Length < 11 ? theUserData.Length : 11;
  
-                userData = new byte[length];
+                userData = new byte[11];
                 
                 Buffer.BlockCopy(theUserData, 0, userData, 0, length);
         }
         
          public byte[] getBytes()
         {
-            byte[] message = new byte[1 + userData.Length + 4 + data.Length];
+            byte[] payload = data ?? new byte[0];
+            byte[] message = new byte[1 + userData.Length + 4 + payload.Length];
 
             Buffer.BlockCopy(type, 0, message, 0, 1);
             Buffer.BlockCopy(userData, 0, message, 1, userData.Length);
             Buffer.BlockCopy(length, 0, message, 1 + userData.Length, 4);
-            Buffer.BlockCopy(data, 0, message, 1 + userData.Length + 4, data.Length);
+            Buffer.BlockCopy(payload, 0, message, 1 + userData.Length + 4, payload.Length);
 
             return message;
         }
