@@ -16,14 +16,14 @@ namespace ClassLibrary
 
                 TCPDataMessage tcpMessage = new TCPDataMessage(type);
 
-                byte[] userData = new byte[11];
-                if (stream.Read(userData, 0, 11) != 11)
+                byte[] userData = readBytes(stream, 11);
+                if (userData == null)
                     return null;
                 tcpMessage.setUserData(userData);
 
 
-                byte[] dataLength = new byte[4];
-                if (stream.Read(dataLength, 0, 4) != 4)
+                byte[] dataLength = readBytes(stream, 4);
+                if (dataLength == null)
                     return null;
 
                 int theDataLength = BitConverter.ToInt32(dataLength, 0);
