@@ -13,7 +13,7 @@ namespace ClassLibrary
         public static void updateDatabase()
         {
             // Any exception that escapes a step lands in the outer catch, ends the whole run and
-            // skips the log database, yet the method still returns normally.
+            // skips the log database, and is then rethrown to the caller.
             try
             {
                 using (var db = new db.LORMETRODataContext(Settings.Instance.SqlSys))
@@ -71,7 +71,8 @@ namespace ClassLibrary
                         DebugWrite.WriteLine("Lägger till fltHarMifare i tblLasare");
                         // Every reader inherits the flag of the first tblFastighet row; the bool
                         // becomes the literal 1 or 0 in the UPDATE.
-                        int harMifare = db.tblFastighets.FirstOrDefault().fltHarMifare ? 1 : 0;
+                        var fastighet = db.tblFastighets.FirstOrDefault();
+                        int harMifare = fastighet != null && fastighet.fltHarMifare ? 1 : 0;
                         db.ExecuteCommand("UPDATE tblLasare set fltHarMifare =" + harMifare);
                         db.ExecuteCommand("ALTER TABLE tblLasare ALTER COLUMN fltHarMifare bit not null");
                     }
@@ -411,9 +412,11 @@ namespace ClassLibrary
             }
             catch (Exception ex)
             {
-                // The message is only held in a local; nothing is logged or rethrown, so callers
-                // cannot tell whether the update was completed.
+                // The message is logged and the exception rethrown, so callers can tell the
+                // update was not completed.
                 var meddelande = ex.Message;
+                DebugWrite.WriteLine(meddelande);
+                throw;
             }
         }
     }

@@ -52,8 +52,8 @@ namespace TORRORO
             try
             {
                 // A failed schema update is swallowed and the program starts anyway.
-                UpdateDatabase.updateDatabase();
                 Common.OnStartup();
+                UpdateDatabase.updateDatabase();
             }
             catch (Exception ex)
             {
