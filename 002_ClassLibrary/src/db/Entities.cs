@@ -917,7 +917,7 @@ namespace ClassLibrary.db
 			OnCreated();
 		}
 
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", DbType="int NOT NULL IDENTITY", IsPrimaryKey=true)]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_id", AutoSync=AutoSync.OnInsert, DbType="int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public int id
 		{
 			get
