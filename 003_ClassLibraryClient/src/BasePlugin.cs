@@ -13,8 +13,8 @@ namespace ClassLibraryClient
         /// <summary>
         /// The title to be displayed on the menu
         /// </summary>
-        public static string[] _titles;
-        public static string[] _replaceTitles;
+        public string[] _titles;
+        public string[] _replaceTitles;
 
         /// <summary>
         /// MenuItems that will be shown in the system
@@ -31,7 +31,7 @@ namespace ClassLibraryClient
         /// </summary>
         public static Form[] forms = new Form[1];
 
-        public static string[] OPCodes;
+        public string[] OPCodes;
         
         #endregion
 
