@@ -51,6 +51,7 @@ namespace ClassLibraryClient
             {
                 Id = person.id;
                 FirstName = person.fltFNamn;
+                EmployeeNbr = person.fltAnstnr;
                 SurName = person.fltENamn;
                 EMail = person.fltEpost;
                 Company = person.fltFtg;
@@ -232,11 +233,12 @@ namespace ClassLibraryClient
                         Id = op.id;
                         List<tblOperatorBehFastighet> eOps = data.tblOperatorBehFastighets.Where(o => o.fltOperator == Id).ToList();
                         int nopp = eOps.Count;
+                        List<int> toAdd = new List<int>(EstatePermission);
                         for (int i = 0; i < nopp; i++)
                         {
-                            if (EstatePermission.Contains(eOps[0].fltFastighet))
+                            if (toAdd.Contains(eOps[0].fltFastighet))
                             {
-                                EstatePermission.Remove(eOps[0].fltFastighet);
+                                toAdd.Remove(eOps[0].fltFastighet);
                                 eOps.RemoveAt(0);
                             }
                             else
@@ -245,16 +247,17 @@ namespace ClassLibraryClient
                                 eOps.RemoveAt(0);
                             }
                         }
-                        nopp = EstatePermission.Count;
+                        nopp = toAdd.Count;
                         for (int i = 0; i < nopp; i++)
                         {
                             var estateOp = new tblOperatorBehFastighet();
                             estateOp.fltOperator = Id;
-                            estateOp.fltFastighet = EstatePermission[0];
+                            estateOp.fltFastighet = toAdd[0];
                             data.tblOperatorBehFastighets.InsertOnSubmit(estateOp);
-                            EstatePermission.RemoveAt(0);
+                            toAdd.RemoveAt(0);
                         }
                         Data.Submit(data);
+                        _timeStamp = LastSaved;
                     }
                 }
             }
@@ -399,6 +402,7 @@ namespace ClassLibraryClient
                     card.fltSenastAndradAv = LastModifiedBy;
                     card.fltSenecta = IsSenectaCard;
                     card.fltPerson = personId;
+                    card.fltForetag = CompanyId;
                     Data.Submit(data);
                     Id = card.id;
                     var oldPrivileges = data.tblKortBehs.Where(c => c.fltKort == Id).ToArray();
@@ -414,17 +418,18 @@ namespace ClassLibraryClient
                         {
                             new CardPrivilege(cardP).Remove();
                         }
-                        CardPrivileges.Remove(temp);
                     }
                     foreach (var temp in CardPrivileges)
                     {
+                        if (oldPrivileges.Any(o => o.id == temp.Id))
+                            continue;
                         temp.CardId = Id;
                         temp.SaveData();
                     }
                     var oldCardBlocks = data.tblKortSparrats.Where(c => c.fltKort == Id).ToArray();
                     foreach (var oldCB in oldCardBlocks)
                     {
-                        if (!CardBlocked.Remove(oldCB.fltFastighet))
+                        if (!CardBlocked.Contains(oldCB.fltFastighet))
                         {
                             data.tblKortSparrats.DeleteOnSubmit(oldCB);
                             Data.Submit(data);
@@ -432,6 +437,8 @@ namespace ClassLibraryClient
                     }
                     foreach (var temp in CardBlocked)
                     {
+                        if (oldCardBlocks.Any(o => o.fltFastighet == temp))
+                            continue;
                         var cardB = new tblKortSparrat();
                         cardB.fltFastighet = temp;
                         cardB.fltKort = Id;
@@ -442,7 +449,7 @@ namespace ClassLibraryClient
                 var oldTemplates = data.tblKortTillhorMalls.Where(c => c.fltKort == Id).ToArray();
                 foreach (var othis in oldTemplates)
                 {
-                    if (!CardFollowingTemplates.Remove((int)othis.fltKortMall))
+                    if (!CardFollowingTemplates.Contains((int)othis.fltKortMall))
                     {
                         data.tblKortTillhorMalls.DeleteOnSubmit(othis);
                         Data.Submit(data);
@@ -450,6 +457,8 @@ namespace ClassLibraryClient
                 }
                 foreach (var temp in CardFollowingTemplates)
                 {
+                    if (oldTemplates.Any(o => (int)o.fltKortMall == temp))
+                        continue;
                     var followTemp = new tblKortTillhorMall();
                     followTemp.fltKortMall = (short)temp;
                     followTemp.fltKort = Id;
