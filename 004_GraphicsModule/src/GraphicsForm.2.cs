@@ -62,6 +62,8 @@ namespace GraphicsModule
                     nordicSekList = new List<NordicSek>();
 
                     SqlConnection con = new SqlConnection(db.Connection.ConnectionString);    
+                    using (con)
+                    {
                     con.Open();
                     foreach (tblGSektioner sek in sektionList)
                     {
@@ -73,6 +75,7 @@ namespace GraphicsModule
                         sektionListCETyp.Add((int)tblSek.tblCE.fltTyp);
                     }
                     con.Close();
+                    }
                 }
             }
             catch (Exception exc)
@@ -498,7 +501,8 @@ namespace GraphicsModule
                     {
                         if (nordicSekList[i].id1 != "")
                         {
-                            SqlConnection con = new SqlConnection(Settings.Instance.SqlSys);
+                            using (SqlConnection con = new SqlConnection(Settings.Instance.SqlSys))
+                            {
                             con.Open();
                             SqlCommand cmd = new SqlCommand("SELECT fltEnabled FROM tblSektion where id = @ID AND fltNordicID1 = @ID1 AND fltNordicID2 = @ID2", con);
                             cmd.Parameters.AddWithValue("@ID", sek.fltSektion);
@@ -519,6 +523,7 @@ namespace GraphicsModule
                                 {
                                     blackPen = new Pen(Color.Green);
                                 }
+                            }
                             }
                         }
                     }
