@@ -350,20 +350,26 @@ namespace GraphicsModule
                             // leaves no trace.
                             try
                             {
-                                SqlConnection DbConnection = new SqlConnection(Settings.Instance.SqlSys);
-                                DbConnection.Open();
-                                SqlCommand DbCommand = new SqlCommand("SELECT * FROM tblSektion where id = @id", DbConnection);
-                                DbCommand.Parameters.AddWithValue("@id", s1.id);
-                                SqlDataReader reader = DbCommand.ExecuteReader();
-                                if (reader.Read())
+                                using (SqlConnection DbConnection = new SqlConnection(Settings.Instance.SqlSys))
                                 {
-                                    Exception exception = new Exception();
-                                    string konId = Convert.ToString(reader["fltLarmNetID"]);
-                                    ClassLibraryClient.Output.setLarmNetSectionOn(s1, konId.ToCharArray(), ref exception, 0);
-                                }
-                                else
-                                {
-                                    MessageBox.Show("Inställningar för ingången kunde inte läsas in.", "Ett fel uppstod!");
+                                    DbConnection.Open();
+                                    using (SqlCommand DbCommand = new SqlCommand("SELECT * FROM tblSektion where id = @id", DbConnection))
+                                    {
+                                        DbCommand.Parameters.AddWithValue("@id", s1.id);
+                                        using (SqlDataReader reader = DbCommand.ExecuteReader())
+                                        {
+                                            if (reader.Read())
+                                            {
+                                                Exception exception = new Exception();
+                                                string konId = Convert.ToString(reader["fltLarmNetID"]);
+                                                ClassLibraryClient.Output.setLarmNetSectionOn(s1, konId.ToCharArray(), ref exception, 0);
+                                            }
+                                            else
+                                            {
+                                                MessageBox.Show("Inställningar för ingången kunde inte läsas in.", "Ett fel uppstod!");
+                                            }
+                                        }
+                                    }
                                 }
                             }
                             catch (Exception)
@@ -399,20 +405,26 @@ namespace GraphicsModule
                         {
                             try
                             {
-                                SqlConnection DbConnection = new SqlConnection(Settings.Instance.SqlSys);
-                                DbConnection.Open();
-                                SqlCommand DbCommand = new SqlCommand("SELECT * FROM tblSektion where id = @id", DbConnection);
-                                DbCommand.Parameters.AddWithValue("@id", s1.id);
-                                SqlDataReader reader = DbCommand.ExecuteReader();
-                                if (reader.Read())
+                                using (SqlConnection DbConnection = new SqlConnection(Settings.Instance.SqlSys))
                                 {
-                                    Exception exception = new Exception();
-                                    string konId = Convert.ToString(reader["fltLarmNetID"]);
-                                    ClassLibraryClient.Output.setLarmNetSectionOff(s1, konId.ToCharArray(), ref exception, 0);
-                                }
-                                else
-                                {
-                                    MessageBox.Show("Inställningar för ingången kunde inte läsas in.", "Ett fel uppstod!");
+                                    DbConnection.Open();
+                                    using (SqlCommand DbCommand = new SqlCommand("SELECT * FROM tblSektion where id = @id", DbConnection))
+                                    {
+                                        DbCommand.Parameters.AddWithValue("@id", s1.id);
+                                        using (SqlDataReader reader = DbCommand.ExecuteReader())
+                                        {
+                                            if (reader.Read())
+                                            {
+                                                Exception exception = new Exception();
+                                                string konId = Convert.ToString(reader["fltLarmNetID"]);
+                                                ClassLibraryClient.Output.setLarmNetSectionOff(s1, konId.ToCharArray(), ref exception, 0);
+                                            }
+                                            else
+                                            {
+                                                MessageBox.Show("Inställningar för ingången kunde inte läsas in.", "Ett fel uppstod!");
+                                            }
+                                        }
+                                    }
                                 }
                             }
                             catch (Exception)
@@ -437,14 +449,19 @@ namespace GraphicsModule
 
         private void ArmLarmnet(object stateInfo)
         {
-            if (dragdropZon != null)
+            var selectedZon = dragdropZon;
+            if (selectedZon != null)
             {
                 using (LORMETRODataContext context = new LORMETRODataContext(Settings.Instance.SqlSys))
                 {
                     // dragdropZon.fltZon links the plan zone to the system zone. dragdropZon is
                     // read when the work item runs, so it may differ from the zone selected at the
                     // click.
-                    tblZon zon = context.tblZons.Where(i => i.id == dragdropZon.fltZon).FirstOrDefault();
+                    tblZon zon = context.tblZons.Where(i => i.id == selectedZon.fltZon).FirstOrDefault();
+                    if (zon == null)
+                    {
+                        return;
+                    }
                     // Type 6 centrals are armed through the dedicated zone call, and all other
                     // centrals get a zone-on command.
                     if (zon.tblCE.fltTyp == 6) /// Larmnätck
@@ -468,11 +485,16 @@ namespace GraphicsModule
 
         private void DisarmLarmnet(Object StateInfo)
         {
-            if (this.dragdropZon != null)
+            var selectedZon = this.dragdropZon;
+            if (selectedZon != null)
             {
                 using (LORMETRODataContext context = new LORMETRODataContext(Settings.Instance.SqlSys))
                 {
-                    tblZon zon = context.tblZons.Where(i => i.id == dragdropZon.fltZon).FirstOrDefault();
+                    tblZon zon = context.tblZons.Where(i => i.id == selectedZon.fltZon).FirstOrDefault();
+                    if (zon == null)
+                    {
+                        return;
+                    }
                     // Type 6 centrals are disarmed through the dedicated zone call, and all other
                     // centrals get a zone-off command.
                     if (zon.tblCE.fltTyp == 6) /// Larmnätck
