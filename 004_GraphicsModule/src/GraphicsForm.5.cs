@@ -140,29 +140,33 @@ namespace GraphicsModule
                 tblSektion sek = gdc0.tblSektions.Where(i => i.id == sekid).FirstOrDefault();
                 tblIntegralSend send = new tblIntegralSend();
                 byte[] ab = new byte[8];
-                SqlConnection scsys = new SqlConnection(ClassLibrary.Settings.Instance.SqlSys);
-                scsys.Open();
-                SqlCommand cmd =
-                    new SqlCommand("SELECT * FROM tblSektion where id = @id", scsys);
-                cmd.Parameters.AddWithValue("@id", sekid);
-                SqlDataReader dr = cmd.ExecuteReader();
-                if (dr.Read())
+                using (SqlConnection scsys = new SqlConnection(ClassLibrary.Settings.Instance.SqlSys))
                 {
-                    byte[] fltNordicID1 = (byte[])dr["fltNordicID1"];
-                    byte[] fltNordicID2 = (byte[])dr["fltNordicID2"];
+                    scsys.Open();
+                    SqlCommand cmd =
+                        new SqlCommand("SELECT * FROM tblSektion where id = @id", scsys);
+                    cmd.Parameters.AddWithValue("@id", sekid);
+                    using (SqlDataReader dr = cmd.ExecuteReader())
+                    {
+                        if (dr.Read())
+                        {
+                            byte[] fltNordicID1 = (byte[])dr["fltNordicID1"];
+                            byte[] fltNordicID2 = (byte[])dr["fltNordicID2"];
 
-                    // Both NordicID columns must hold at least four bytes each, or the indexing
-                    // throws. The first four of each are packed back to back, so ab[0..3] come
-                    // from fltNordicID1 and ab[4..7] from fltNordicID2.
-                    ab[0] = fltNordicID1[0];
-                    ab[1] = fltNordicID1[1];
-                    ab[2] = fltNordicID1[2];
-                    ab[3] = fltNordicID1[3];
+                            // Both NordicID columns must hold at least four bytes each, or the indexing
+                            // throws. The first four of each are packed back to back, so ab[0..3] come
+                            // from fltNordicID1 and ab[4..7] from fltNordicID2.
+                            ab[0] = fltNordicID1[0];
+                            ab[1] = fltNordicID1[1];
+                            ab[2] = fltNordicID1[2];
+                            ab[3] = fltNordicID1[3];
 
-                    ab[4] = fltNordicID2[0];
-                    ab[5] = fltNordicID2[1];
-                    ab[6] = fltNordicID2[2];
-                    ab[7] = fltNordicID2[3];
+                            ab[4] = fltNordicID2[0];
+                            ab[5] = fltNordicID2[1];
+                            ab[6] = fltNordicID2[2];
+                            ab[7] = fltNordicID2[3];
+                        }
+                    }
                 }
                 // If no tblSektion row was read, ab keeps its initial contents and the send row is
                 // still inserted.
@@ -211,14 +215,16 @@ namespace GraphicsModule
                     setNordicSectionStatus(this.settingsIng.fltSektion, 1);
                     setNordicSectionStatus(this.settingsIng.fltSektion, 2);
                 }
-                SqlConnection con =
-                   new SqlConnection(ClassLibrary.Settings.Instance.SqlSys);
-                con.Open();
-                // fltStatus is restored from fltPrevStatus only after all 20 commands were queued.
-                // If any of them throws, this update is skipped and only the log entry remains.
-                SqlCommand cmd = new SqlCommand("UPDATE tblSektion set fltStatus = fltPrevStatus where id = @id", con);
-                cmd.Parameters.AddWithValue("@id", this.settingsIng.fltSektion);
-                cmd.ExecuteNonQuery();
+                using (SqlConnection con =
+                   new SqlConnection(ClassLibrary.Settings.Instance.SqlSys))
+                {
+                    con.Open();
+                    // fltStatus is restored from fltPrevStatus only after all 20 commands were queued.
+                    // If any of them throws, this update is skipped and only the log entry remains.
+                    SqlCommand cmd = new SqlCommand("UPDATE tblSektion set fltStatus = fltPrevStatus where id = @id", con);
+                    cmd.Parameters.AddWithValue("@id", this.settingsIng.fltSektion);
+                    cmd.ExecuteNonQuery();
+                }
             }
             catch (Exception ex)
             {
@@ -352,22 +358,26 @@ namespace GraphicsModule
                 this.nordicMenuItemAuto.Checked = sektion.fltStatus == 9;
                 try
                 {
-                    SqlConnection scsys =
-                    new SqlConnection(ClassLibrary.Settings.Instance.SqlSys);
-                    scsys.Open();
-                    SqlCommand cmd =
-                        new SqlCommand("select * from tblSektion where id=@id", scsys);
-                    cmd.Parameters.AddWithValue("@id", this.settingsIng.fltSektion);
-                    SqlDataReader dr = cmd.ExecuteReader();
-                    if (dr.Read())
+                    using (SqlConnection scsys =
+                    new SqlConnection(ClassLibrary.Settings.Instance.SqlSys))
                     {
-                        // Both items are cleared first. If fltEnabled does not convert, for
-                        // example a null column that gives an empty string, both stay unchecked.
-                        this.nordicMenuItemEnable.Checked = false;
-                        this.nordicMenuItemDisable.Checked = false;
-                        bool enabled = Convert.ToBoolean(dr["fltEnabled"].ToString());
-                        this.nordicMenuItemEnable.Checked = enabled;
-                        this.nordicMenuItemDisable.Checked = !enabled;                        
+                        scsys.Open();
+                        SqlCommand cmd =
+                            new SqlCommand("select * from tblSektion where id=@id", scsys);
+                        cmd.Parameters.AddWithValue("@id", this.settingsIng.fltSektion);
+                        using (SqlDataReader dr = cmd.ExecuteReader())
+                        {
+                            if (dr.Read())
+                            {
+                                // Both items are cleared first. If fltEnabled does not convert, for
+                                // example a null column that gives an empty string, both stay unchecked.
+                                this.nordicMenuItemEnable.Checked = false;
+                                this.nordicMenuItemDisable.Checked = false;
+                                bool enabled = Convert.ToBoolean(dr["fltEnabled"].ToString());
+                                this.nordicMenuItemEnable.Checked = enabled;
+                                this.nordicMenuItemDisable.Checked = !enabled;
+                            }
+                        }
                     }
                 }
                 catch (Exception ex)
@@ -446,20 +456,24 @@ namespace GraphicsModule
                         // command sent over Connection.
                         if (sk.tblCE.fltTyp == 6)
                         {
-                            SqlConnection cs = new SqlConnection(ClassLibrary.Settings.Instance.SqlSys);
-                            cs.Open();
-                            SqlCommand command = new SqlCommand("SELECT * FROM tblSektion where id = @id", cs);
-                            command.Parameters.AddWithValue("@id", sk.id);
-                            SqlDataReader dr = command.ExecuteReader();
-                            if (dr.Read())
+                            using (SqlConnection cs = new SqlConnection(ClassLibrary.Settings.Instance.SqlSys))
                             {
-                                Exception ex = new Exception();
-                                string tawid = Convert.ToString(dr["fltLarmNetID"]);
-                                char[] arr = tawid.ToCharArray();
-                                Output.kvitteraLarmNetSectionAlarm(sk, arr, ref ex);
+                                cs.Open();
+                                SqlCommand command = new SqlCommand("SELECT * FROM tblSektion where id = @id", cs);
+                                command.Parameters.AddWithValue("@id", sk.id);
+                                using (SqlDataReader dr = command.ExecuteReader())
+                                {
+                                    if (dr.Read())
+                                    {
+                                        Exception ex = new Exception();
+                                        string tawid = Convert.ToString(dr["fltLarmNetID"]);
+                                        char[] arr = tawid.ToCharArray();
+                                        Output.kvitteraLarmNetSectionAlarm(sk, arr, ref ex);
+                                    }
+                                    else
+                                        MessageBox.Show("Inställningar för ingången kunde inte läsas in.", "Ett fel uppstod!");
+                                }
                             }
-                            else
-                                MessageBox.Show("Inställningar för ingången kunde inte läsas in.", "Ett fel uppstod!");
                         }
                         else
                             Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand",
@@ -494,28 +508,32 @@ namespace GraphicsModule
                     {
                         if (sk.tblCE.fltTyp == 6)
                         {
-                            SqlConnection cs = new SqlConnection(ClassLibrary.Settings.Instance.SqlSys);
-                            cs.Open();
-                            SqlCommand command = new SqlCommand("SELECT * FROM tblSektion where id = @id", cs);
-                            command.Parameters.AddWithValue("@id", sk.id);
-                            SqlDataReader dr = command.ExecuteReader();
-                            bool bContinue = true;
-                            if (dr.Read())
+                            using (SqlConnection cs = new SqlConnection(ClassLibrary.Settings.Instance.SqlSys))
                             {
-                                // Tamper is acknowledged only while the section's fltStatus is 8.
-                                // For any other status nothing is sent and no message is shown.
-                                if (sk.fltStatus != 8)
-                                    bContinue = false;
-                                if (bContinue)
+                                cs.Open();
+                                SqlCommand command = new SqlCommand("SELECT * FROM tblSektion where id = @id", cs);
+                                command.Parameters.AddWithValue("@id", sk.id);
+                                using (SqlDataReader dr = command.ExecuteReader())
                                 {
-                                    Exception ex = new Exception();
-                                    string tawid = Convert.ToString(dr["fltLarmNetID"]);
-                                    char[] arr = tawid.ToCharArray();
-                                    Output.kvitteraLarmNetSectionSabotage(sk, arr, ref ex);
+                                    bool bContinue = true;
+                                    if (dr.Read())
+                                    {
+                                        // Tamper is acknowledged only while the section's fltStatus is 8.
+                                        // For any other status nothing is sent and no message is shown.
+                                        if (sk.fltStatus != 8)
+                                            bContinue = false;
+                                        if (bContinue)
+                                        {
+                                            Exception ex = new Exception();
+                                            string tawid = Convert.ToString(dr["fltLarmNetID"]);
+                                            char[] arr = tawid.ToCharArray();
+                                            Output.kvitteraLarmNetSectionSabotage(sk, arr, ref ex);
+                                        }
+                                    }
+                                    else
+                                        MessageBox.Show("Inställningar för ingången kunde inte läsas in.", "Ett fel uppstod!");
                                 }
                             }
-                            else
-                                MessageBox.Show("Inställningar för ingången kunde inte läsas in.", "Ett fel uppstod!");
                         }
                         else
                             Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand",
