@@ -472,7 +472,8 @@ namespace GraphicsModule
                         // gdc, while statuses come from the system database through sdc. The query
                         // runs at FirstOrDefault, before i changes, so the captured loop index
                         // still points at the current section.
-                        gs.fltRotation = gdc.tblGSektioners.Where(g => g.id == sektionList[i].id).FirstOrDefault().fltRotation;
+                        tblGSektioner dbSek = gdc.tblGSektioners.Where(g => g.id == sektionList[i].id).FirstOrDefault();
+                        if (dbSek != null) gs.fltRotation = dbSek.fltRotation;
                     }
                     foreach (tblGSektioner s in sektionList)
                     {
