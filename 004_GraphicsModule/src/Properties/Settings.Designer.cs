@@ -17,7 +17,7 @@ namespace GraphicsModule.Properties
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbserver.example\\SQLEXPRESS;Initial Catalog=TORRORO_module_brameren;User ID=s" +
-            "a;Password=PASSWORD_PLACEHOLDER")]
+            "a")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
         public string TORRORO_module_bramerenConnectionString
         {
