@@ -362,7 +362,7 @@ namespace TORRORO.CentralConfiguration
             // txtBox_zonSuperiorOne
             // 
             this.txtBox_zonSuperiorOne.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtBox_zonSuperiorOne.Location = new System.Drawing.Point(3, 157);
+            this.txtBox_zonSuperiorOne.Location = new System.Drawing.Point(3, 119);
             this.txtBox_zonSuperiorOne.Margin = new System.Windows.Forms.Padding(0, 0, 0, 12);
             this.txtBox_zonSuperiorOne.Name = "txtBox_zonSuperiorOne";
             this.txtBox_zonSuperiorOne.Size = new System.Drawing.Size(198, 26);
@@ -384,7 +384,7 @@ namespace TORRORO.CentralConfiguration
             // txtBox_zonSuperiorTwo
             // 
             this.txtBox_zonSuperiorTwo.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtBox_zonSuperiorTwo.Location = new System.Drawing.Point(3, 119);
+            this.txtBox_zonSuperiorTwo.Location = new System.Drawing.Point(3, 157);
             this.txtBox_zonSuperiorTwo.Margin = new System.Windows.Forms.Padding(0, 0, 0, 12);
             this.txtBox_zonSuperiorTwo.Name = "txtBox_zonSuperiorTwo";
             this.txtBox_zonSuperiorTwo.Size = new System.Drawing.Size(197, 26);
