@@ -513,7 +513,14 @@ namespace TORRORO.CentralConfiguration
                     input.fltUtgang2 = byte.Parse(outp2State.ToString());
 
                 }
-                input.fltTillhorLarmzon = byte.Parse(txtBox_inputZon.Text);
+                if (txtBox_inputZon.Text != "")
+                {
+                    input.fltTillhorLarmzon = byte.Parse(txtBox_inputZon.Text);
+                }
+                else
+                {
+                    input.fltTillhorLarmzon = 0;
+                }
 
                 // An empty delay box is stored as 0.
                 if (txtBox_inputDelayInput.Text != "")
