@@ -190,7 +190,7 @@ namespace TORRORO
 
 		private void dataGridViewCentrals_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
-            if (dataGridView_Centrals.Rows.Count > 0 && dataGridView_Centrals.SelectedRows.Count > 0)
+            if (e.RowIndex >= 0 && dataGridView_Centrals.Rows.Count > 0 && dataGridView_Centrals.SelectedRows.Count > 0)
 			{
                 // A double-click passes live = true, so types 2 and 3 open the live view instead
                 // of the configuration list.
