@@ -127,10 +127,11 @@ namespace TORRORO {
           Data.Submit(db);
         } catch (Exception exception3) {
           MessageBox.Show("Ett fel uppstod: " + exception3.Message, "Ett fel uppstod!");
+          return;
         }
       }
-      // This runs even if the Submit above failed, so the log entry and the grid removal do not
-      // prove the rows were deleted.
+      // This runs only when the Submit above succeeded, so the log entry and the grid removal
+      // follow an actual deletion.
       LogHandler.InsertOpLog(0x114, dataGridView_Delsystem.SelectedRows[0].Cells["column_name"].Value.ToString(), "", 0, 0);
       dataGridView_Delsystem.Rows.RemoveAt(dataGridView_Delsystem.SelectedRows[0].Index);
     }
