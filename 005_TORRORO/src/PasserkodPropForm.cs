@@ -497,7 +497,15 @@ namespace TORRORO
             {
                 // A new row is inserted and its id is recorded before the reader and template
                 // links are written, because the links need passerkod.id.
-                addNewDBRow();
+                try
+                {
+                    addNewDBRow();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(this, "Fel: " + ex.Message);
+                    return;
+                }
             }
             else
             {
@@ -640,8 +648,8 @@ namespace TORRORO
                     // below is removed.
                     passerkod.fltSchema = 0;
                     // The selected schedule's number is saved, and 0 stands for "Inget".
-                    // SelectedIndex -1 makes the Items lookup throw, and the catch below does not
-                    // handle that exception.
+                    // SelectedIndex -1 makes the Items lookup throw; the catch below passes that
+                    // on to button_spara_Click, which shows it and keeps the form open.
                     passerkod.fltSchema = (int)(((tblSchema)comboBoxSchema.Items[comboBoxSchema.SelectedIndex]).fltNr);
                     dc.tblPasserkods.InsertOnSubmit(passerkod);
                     dc.SubmitChanges();
@@ -651,6 +659,8 @@ namespace TORRORO
                 }
                 catch (Exception exc)
                 {
+                    if (!(exc is ChangeConflictException))
+                        throw;
                     dc.ChangeConflicts.ResolveAll(RefreshMode.KeepChanges);
                     dc.SubmitChanges(ConflictMode.ContinueOnConflict);
                 }
