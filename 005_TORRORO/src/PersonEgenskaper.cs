@@ -98,8 +98,9 @@ namespace TORRORO
                         _person.fltEpost = textBox_Email.Text;
                         _person.fltSenastSparad = DateTime.Now;
                         _person.fltFritext = textBox_Fritext.Text;
-                        // Every save, add or edit, sets the person as not present.
-                        _person.fltNarvarande = false;
+                        // A new person is saved as not present; an edit keeps the current presence.
+                        if (_person.id == 0)
+                            _person.fltNarvarande = false;
                         _person.fltPersonnr = textBoxPersnnr.Text;
 
                         Data.Submit(dc);
