@@ -17,8 +17,8 @@ namespace TORRORO.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
         [global::System.Configuration.DefaultSettingValueAttribute("Data Source=db-server.example\\SQLEXPRESS;Initial Catalog=TORRORO_log_GT;Integrated S" +
-            "ecurity=False;Persist Security Info=True;User ID=sa;Password=<password>;Encrypt" +
-            "=True;TrustServerCertificate=True")]
+            "ecurity=False;Persist Security Info=True;User ID=sa;Encrypt=True;TrustServerCert" +
+            "ificate=True")]
         public string TORRORO_log_GTConnectionString {
             get {
                 return ((string)(this["TORRORO_log_GTConnectionString"]));
@@ -53,7 +53,7 @@ namespace TORRORO.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
         [global::System.Configuration.DefaultSettingValueAttribute("Data Source=172.16.1.205;Initial Catalog=TORRORO_sys_GT;Persist Security Info=True;" +
-            "User ID=sa;Password=<password>")]
+            "User ID=sa;Encrypt=True;TrustServerCertificate=True")]
         public string TORRORO_sys_GTConnectionString1 {
             get {
                 return ((string)(this["TORRORO_sys_GTConnectionString1"]));
