@@ -60,7 +60,7 @@ namespace TORRORO
             {
                 // Type picks the status table. For any Type other than 2 or 3, status and colors
                 // stay as they were and only a repaint happens.
-                if (status != value)
+                if (status != value || (Type == 2 && value == 4 && statusColor == Brushes.GreenYellow))
                 {
                     if(Type == 3)
                         SetStatus3000(value);
@@ -172,7 +172,7 @@ namespace TORRORO
                 case 5: //SEKTIONSTATUS_ATERINKOPPLAD
                     statusColor = Brushes.GreenYellow;
                     // Drawn green but stored as 4, so the buttons behave as if the section were
-                    // disconnected. A later Status = 4 then counts as no change.
+                    // disconnected. The setter still applies a later Status = 4.
                     status = 4;
                     blinkon = false;
                     break;
