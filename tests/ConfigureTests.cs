@@ -195,6 +195,28 @@ namespace TORRORO.Tests
         }
     
         [Fact]
+        public void SuperiorZoneTypedBesideItsLabelIsTheOneSaved()
+        {
+            using (var form = new ExpandingList((byte)3))
+            {
+                Field<TextBox>(form, "textBox_name").Text = "Zoner 3000";
+                CentralConfiguration.CentralConfigurationsSettingsDataHandler.Instance.zoner[0].fltAktiv = true;
+                Field<ListboxLabelButtonControl>(form, "listboxLabelButtonControl1").listbox.SelectedIndex = 2;   // Zoner
+                var zones = (ListboxLabelButtonControl)Field<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls.Find("listbox2", false)[0];
+                zones.listbox.SelectedIndex = 0;
+                Label label = Field<Label>(form._window, "lbl_zonSuperiorOne");
+                Field<Panel>(form._window, "panel5").Controls.OfType<TextBox>().OrderBy(t => Math.Abs(t.Top - label.Top)).First().Text = "3";
+                Click(form, "button_save_Click");
+            }
+            using (var db = Db())
+            {
+                tblCE ce = db.tblCEs.Single(c => c.fltNamn == "Zoner 3000");
+                tblZon zon = db.tblZons.Single(z => z.fltCE == ce.id && z.fltNr == 1);
+                Assert.Equal(new byte[] { 3, 0 }, new[] { zon.fltOverordnad1, zon.fltOverordnad2 });
+            }
+        }
+
+        [Fact]
         public void SectionChosenInANewFireCentralIsTheOneSaved()
         {
             using (var form = new ExpandingList((byte)2))
@@ -317,6 +339,19 @@ namespace TORRORO.Tests
                 Assert.Equal(12, db.tblLasares.Single(l => l.fltCE == central.id).fltTidForOppenDorr);
                 // The reader itself and, on a 3000 central, its door configuration.
                 Assert.Equal(2, db.tblUtdatas.Count(u => u.fltCE == central.id));
+            }
+        }
+
+        [Fact]
+        public void DoubleClickOnTheHeaderOfTheCentralListOpensNothing()
+        {
+            NewCentral(94, 3);
+            using (var list = new CentralForm())
+            {
+                list.Show();
+                Field<DataGridView>(list, "dataGridView_Centrals").Rows[0].Selected = true;
+                Call(list, "dataGridViewCentrals_CellDoubleClick", null, new DataGridViewCellEventArgs(0, -1));
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LiveCentralForm || f is ExpandingList);
             }
         }
 

@@ -116,6 +116,30 @@ namespace TORRORO.Tests
         }
 
         [Fact]
+        public void PersonEditedThroughPersonEgenskaperStaysPresent()
+        {
+            var person = new tblPerson { fltFNamn = "Per", fltENamn = "Ek", fltEpost = "", fltAnstnr = "", fltFtg = "", fltAvd = "", fltFritext = "", fltTelNr = "", fltNarvarande = true, fltSenastSparad = DateTime.Now };
+            using (var db = Sys())
+            {
+                db.tblPersons.InsertOnSubmit(person);
+                db.SubmitChanges();
+            }
+            using (var form = new PersonForm())
+            {
+                Call(form, "ShowPerson", person.id);
+                var panel = (PersonEgenskaper)Get(form, "_personPanel");
+                ((TextBox)Get(panel, "textBox_SName")).Text = "Ekberg";
+                Click(panel, "btn_save_Click");
+            }
+            using (var db = Sys())
+            {
+                tblPerson saved = db.tblPersons.Single(p => p.id == person.id);
+                Assert.Equal("Ekberg", saved.fltENamn);
+                Assert.True(saved.fltNarvarande);
+            }
+        }
+
+        [Fact]
         public void OperatorSavedThroughOpPropLogsIn()
         {
             int personId;

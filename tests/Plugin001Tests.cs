@@ -130,7 +130,9 @@ namespace TORRORO.Tests
                 form.Controls.Add(ingang);
                 ingang.setInput(sek, db.tblSektionsInstallningars.Single(s => s.fltSektion == sek.id));
                 Field<TextBox>(ingang, "textBoxInNamn").Text = "Entré";
+                Field<ComboBox>(ingang, "comboBoxInTyp").SelectedItem = "Bomblarm";
                 Field<ComboBox>(ingang, "comboBoxInTyp").SelectedItem = "Fördröjd sektion";
+                Assert.True(Field<ComboBox>(ingang, "comboBoxLarmkod").Enabled);
                 Field<NumericUpDown>(ingang, "inZon").Value = 7;
                 Call(ingang, "buttonLadda_Click", null, EventArgs.Empty);
 
@@ -208,6 +210,11 @@ namespace TORRORO.Tests
                     CentralStatus row = Field<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls.Cast<CentralStatus>()
                         .Single(c => Field<tblCE>(c, "ce").id == ce.id);
                     row.buttonAskVersion.PerformClick();
+                    // The 15-minute check reads the answers again later, as a click does.
+                    Timer refresh = Field<Timer>(form, "readFromDBTimer");
+                    refresh.Stop();
+                    Call(form, "timerNormalCheck_Tick", null, EventArgs.Empty);
+                    Assert.True(refresh.Enabled);
                 }
                 byte[] header = new byte[256];
                 for (int read = 0; read < header.Length; ) read += server.Receive(header, read, header.Length - read, SocketFlags.None);
@@ -225,6 +232,15 @@ namespace TORRORO.Tests
                 listener.Stop();
                 Connection.instance = null;
             }
+        }
+
+        [Fact]
+        public void FireCentralSectionTurnsOrangeWhenDisconnectedAfterReconnection()
+        {
+            var section = new TORRORO.SektionControl { Type = 2 };
+            section.Status = 5;
+            section.Status = 4;
+            Assert.Same(System.Drawing.Brushes.Orange, Field<System.Drawing.Brush>(section, "statusColor"));
         }
 
         [Fact]
