@@ -1,5 +1,5 @@
 -- TORRORO_Modul: the module database (Settings.ini: modul=, sql_modul=).
--- The tables of GraphicsDataContext (004_GraphicsModule) that the GraphicsModule plug-in does not create itself;
+-- The tables of GraphicsDataContext (GraphicsModule) that the GraphicsModule plug-in does not create itself;
 -- tblGPlan, tblGLasare, tblGSektioner, tblGZoner and tblZonePoints are created by its constructor.
 
 CREATE TABLE tblGSymbol (

@@ -1,5 +1,5 @@
 -- TORRORO_Log: the log database (Settings.ini: log=, sql_log=).
--- Tables as LogDataContext (002_ClassLibrary/src/db/LogDataContext.cs) maps them; tblHandelseLog.fltUC is added by
+-- Tables as LogDataContext (ClassLibrary/db/LogDataContext.cs) maps them; tblHandelseLog.fltUC is added by
 -- ClassLibrary.UpdateDatabase.
 
 CREATE TABLE tblHandelseLog (

@@ -1,5 +1,5 @@
 -- TORRORO_Sys: the system database (Settings.ini: sys=, sql_sys=).
--- Tables and columns as LORMETRODataContext (002_ClassLibrary/src/db) maps them, plus tblSektion's unmapped
+-- Tables and columns as LORMETRODataContext (ClassLibrary/db) maps them, plus tblSektion's unmapped
 -- fltNordicID1, fltNordicID2 and fltPrevStatus that raw SQL uses. What ClassLibrary.UpdateDatabase adds at the
 -- program's start (tblMap, tblMapBeh, tblUtdataFel, tblUppringare, tblUppringarKod, tblUppringarNr, tblKortPosLasare,
 -- tblGlobalMall, tblGlobalMallBeh, tblKortTillhorGlobalMall and its ALTER TABLE ... ADD columns) is left to it.
