@@ -29,7 +29,7 @@ CREATE TABLE tblHandelseTyp (
 GO
 
 -- The event types that the program itself logs (LogHandler.InsertOpLog callers: DBLogTypes, LogClass, opLoggTabell,
--- UpdateTimeLogs and the numbers written out in Fastighet, OpProp and GraphicsForm.4). id equals fltHandelseNr, because
+-- UpdateTimeLogs and the numbers written out in Fastighet, OpProp and GraphicsForm.Commands). id equals fltHandelseNr, because
 -- RapportForm joins tblHandelseLog.fltHandelseNr to tblHandelseTyp.id and LogForm joins it to fltHandelseNr.
 SET IDENTITY_INSERT tblHandelseTyp ON
 INSERT INTO tblHandelseTyp (id, fltHandelseNr, fltBeskrivning, fltNiva) VALUES (6, 6, 'Lyckad utloggning', 0)
