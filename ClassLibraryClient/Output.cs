@@ -11,7 +11,7 @@ namespace ClassLibraryClient
     /// Builds what the program sends to the centrals, in the packet forms that the modules build
     /// inline:
     /// - "ca" + status (1 till, 2 special, 3 från) and "Cz" + uc + input + status (0 till, 4 från),
-    ///   short commands with no checksum that expect no reply (001 Central.SetCentralStatus,
+    ///   short commands with no checksum that expect no reply (Central3000ConfigModule's Central.SetCentralStatus,
     ///   Ingang.OnOffIngang). The other short commands take the same form: two letters, then their
     ///   values.
     /// - "prog" + letter + data for the central itself (progZ, progO, progA). Its checksum is the

@@ -18,7 +18,7 @@ namespace TORRORO.Tests
         }
     }
 
-    /// <summary>Persons, operators, passage codes, templates, schedules and auto-arming (issue 9).</summary>
+    /// <summary>Persons, operators, passage codes, templates, schedules and auto-arming.</summary>
     public class ManageTests : IClassFixture<ManageFixture>
     {
         public ManageTests()

@@ -17,7 +17,7 @@ namespace TORRORO.Tests
         [Fact]
         public void CentralModesAreTheCaPackageOfSetCentralStatus()
         {
-            // 001 Central.SetCentralStatus queues { 99, 97, i } (1 till, 2 special, 3 från) with no
+            // Central3000ConfigModule's Central.SetCentralStatus queues { 99, 97, i } (1 till, 2 special, 3 från) with no
             // checksum and no reply expected.
             tblCE ce = new tblCE() { id = 7 };
             CentralCommand on = Output.CentralOn(ce), special = Output.CentralSpecial(ce), off = Output.CentralOff(ce);
@@ -32,7 +32,7 @@ namespace TORRORO.Tests
         [Fact]
         public void SectionOnOffIsTheCzPackageOfOnOffIngang()
         {
-            // 001 Ingang.OnOffIngang queues { 'C', 'z', uc, input, status }, status 0 on and 4 off,
+            // Central3000ConfigModule's Ingang.OnOffIngang queues { 'C', 'z', uc, input, status }, status 0 on and 4 off,
             // which is what SektionControl then expects to see.
             CentralCommand on = Output.SektionOn(12, 5, 2), off = Output.SektionOff(12, 5, 2);
             Assert.Equal(B('C', 'z', 2, 5, 0), on.Bytes);

@@ -12,8 +12,8 @@ using Xunit;
 
 namespace TORRORO.Tests
 {
-    /// <summary>The plug-in Central3000ConfigModule (001): its editors and the packets they queue in tblUtdata.</summary>
-    public class Plugin001Tests
+    /// <summary>The plug-in Central3000ConfigModule: its editors and the packets they queue in tblUtdata.</summary>
+    public class Central3000ConfigModuleTests
     {
         static object Call(object target, string method, params object[] args)
         {
