@@ -2,11 +2,11 @@ namespace ClassLibrary
 {
     public class Checksum
     {
-        public static byte checksum(byte[] bytes, int offset, int length)
+        public static byte checksum(byte[] bytes, int offset, int end)
         {
             int sum = 0;
 
-            for (int i = offset; i < length; i++)
+            for (int i = offset; i < end; i++)
             {
                 sum += bytes[i];
             }

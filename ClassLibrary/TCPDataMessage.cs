@@ -13,7 +13,6 @@ namespace ClassLibrary
 
         public TCPDataMessage(byte[] type)
         {
-            this.type = new byte[1];
             this.type = type;
             userData = new byte[11];
             length = intToBytes(0);
@@ -39,11 +38,11 @@ namespace ClassLibrary
 
         public void setUserData(byte[] theUserData)
         {
-            int length = theUserData.Length < 11 ? theUserData.Length : 11;
+            int count = theUserData.Length < 11 ? theUserData.Length : 11;
  
                 userData = new byte[11];
                 
-                Buffer.BlockCopy(theUserData, 0, userData, 0, length);
+                Buffer.BlockCopy(theUserData, 0, userData, 0, count);
         }
         
          public byte[] getBytes()
