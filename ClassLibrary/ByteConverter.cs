@@ -19,11 +19,11 @@ namespace ClassLibrary
             bytes = stream.ToArray();
             stream.Close();
 
-            byte[] resendBytes = System.Text.Encoding.Unicode.GetBytes(bytes.Length.ToString() + ";"
+            byte[] headerBytes = System.Text.Encoding.Unicode.GetBytes(bytes.Length.ToString() + ";"
                 + objectToSend.GetType().ToString() + ";" + method + ";");
 
             byte[] buffer = new byte[256 + bytes.Length];
-            Buffer.BlockCopy(resendBytes, 0, buffer, 0, resendBytes.Length);
+            Buffer.BlockCopy(headerBytes, 0, buffer, 0, headerBytes.Length);
             Buffer.BlockCopy(bytes, 0, buffer, 256, bytes.Length); 
             return buffer;
         }
@@ -40,10 +40,10 @@ namespace ClassLibrary
 
         public static byte[] CreateCommand(string method, int index)
         {
-            byte[] resendBytes = System.Text.Encoding.Unicode.GetBytes("0;" + index + ";" + method + ";");
+            byte[] headerBytes = System.Text.Encoding.Unicode.GetBytes("0;" + index + ";" + method + ";");
 
             byte[] buffer = new byte[256];
-            Buffer.BlockCopy(resendBytes, 0, buffer, 0, resendBytes.Length);
+            Buffer.BlockCopy(headerBytes, 0, buffer, 0, headerBytes.Length);
             return buffer;
         }
 

@@ -22,12 +22,12 @@ namespace ClassLibrary
         {
             int i = ex.Message.IndexOf(substr);
             string str = "";
-            string str1 = "";
+            string lastWord = "";
             if (i >= 0)
             {
                 str = ex.Message.Substring(i + substr.Length);
-                str1 = ex.Message.Substring(ex.Message.LastIndexOf(" "));
-                DebugWrite.WriteLine("====== " + newMess + " ====== " + (str == "" ? "" : str1));
+                lastWord = ex.Message.Substring(ex.Message.LastIndexOf(" "));
+                DebugWrite.WriteLine("====== " + newMess + " ====== " + (str == "" ? "" : lastWord));
             }
             return i >= 0;
         }
@@ -40,7 +40,7 @@ namespace ClassLibrary
             return Math.Max(0, MaxAntalKort - NbrPositions - Tempkort);
         }
 
-        public static double GetSyncSeconds(DateTime _timestr, string fltKorrektion)
+        public static double GetSyncSeconds(DateTime time, string fltKorrektion)
         {
             //Sekunder då klockan syncroniserades     30
             //Tid:                              16:15  70
@@ -81,8 +81,8 @@ namespace ClassLibrary
             {
                 if (i == 4)
                 {
-                    DateTime _dtsyncTime = new DateTime(_timestr.Year, _timestr.Month, _timestr.Day, (int)Values[1], (int)Values[2], 0);
-                    diff = _timestr - _dtsyncTime;
+                    DateTime _dtsyncTime = new DateTime(time.Year, time.Month, time.Day, (int)Values[1], (int)Values[2], 0);
+                    diff = time - _dtsyncTime;
 
                     if (diff.TotalSeconds < 0)
                     {
@@ -95,14 +95,14 @@ namespace ClassLibrary
                     KorrPerDay = Values[4];
 
                     DateTime _dtsync = new DateTime((int)Values[1], (int)Values[2], (int)Values[3], 12, 0, 0);
-                    diff = _timestr - _dtsync;
+                    diff = time - _dtsync;
 
                     if (diff.TotalSeconds < 0)
                     {
                         if (i == 8)
                         {
                             _dtsync = new DateTime((int)Values[5], (int)Values[6], (int)Values[7], 12, 0, 0);
-                            diff = _timestr - _dtsync;
+                            diff = time - _dtsync;
                             if (diff.TotalSeconds < 0)
                             {
                                 diff = new TimeSpan(0, 0, 0);

@@ -243,7 +243,7 @@ namespace ClassLibraryClient
                 }
                 else
                 {
-                    int remaning = state.Body.Length - state.Read;
+                    int remaining = state.Body.Length - state.Read;
                     if (state.Body.Length == state.Read)
                     {
                         Receive();
@@ -251,9 +251,9 @@ namespace ClassLibraryClient
                     }
                     else
                     {
-                        if (remaning <= 512)
+                        if (remaining <= 512)
                         {
-                            ReceiveBody(state, remaning);
+                            ReceiveBody(state, remaining);
                         }
                         else
                         {

@@ -232,9 +232,9 @@ namespace ClassLibraryClient
                         Data.Submit(data);
                         Id = op.id;
                         List<tblOperatorBehFastighet> eOps = data.tblOperatorBehFastighets.Where(o => o.fltOperator == Id).ToList();
-                        int nopp = eOps.Count;
+                        int count = eOps.Count;
                         List<int> toAdd = new List<int>(EstatePermission);
-                        for (int i = 0; i < nopp; i++)
+                        for (int i = 0; i < count; i++)
                         {
                             if (toAdd.Contains(eOps[0].fltFastighet))
                             {
@@ -247,8 +247,8 @@ namespace ClassLibraryClient
                                 eOps.RemoveAt(0);
                             }
                         }
-                        nopp = toAdd.Count;
-                        for (int i = 0; i < nopp; i++)
+                        count = toAdd.Count;
+                        for (int i = 0; i < count; i++)
                         {
                             var estateOp = new tblOperatorBehFastighet();
                             estateOp.fltOperator = Id;
@@ -447,11 +447,11 @@ namespace ClassLibraryClient
                     }
                 }
                 var oldTemplates = data.tblKortTillhorMalls.Where(c => c.fltKort == Id).ToArray();
-                foreach (var othis in oldTemplates)
+                foreach (var oldTemplate in oldTemplates)
                 {
-                    if (!CardFollowingTemplates.Contains((int)othis.fltKortMall))
+                    if (!CardFollowingTemplates.Contains((int)oldTemplate.fltKortMall))
                     {
-                        data.tblKortTillhorMalls.DeleteOnSubmit(othis);
+                        data.tblKortTillhorMalls.DeleteOnSubmit(oldTemplate);
                         Data.Submit(data);
                     }
                 }
