@@ -30,8 +30,7 @@ namespace ClassLibrary
 
         public static object Deserialize(State state)
         {
-            Assembly LoadedAssembly = Assembly.GetExecutingAssembly();
-            LoadedAssembly.CreateInstance(state.Type);
+            Assembly.GetExecutingAssembly().CreateInstance(state.Type);
             MemoryStream stream = new MemoryStream(state.Body);
             BinaryFormatter serializer = new BinaryFormatter();
             serializer.Binder = new AllowedTypesBinder();

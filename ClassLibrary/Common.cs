@@ -120,7 +120,7 @@ namespace ClassLibrary
             {
                 return (int)Values[0];
             }
-            return ((diff.TotalSeconds / (24.0 * 60.0 * 60.0)) * KorrPerDay) + (double)Values[0];
+            return ((diff.TotalSeconds / (24.0 * 60.0 * 60.0)) * KorrPerDay) + Values[0];
         } 
 
 

@@ -37,8 +37,7 @@ namespace ClassLibrary
 
             cs.Close();
 
-            byte[] encryptedData = ms.ToArray();
-            return encryptedData;
+            return ms.ToArray();
         }
 
         public static string encrypt(string clearText, string Password)
@@ -68,9 +67,7 @@ namespace ClassLibrary
             {
                 DebugWrite.WriteLine("Crypto: " + e.Message);
             }
-            byte[] decryptedData = ms.ToArray();
-
-            return decryptedData;
+            return ms.ToArray();
         }
 
         public static string decrypt(string cipherText, string Password)

@@ -72,9 +72,8 @@ namespace ClassLibrary
                 sw.WriteLine(DateTime.Now + strMetodNamn + " : " + message);
                 sw.Close();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                var DebugTryConnect = e.Message;
             }
         }
     }

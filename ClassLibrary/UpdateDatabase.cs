@@ -35,7 +35,7 @@ namespace ClassLibrary
                         //Lägger till i tblSektion
                         db.ExecuteCommand("SELECT fltLarmNetID FROM tblSektion");
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         db.ExecuteCommand("ALTER TABLE tblSektion ADD fltLarmNetID char(4)");
                         DebugWrite.WriteLine("Lägger till fltLarmNetID i tblSektion");
@@ -93,7 +93,7 @@ namespace ClassLibrary
                         //Lägger till i tblZon
                         db.ExecuteCommand("SELECT fltStatus FROM tblZon");
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         // Same add, fill with 0, then NOT NULL order as for fltAktiv.
                         db.ExecuteCommand("ALTER TABLE tblZon ADD fltStatus tinyint");
@@ -414,8 +414,7 @@ namespace ClassLibrary
             {
                 // The message is logged and the exception rethrown, so callers can tell the
                 // update was not completed.
-                var meddelande = ex.Message;
-                DebugWrite.WriteLine(meddelande);
+                DebugWrite.WriteLine(ex.Message);
                 throw;
             }
         }

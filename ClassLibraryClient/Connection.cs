@@ -212,8 +212,8 @@ namespace ClassLibraryClient
                             Disconnect();
                             return;
                         }
-                        state.Type = (String)header[1];
-                        state.Method = (String)header[2];
+                        state.Type = header[1];
+                        state.Method = header[2];
                         
                         state.Read = 0;
 

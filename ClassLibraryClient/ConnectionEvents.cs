@@ -73,9 +73,8 @@ namespace ClassLibraryClient
                         multiDel.GetType().GetMethod("Invoke").Invoke(multiDel, new object[] { obj });
                 }
             }
-            catch(Exception ex)
+            catch(Exception)
             {
-                string fel = ex.Message;
             }
         }
     }

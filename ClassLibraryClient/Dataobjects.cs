@@ -172,7 +172,7 @@ namespace ClassLibraryClient
                 Id = op.id;
                 Akronym = op.fltAkronym;
                 Password = op.fltLosenord;
-                SecLev = (int)op.fltSecLev;
+                SecLev = op.fltSecLev;
                 _timeStamp = op.time_stamp;
                 LastSaved = op.time_stamp;
                 PersonId = op.fltPerson;
@@ -336,7 +336,7 @@ namespace ClassLibraryClient
                     var templates = data.tblKortTillhorMalls.Where(c => c.fltKort == Id).ToArray();
                     foreach (var template in templates)
                     {
-                        CardFollowingTemplates.Add((int)template.fltKortMall);
+                        CardFollowingTemplates.Add(template.fltKortMall);
                     }
                 }
             }
@@ -449,7 +449,7 @@ namespace ClassLibraryClient
                 var oldTemplates = data.tblKortTillhorMalls.Where(c => c.fltKort == Id).ToArray();
                 foreach (var oldTemplate in oldTemplates)
                 {
-                    if (!CardFollowingTemplates.Contains((int)oldTemplate.fltKortMall))
+                    if (!CardFollowingTemplates.Contains(oldTemplate.fltKortMall))
                     {
                         data.tblKortTillhorMalls.DeleteOnSubmit(oldTemplate);
                         Data.Submit(data);
@@ -457,7 +457,7 @@ namespace ClassLibraryClient
                 }
                 foreach (var temp in CardFollowingTemplates)
                 {
-                    if (oldTemplates.Any(o => (int)o.fltKortMall == temp))
+                    if (oldTemplates.Any(o => o.fltKortMall == temp))
                         continue;
                     var followTemp = new tblKortTillhorMall();
                     followTemp.fltKortMall = (short)temp;
