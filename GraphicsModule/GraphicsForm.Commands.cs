@@ -116,10 +116,10 @@ namespace GraphicsModule
                     tblZon zon = context.tblZons.FirstOrDefault(i => i.fltCE == reader.tblCE.id && i.fltNr == reader.fltZonInfo);
                     if (zon != null)
                     {
-                        Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.SetZonOff(zon.fltCE, (int)zon.fltNr)));
+                        Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.SetZonOff(zon.fltCE, zon.fltNr)));
                         // The disarm log entry for a zone also records the zone and reader
                         // numbers, while the arm entry only records the action code.
-                        LogHandler.InsertOpLog((short)505, (short)zon.fltNr, (short)reader.fltNr);
+                        LogHandler.InsertOpLog((short)505, zon.fltNr, reader.fltNr);
                     }
                 }
                 else
@@ -146,7 +146,7 @@ namespace GraphicsModule
                     tblZon zon = context.tblZons.FirstOrDefault(i => i.fltCE == reader.tblCE.id && i.fltNr == reader.fltZonInfo);
                     if (zon != null)
                     {
-                        Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.SetZonOn(zon.fltCE, (int)zon.fltNr)));
+                        Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.SetZonOn(zon.fltCE, zon.fltNr)));
                         LogHandler.InsertOpLog((short)504);
                     }
                 }
@@ -274,7 +274,7 @@ namespace GraphicsModule
             // empty point list.
             comboBox4.Enabled = false;
             drawZone = true;
-            timer.Interval = IR_Symbol;
+            timer.Interval = 100;
             zonePoints = new List<Point>();
         }
 
@@ -471,7 +471,7 @@ namespace GraphicsModule
                     }
                     else
                     {
-                        Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.SetZonOn(zon.fltCE, (int)zon.fltNr)));
+                        Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.SetZonOn(zon.fltCE, zon.fltNr)));
                     }
                 }
             }
@@ -504,7 +504,7 @@ namespace GraphicsModule
                     }
                     else
                     {
-                        Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.SetZonOff(zon.fltCE, (int)zon.fltNr))); 
+                        Connection.Instance.Send(ClassLibrary.ByteConverter.Serialize("OnSendCentralCommand", ClassLibraryClient.Output.SetZonOff(zon.fltCE, zon.fltNr))); 
                     }
                 }
             }

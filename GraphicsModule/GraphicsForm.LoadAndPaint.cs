@@ -27,17 +27,14 @@ namespace GraphicsModule
             this.panel1.MaximumSize = this.panel1.BackgroundImage.Size;
             this.panel1.Size = this.panel1.BackgroundImage.Size;
 
-            System.Collections.Generic.List<tblGLasare> list = (from i in gdc.tblGLasares where i.fltGPlan == this.selectedplan.id select i).ToList<tblGLasare>();
-            readerList = list;
+            readerList = (from i in gdc.tblGLasares where i.fltGPlan == this.selectedplan.id select i).ToList<tblGLasare>();
 
-            System.Collections.Generic.List<tblGSektioner> list1 = (from i in gdc.tblGSektioners where i.fltGPlan == this.selectedplan.id select i).ToList<tblGSektioner>();
-            sektionList = list1;
+            sektionList = (from i in gdc.tblGSektioners where i.fltGPlan == this.selectedplan.id select i).ToList<tblGSektioner>();
             // Must run after sektionList is assigned, because it builds lists indexed in step with
             // sektionList.
             fillSektionNr();
 
-            System.Collections.Generic.List<tblGZoner> list2 = (from i in gdc.tblGZoners where i.fltGPlan == this.selectedplan.id select i).ToList<tblGZoner>();
-            zonList = list2;
+            zonList = (from i in gdc.tblGZoners where i.fltGPlan == this.selectedplan.id select i).ToList<tblGZoner>();
             // Must run after zonList is assigned. zonPoints[n] holds the outline of zonList[n].
             fillZonePoints();
 
@@ -70,9 +67,9 @@ namespace GraphicsModule
                         // A missing tblSektion row gives null here, and the next line throws into
                         // the catch.
                         tblSektion tblSek = db.tblSektions.Where(i => i.id == sek.fltSektion).FirstOrDefault();
-                        sektionListNr.Add((int)tblSek.fltNr);
+                        sektionListNr.Add(tblSek.fltNr);
                         sektionListNamn.Add(tblSek.fltNamn);
-                        sektionListCETyp.Add((int)tblSek.tblCE.fltTyp);
+                        sektionListCETyp.Add(tblSek.tblCE.fltTyp);
                     }
                     con.Close();
                     }
@@ -95,9 +92,9 @@ namespace GraphicsModule
             {
                 tblZonePoint[] zoner = gdc.tblZonePoints.Where(i => i.fltGZon == z.id).ToArray();
                 PointF[] pts = new PointF[zoner.Length];
-                for (int tc = 0; tc < pts.Length; tc++)
+                for (int j = 0; j < pts.Length; j++)
                 {
-                    pts[tc] = new System.Drawing.PointF(zoner[tc].x, zoner[tc].y);
+                    pts[j] = new System.Drawing.PointF(zoner[j].x, zoner[j].y);
                 }
 
                 zonPoints.Add(pts);
@@ -120,21 +117,21 @@ namespace GraphicsModule
                     List<tblSektion> sekt = db.tblSektions.Where(i => i.fltCE == (comboBoxCE.SelectedItem as tblCE).id && i.fltUC == ucID).OrderBy(i => i.fltLarmNetID).ToList();
                     // Covers placements on every plan, not just the current one. A section placed
                     // anywhere is left out of the pick list.
-                    List<tblGSektioner> gLasare = gdc.tblGSektioners.ToList();
+                    List<tblGSektioner> placedSektioner = gdc.tblGSektioners.ToList();
 
-                    List<tblSektion> readerL1 = new List<tblSektion>();
+                    List<tblSektion> unplacedSektioner = new List<tblSektion>();
                     foreach (tblSektion item in sekt)
                     {
-                        tblGSektioner gread = gLasare.Where(i => i.fltSektion == item.id).FirstOrDefault();
-                        if (gread == null)
+                        tblGSektioner placed = placedSektioner.Where(i => i.fltSektion == item.id).FirstOrDefault();
+                        if (placed == null)
                         {
-                            readerL1.Add(item);
+                            unplacedSektioner.Add(item);
                         }
                     }
                     // With nothing left to place, the list and its add button are disabled.
-                    if (readerL1.Count > 0)
+                    if (unplacedSektioner.Count > 0)
                     {
-                        comboBox3.DataSource = readerL1;
+                        comboBox3.DataSource = unplacedSektioner;
                         comboBox3.DisplayMember = "fltNamn";
                         comboBox3.Enabled = true;
                         buttonAddSection.Enabled = true;
@@ -161,19 +158,19 @@ namespace GraphicsModule
                 using (LORMETRODataContext db = new LORMETRODataContext(Settings.Instance.SqlSys))
                 {
 
-                    List<tblZon> readerL = db.tblZons.Where(i => i.fltCE == (comboBoxCE.SelectedItem as tblCE).id).ToList();
-                    List<tblGZoner> gLasare = gdc.tblGZoners.ToList();
+                    List<tblZon> zoner = db.tblZons.Where(i => i.fltCE == (comboBoxCE.SelectedItem as tblCE).id).ToList();
+                    List<tblGZoner> placedZoner = gdc.tblGZoners.ToList();
 
-                    List<tblZon> readerL1 = new List<tblZon>();
-                    foreach (tblZon item in readerL)
+                    List<tblZon> zonerLista = new List<tblZon>();
+                    foreach (tblZon item in zoner)
                     {
-                        tblGZoner gread = gLasare.Where(i => i.fltZon == item.id).FirstOrDefault();
-                        readerL1.Add(item);
+                        tblGZoner placed = placedZoner.Where(i => i.fltZon == item.id).FirstOrDefault();
+                        zonerLista.Add(item);
                     }
 
-                    if (readerL1.Count > 0)
+                    if (zonerLista.Count > 0)
                     {
-                        comboBox4.DataSource = readerL1;
+                        comboBox4.DataSource = zonerLista;
                         comboBox4.DisplayMember = "fltNamn";
                         comboBox4.Enabled = true;
                         addZoneButton.Enabled = true;
@@ -297,9 +294,7 @@ namespace GraphicsModule
                         List<Point> pts = new List<Point>();
                         foreach (var item in zoner)
                         {
-                            // Stored coordinates are cut to whole pixels, for example 12.9 becomes
-                            // 12.
-                            pts.Add(new System.Drawing.Point((int)item.x, (int)item.y));
+                            pts.Add(new System.Drawing.Point(item.x, item.y));
                         }
                         Brush blackBrush;
                         blackBrush = null;

@@ -176,7 +176,7 @@ namespace GraphicsModule
                                     // zonPoints[i] is taken to be the polygon of zonList[i]. Both
                                     // lists come from fillZonePoints and must keep the same order
                                     // and count.
-                                    if (IsPointInPolygon4(zonPoints[i], new PointF(position.X, position.Y)))
+                                    if (IsPointInPolygon(zonPoints[i], new PointF(position.X, position.Y)))
                                     {
                                         dragdropZon = z;
                                         using (LORMETRODataContext slsdc = new LORMETRODataContext(Settings.Instance.SqlSys))
@@ -216,17 +216,16 @@ namespace GraphicsModule
                         // (fltLasare).
                         ConstructorInfo constructorInfo = AppDomain.CurrentDomain.GetAssemblies().Where(n => n.ManifestModule.Name == "LORMETRO-5.5.exe").FirstOrDefault().GetType("TORRORO.ReaderPropForm").GetConstructor(new Type[] { typeof(int) });
                         Object[] constructorParams = { l.fltLasare };
-                        Form ob = (Form)constructorInfo.Invoke(constructorParams);
-                        ob.MdiParent = this.MdiParent;
-                        ob.Show();
-                        ob.Focus();
+                        Form readerForm = (Form)constructorInfo.Invoke(constructorParams);
+                        readerForm.MdiParent = this.MdiParent;
+                        readerForm.Show();
+                        readerForm.Focus();
                         // Both paths break, so at most the first reader under the cursor is
                         // opened.
                         break;
                     }
-                    catch (Exception err)
+                    catch (Exception)
                     {
-                        string s = err.Message;
                         break;
                     }
 
@@ -477,7 +476,7 @@ namespace GraphicsModule
 
                                     Point position = panel1.PointToClient(Control.MousePosition);
 
-                                    if (IsPointInPolygon4(zonPoints[i], new PointF(position.X, position.Y)))
+                                    if (IsPointInPolygon(zonPoints[i], new PointF(position.X, position.Y)))
                                     {
                                         using (LORMETRODataContext slsdc = new LORMETRODataContext(Settings.Instance.SqlSys))
                                         {
@@ -501,7 +500,7 @@ namespace GraphicsModule
         }
 
         // have chosen this because it allows for negative coordinates (just passes X and Y through so it shouldn't matter!)
-        public static bool IsPointInPolygon4(PointF[] polygon, PointF testPoint)
+        public static bool IsPointInPolygon(PointF[] polygon, PointF testPoint)
         {
             bool result = false;
             int j = polygon.Count() - 1;
@@ -604,17 +603,16 @@ namespace GraphicsModule
                 AppDomain.CurrentDomain.GetAssemblies();
                 ConstructorInfo constructorInfo = AppDomain.CurrentDomain.GetAssemblies().Where(n => n.ManifestModule.Name == "LORMETRO-5.5.exe").FirstOrDefault().GetType("TORRORO.ReaderPropForm").GetConstructor(new Type[] { typeof(int) });
                 Object[] constructorParams = { settingsLasare.fltLasare };
-                Form ob = (Form)constructorInfo.Invoke(constructorParams);
-                ob.MdiParent = MdiParent;
-                ob.Show();
-                ob.Focus();
+                Form readerForm = (Form)constructorInfo.Invoke(constructorParams);
+                readerForm.MdiParent = MdiParent;
+                readerForm.Show();
+                readerForm.Focus();
                 // settingsLasare comes from a right-click on a reader, in any mode, and is cleared
                 // once the form is made.
                 settingsLasare = null;
             }
-            catch (Exception p)
+            catch (Exception)
             {
-                string mes = p.Message;
             }
         }
 

@@ -134,12 +134,12 @@ namespace GraphicsModule
         private void setNordicSectionStatus(int sekid, int status)
         {
             using (GraphicsDataContext gr = new GraphicsDataContext(ClassLibrary.Settings.Instance.SqlModul))
-            using (LORMETRODataContext gdc0 =
+            using (LORMETRODataContext sdc =
                 new LORMETRODataContext(ClassLibrary.Settings.Instance.SqlSys))
             {
-                tblSektion sek = gdc0.tblSektions.Where(i => i.id == sekid).FirstOrDefault();
+                tblSektion sek = sdc.tblSektions.Where(i => i.id == sekid).FirstOrDefault();
                 tblIntegralSend send = new tblIntegralSend();
-                byte[] ab = new byte[8];
+                byte[] nordicId = new byte[8];
                 using (SqlConnection scsys = new SqlConnection(ClassLibrary.Settings.Instance.SqlSys))
                 {
                     scsys.Open();
@@ -154,23 +154,23 @@ namespace GraphicsModule
                             byte[] fltNordicID2 = (byte[])dr["fltNordicID2"];
 
                             // Both NordicID columns must hold at least four bytes each, or the indexing
-                            // throws. The first four of each are packed back to back, so ab[0..3] come
-                            // from fltNordicID1 and ab[4..7] from fltNordicID2.
-                            ab[0] = fltNordicID1[0];
-                            ab[1] = fltNordicID1[1];
-                            ab[2] = fltNordicID1[2];
-                            ab[3] = fltNordicID1[3];
+                            // throws. The first four of each are packed back to back, so nordicId[0..3] come
+                            // from fltNordicID1 and nordicId[4..7] from fltNordicID2.
+                            nordicId[0] = fltNordicID1[0];
+                            nordicId[1] = fltNordicID1[1];
+                            nordicId[2] = fltNordicID1[2];
+                            nordicId[3] = fltNordicID1[3];
 
-                            ab[4] = fltNordicID2[0];
-                            ab[5] = fltNordicID2[1];
-                            ab[6] = fltNordicID2[2];
-                            ab[7] = fltNordicID2[3];
+                            nordicId[4] = fltNordicID2[0];
+                            nordicId[5] = fltNordicID2[1];
+                            nordicId[6] = fltNordicID2[2];
+                            nordicId[7] = fltNordicID2[3];
                         }
                     }
                 }
-                // If no tblSektion row was read, ab keeps its initial contents and the send row is
+                // If no tblSektion row was read, nordicId keeps its initial contents and the send row is
                 // still inserted.
-                send.fltSection = ab;
+                send.fltSection = nordicId;
                 send.fltCommand = status;
                 gr.tblIntegralSends.InsertOnSubmit(send);
                 gr.SubmitChanges();
@@ -380,9 +380,8 @@ namespace GraphicsModule
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string message = ex.Message;
                 }
             }
         }
@@ -443,12 +442,12 @@ namespace GraphicsModule
         {
             try
             {
-                using (LORMETRODataContext gdc0 =
+                using (LORMETRODataContext sdc =
                     new LORMETRODataContext(ClassLibrary.Settings.Instance.SqlSys))
                 {
                     // This runs on a thread-pool thread. An exception escaping here would end the
                     // process, so the outer catch keeps every failure inside this method.
-                    ClassLibrary.db.tblSektion sk = settingsIng != null ? gdc0.tblSektions.Where(i => i.id == settingsIng.fltSektion).FirstOrDefault() : null;
+                    ClassLibrary.db.tblSektion sk = settingsIng != null ? sdc.tblSektions.Where(i => i.id == settingsIng.fltSektion).FirstOrDefault() : null;
                     if (settingsIng != null && sk != null)
                     {
                         // Panels of type 6 are acknowledged through the LarmNet call, using
@@ -466,8 +465,8 @@ namespace GraphicsModule
                                     if (dr.Read())
                                     {
                                         Exception ex = new Exception();
-                                        string tawid = Convert.ToString(dr["fltLarmNetID"]);
-                                        char[] arr = tawid.ToCharArray();
+                                        string larmNetId = Convert.ToString(dr["fltLarmNetID"]);
+                                        char[] arr = larmNetId.ToCharArray();
                                         Output.kvitteraLarmNetSectionAlarm(sk, arr, ref ex);
                                     }
                                     else
@@ -500,10 +499,10 @@ namespace GraphicsModule
             // database or send failure reaches the caller.
             if (settingsIng != null)
             {
-                using (LORMETRODataContext gdc0 =
+                using (LORMETRODataContext sdc =
                     new LORMETRODataContext(ClassLibrary.Settings.Instance.SqlSys))
                 {
-                    ClassLibrary.db.tblSektion sk = settingsIng != null ? gdc0.tblSektions.Where(i => i.id == settingsIng.fltSektion).FirstOrDefault() : null;
+                    ClassLibrary.db.tblSektion sk = settingsIng != null ? sdc.tblSektions.Where(i => i.id == settingsIng.fltSektion).FirstOrDefault() : null;
                     if (settingsIng != null && sk != null)
                     {
                         if (sk.tblCE.fltTyp == 6)
@@ -525,8 +524,8 @@ namespace GraphicsModule
                                         if (bContinue)
                                         {
                                             Exception ex = new Exception();
-                                            string tawid = Convert.ToString(dr["fltLarmNetID"]);
-                                            char[] arr = tawid.ToCharArray();
+                                            string larmNetId = Convert.ToString(dr["fltLarmNetID"]);
+                                            char[] arr = larmNetId.ToCharArray();
                                             Output.kvitteraLarmNetSectionSabotage(sk, arr, ref ex);
                                         }
                                     }
@@ -547,12 +546,12 @@ namespace GraphicsModule
         {
             try
             {
-                using (LORMETRODataContext gdc =
+                using (LORMETRODataContext sdc =
                     new LORMETRODataContext(ClassLibrary.Settings.Instance.SqlSys))
                 {
                     // Only panels of the current estate are visited, and only those of type 6 are
                     // acknowledged. The ex passed by ref is never read afterwards.
-                    foreach (var ce in gdc.tblCEs.Where(c => c.fltFastighet == ClientSettings.Instance.CurrentUser.CurrentEstate.Id).ToList())
+                    foreach (var ce in sdc.tblCEs.Where(c => c.fltFastighet == ClientSettings.Instance.CurrentUser.CurrentEstate.Id).ToList())
                     {
                         Exception ex = new Exception();
                         if (ce.fltTyp == 6)

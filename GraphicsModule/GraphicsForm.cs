@@ -136,12 +136,12 @@ namespace GraphicsModule
             // Filling comboBox1 must come before the SelectedItem check below. Assigning a
             // non-empty DataSource selects the first plan, which then becomes the background.
             fillVaningsPlan();
-            using (LORMETRODataContext sdc1 = new LORMETRODataContext(ClassLibrary.Settings.Instance.SqlSys))
+            using (LORMETRODataContext sdc = new LORMETRODataContext(ClassLibrary.Settings.Instance.SqlSys))
             {
                 // ToList loads the rows before the context is disposed at the end of the using
                 // block.
-                List<tblCE> couns = sdc1.tblCEs.Where(i => i.fltFastighet == ClassLibraryClient.ClientSettings.Instance.CurrentUser.CurrentEstate.Id).ToList();
-                comboBoxCE.DataSource = couns;
+                List<tblCE> centraler = sdc.tblCEs.Where(i => i.fltFastighet == ClassLibraryClient.ClientSettings.Instance.CurrentUser.CurrentEstate.Id).ToList();
+                comboBoxCE.DataSource = centraler;
                 comboBoxCE.DisplayMember = "fltNamn";
             }
             if (comboBox1.SelectedItem != null)
@@ -187,12 +187,12 @@ namespace GraphicsModule
             using (var gdc = new GraphicsDataContext(ClassLibrary.Settings.Instance.SqlModul))
             {
                 int fast = ClientSettings.Instance.CurrentUser.CurrentEstate.Id;
-                List<tblGPlan> pollLista = gdc.tblGPlans.Where(i => i.fltFastighet == fast).ToList();
+                List<tblGPlan> planer = gdc.tblGPlans.Where(i => i.fltFastighet == fast).ToList();
                 // With no plans for the estate, the combo stays empty, SelectedItem stays null and
                 // no background image is loaded.
-                if (pollLista.Count > 0)
+                if (planer.Count > 0)
                 {
-                    comboBox1.DataSource = pollLista;
+                    comboBox1.DataSource = planer;
                     comboBox1.DisplayMember = "fltNamn";
                 }
             }          
@@ -437,7 +437,7 @@ namespace GraphicsModule
                         if (l != null)
                         {
                             Color c = Color.Black;
-                            System.Drawing.Brush db = System.Drawing.Brushes.Transparent;
+                            System.Drawing.Brush doorBrush = System.Drawing.Brushes.Transparent;
                             // Status values other than 0, 1 or 2 leave the reader black.
                             if (l.fltLasStatus == 2) { c = Color.LimeGreen; }
                             else if (l.fltLasStatus == 1) { c = Color.Red; }
@@ -447,11 +447,11 @@ namespace GraphicsModule
                             // check that stops the blink timer at the end of the tick.
                             if (l.fltLarmStatus == 2) { c = Color.Red; alarmTimer.Start(); alarms++; }
                             // Door status 2 and any unknown value give no door fill.
-                            if (l.fltDorrStatus == 1) { db= System.Drawing.Brushes.Yellow; }
-                            else if (l.fltDorrStatus == 2) { db = System.Drawing.Brushes.Transparent; }
-                            else if (l.fltDorrStatus == 0) { db= System.Drawing.Brushes.RoyalBlue; }
+                            if (l.fltDorrStatus == 1) { doorBrush= System.Drawing.Brushes.Yellow; }
+                            else if (l.fltDorrStatus == 2) { doorBrush = System.Drawing.Brushes.Transparent; }
+                            else if (l.fltDorrStatus == 0) { doorBrush= System.Drawing.Brushes.RoyalBlue; }
                             ReaderColor rc = new ReaderColor();
-                            rc.doorStatus = db;
+                            rc.doorStatus = doorBrush;
                             rc.status = c;
                             rc.lasare = l.id;
                             rc.alarm = l.fltLarmStatus == 2;
