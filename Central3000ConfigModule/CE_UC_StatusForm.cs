@@ -33,9 +33,9 @@ namespace Central3000ConfigModule {
 
                     tblUC[] ucs = db.tblUCs.Where(u => u.fltCE == ce.id && u.fltTyp == 5).ToArray();
                     foreach (var uc in ucs) {
-                        CentralStatus ctrlO = new CentralStatus(uc);
-                        ctrlO.buttonAskVersion.Click += new EventHandler(buttonAskVersion_Click);
-                        flowLayoutPanel1.Controls.Add(ctrlO);
+                        CentralStatus ucCtrl = new CentralStatus(uc);
+                        ucCtrl.buttonAskVersion.Click += new EventHandler(buttonAskVersion_Click);
+                        flowLayoutPanel1.Controls.Add(ucCtrl);
                     }
                 }
             }

@@ -56,9 +56,8 @@ namespace Central3000ConfigModule
                         labelTid.Text = time.Time.ToString() + "\r\nDagtyp: " + time.dayType;
                     }));
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string dd= ex.StackTrace;
                     labelTid.Visible = true;
                     labelTid.Text = time.Time.ToString() + "\r\nDagtyp: " + time.dayType;
                 }
@@ -355,9 +354,8 @@ namespace Central3000ConfigModule
                     db.SubmitChanges();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string j = ex.Message;
             }
         }
 
@@ -528,24 +526,24 @@ namespace Central3000ConfigModule
                 }
                 using (ClassLibrary.db.LORMETRODataContext db = new ClassLibrary.db.LORMETRODataContext(ClassLibrary.Settings.Instance.SqlSys))
                 {
-                    ClassLibrary.db.tblCE c2e = db.tblCEs.FirstOrDefault(i => i.id == ce.id);
-                    if (c2e != null)
+                    ClassLibrary.db.tblCE storedCe = db.tblCEs.FirstOrDefault(i => i.id == ce.id);
+                    if (storedCe != null)
                     {
-                        if (c2e.fltVred == 3)
+                        if (storedCe.fltVred == 3)
                         {
                             buttonFran.BackColor = Color.Red;
                             buttonTill.BackColor = SystemColors.Control;
                             buttonSpecial.BackColor = SystemColors.Control;
                         }
                         else
-                            if (c2e.fltVred == 2)
+                            if (storedCe.fltVred == 2)
                             {
                                 buttonFran.BackColor = SystemColors.Control;
                                 buttonTill.BackColor = SystemColors.Control;
                                 buttonSpecial.BackColor = Color.Red;
                             }
                             else
-                                if (c2e.fltVred == 1)
+                                if (storedCe.fltVred == 1)
                                 {
                                     buttonFran.BackColor = SystemColors.Control;
                                     buttonTill.BackColor = Color.Red;

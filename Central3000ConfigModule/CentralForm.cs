@@ -575,7 +575,7 @@ namespace Central3000ConfigModule {
             if ((this.io1.treeView1.SelectedNode.Parent.Tag != null)) {
                 if ((this.io1.treeView1.SelectedNode.Parent.Tag.GetType() == typeof(ClassLibrary.db.tblCE))) {
                     using (ClassLibrary.db.LORMETRODataContext context = new ClassLibrary.db.LORMETRODataContext(ClassLibrary.Settings.Instance.SqlSys)) {
-                        foreach (ClassLibrary.db.tblVUtgang _v in context.tblVUtgangs.Where<ClassLibrary.db.tblVUtgang>(i => ((System.Int32)(((ClassLibrary.db.tblCE)(this.io1.treeView1.SelectedNode.Parent.Tag)).id) == i.fltCE) 
+                        foreach (ClassLibrary.db.tblVUtgang _v in context.tblVUtgangs.Where<ClassLibrary.db.tblVUtgang>(i => (((ClassLibrary.db.tblCE)(this.io1.treeView1.SelectedNode.Parent.Tag)).id == i.fltCE) 
                                          && (i.fltUC == 0)).ToList<ClassLibrary.db.tblVUtgang>()) {
                             VUtgang.SendVUtgang(_v.id);
                         }
@@ -601,7 +601,7 @@ namespace Central3000ConfigModule {
             if ((this.io1.treeView1.SelectedNode.Parent.Tag != null)) {
                 if ((this.io1.treeView1.SelectedNode.Parent.Tag.GetType() == typeof(ClassLibrary.db.tblCE))) {
                     using (ClassLibrary.db.LORMETRODataContext context = new ClassLibrary.db.LORMETRODataContext(ClassLibrary.Settings.Instance.SqlSys)) {
-                        foreach (ClassLibrary.db.tblUtgang _u in context.tblUtgangs.Where<ClassLibrary.db.tblUtgang>(i => ((System.Int32)(((ClassLibrary.db.tblCE)(this.io1.treeView1.SelectedNode.Parent.Tag)).id) == i.fltCE) 
+                        foreach (ClassLibrary.db.tblUtgang _u in context.tblUtgangs.Where<ClassLibrary.db.tblUtgang>(i => (((ClassLibrary.db.tblCE)(this.io1.treeView1.SelectedNode.Parent.Tag)).id == i.fltCE) 
                                          && (i.fltUC == 0)).ToList<ClassLibrary.db.tblUtgang>()) {
                             Utgang.SendUtgang(_u.id);
                         }
@@ -630,7 +630,7 @@ namespace Central3000ConfigModule {
                 if ((this.io1.treeView1.SelectedNode.Parent.Tag.GetType() == typeof(ClassLibrary.db.tblCE))) {
                     _bSkarm = (((ClassLibrary.db.tblCE)(this.io1.treeView1.SelectedNode.Parent.Tag)).fltSkarm.HasValue ? ((ClassLibrary.db.tblCE)(this.io1.treeView1.SelectedNode.Parent.Tag)).fltSkarm : false).Value;
                     using (ClassLibrary.db.LORMETRODataContext context = new ClassLibrary.db.LORMETRODataContext(ClassLibrary.Settings.Instance.SqlSys)) {
-                        foreach (ClassLibrary.db.tblSektion _s in context.tblSektions.Where<ClassLibrary.db.tblSektion>(i => ((System.Int32)(((ClassLibrary.db.tblCE)(this.io1.treeView1.SelectedNode.Parent.Tag)).id) == i.fltCE) 
+                        foreach (ClassLibrary.db.tblSektion _s in context.tblSektions.Where<ClassLibrary.db.tblSektion>(i => (((ClassLibrary.db.tblCE)(this.io1.treeView1.SelectedNode.Parent.Tag)).id == i.fltCE) 
                                          && (i.fltUC == 0)).OrderBy<ClassLibrary.db.tblSektion, string>(i => i.fltLarmNetID).ToList<ClassLibrary.db.tblSektion>()) {
                             Ingang.SendIngang(_s.id);
                             if (_bSkarm) {
@@ -751,8 +751,7 @@ namespace Central3000ConfigModule {
                                             _utdata.fltChecksumma = ClassLibrary.Checksum.checksum(data, 3, data.Length);
                                             _utdata.fltData = data;
                                             _utdata.fltSkapad = System.DateTime.Now;
-                                            System.Guid _guid = System.Guid.Empty;
-                                            _utdata.fltKolliID = _guid.ToString();
+                                            _utdata.fltKolliID = System.Guid.Empty.ToString();
                                             context.SubmitChanges();
                                         }
                                     }
@@ -793,14 +792,14 @@ namespace Central3000ConfigModule {
             // Returns false on any failure, and the tree node is then kept.
             try {
                 using (ClassLibrary.db.LORMETRODataContext context = new ClassLibrary.db.LORMETRODataContext(ClassLibrary.Settings.Instance.SqlSys)) {
-                    ClassLibrary.db.tblUppringare _apiring = context.tblUppringares.FirstOrDefault<ClassLibrary.db.tblUppringare>(i => (i.id == _uppringare.id));
+                    ClassLibrary.db.tblUppringare _dbUppringare = context.tblUppringares.FirstOrDefault<ClassLibrary.db.tblUppringare>(i => (i.id == _uppringare.id));
                     ClassLibrary.db.tblUppringarNr[] _nummer = context.tblUppringarNrs.Where<ClassLibrary.db.tblUppringarNr>(i => (i.fltUppringare == _uppringare.id)).ToArray<ClassLibrary.db.tblUppringarNr>();
-                    ClassLibrary.db.tblUppringarKod[] _koder = context.tblUppringarKods.Where<ClassLibrary.db.tblUppringarKod>(i => (i.fltUppringare == _apiring.id)).ToArray<ClassLibrary.db.tblUppringarKod>();
+                    ClassLibrary.db.tblUppringarKod[] _koder = context.tblUppringarKods.Where<ClassLibrary.db.tblUppringarKod>(i => (i.fltUppringare == _dbUppringare.id)).ToArray<ClassLibrary.db.tblUppringarKod>();
                     // first we must delete all "related" rows..
                     context.tblUppringarKods.DeleteAllOnSubmit<ClassLibrary.db.tblUppringarKod>(_koder);
                     context.tblUppringarNrs.DeleteAllOnSubmit<ClassLibrary.db.tblUppringarNr>(_nummer);
                     // then the uppringare
-                    context.tblUppringares.DeleteOnSubmit(_apiring);
+                    context.tblUppringares.DeleteOnSubmit(_dbUppringare);
                     context.SubmitChanges();
                 }
                 return true;
@@ -871,11 +870,11 @@ namespace Central3000ConfigModule {
                     return false;
                 }
                 // Then remove all outputs connected to this UC:
-                ClassLibrary.db.tblUtgang[] _u1 = context.tblUtgangs.Where<ClassLibrary.db.tblUtgang>(i => (i.fltUC == _u.id)).ToArray<ClassLibrary.db.tblUtgang>();
-                context.tblUtgangs.DeleteAllOnSubmit<ClassLibrary.db.tblUtgang>(_u1);
+                ClassLibrary.db.tblUtgang[] _utgangar = context.tblUtgangs.Where<ClassLibrary.db.tblUtgang>(i => (i.fltUC == _u.id)).ToArray<ClassLibrary.db.tblUtgang>();
+                context.tblUtgangs.DeleteAllOnSubmit<ClassLibrary.db.tblUtgang>(_utgangar);
                 // Then remove all Virtual outputs connected to this UC:
-                ClassLibrary.db.tblVUtgang[] _u5 = context.tblVUtgangs.Where<ClassLibrary.db.tblVUtgang>(i => (i.fltUC == _u.id)).ToArray<ClassLibrary.db.tblVUtgang>();
-                context.tblVUtgangs.DeleteAllOnSubmit<ClassLibrary.db.tblVUtgang>(_u5);
+                ClassLibrary.db.tblVUtgang[] _vu = context.tblVUtgangs.Where<ClassLibrary.db.tblVUtgang>(i => (i.fltUC == _u.id)).ToArray<ClassLibrary.db.tblVUtgang>();
+                context.tblVUtgangs.DeleteAllOnSubmit<ClassLibrary.db.tblVUtgang>(_vu);
                 // Then remove all inputs connected to this UC:
                 ClassLibrary.db.tblSektion[] _s = context.tblSektions.Where<ClassLibrary.db.tblSektion>(i => (i.fltUC == _u.id)).OrderBy<ClassLibrary.db.tblSektion, string>(i => i.fltLarmNetID).ToArray<ClassLibrary.db.tblSektion>();
                 ClassLibrary.db.tblSektionsInstallningar _sInst = null;
@@ -919,8 +918,7 @@ namespace Central3000ConfigModule {
                     System.Collections.Generic.List<int> _noList = context.tblUCs.Where<ClassLibrary.db.tblUC>(a => (a.fltCE == ((ClassLibrary.db.tblCE)(this.io1.treeView1.SelectedNode.Tag)).id)).Select<ClassLibrary.db.tblUC, int>(a => a.fltNr).ToList<int>();
                     System.Collections.Generic.List<int> _tmpList = new System.Collections.Generic.List<int>();
                     foreach (int i in _noList) {
-                        object j = i;
-                        _tmpList.Add(((int)(j)));
+                        _tmpList.Add(i);
                     }
                     int _number = 0;
                     try {
@@ -1037,7 +1035,7 @@ namespace Central3000ConfigModule {
                 context.tblUtgangs.InsertAllOnSubmit<ClassLibrary.db.tblUtgang>(_u);
                 for (int i = 0; (i < _vu.Length); i = (i + 1)) {
                     _vu[i] = new ClassLibrary.db.tblVUtgang();
-                    _vu[i].fltNr = ((int)(i + 1));
+                    _vu[i].fltNr = (i + 1);
                     _vu[i].fltCE = _ce.id;
                     _vu[i].fltUC = _fltUC;
                     _vu[i].fltNamn = ("Virtuell utgång " + (i + 1));
@@ -1150,7 +1148,7 @@ namespace Central3000ConfigModule {
                 context.tblUtgangs.InsertAllOnSubmit<ClassLibrary.db.tblUtgang>(_u);
                 for (int i = 0; (i < _vu.Length); i = (i + 1)) {
                     _vu[i] = new ClassLibrary.db.tblVUtgang();
-                    _vu[i].fltNr = ((int)(i + 1));
+                    _vu[i].fltNr = (i + 1);
                     _vu[i].fltCE = _c.id;
                     _vu[i].fltUC = 0;
                     _vu[i].fltNamn = ("Virtuell utgång " + (i + 1));
@@ -1333,8 +1331,7 @@ namespace Central3000ConfigModule {
                     ClassLibrary.db.tblCE _ce = context.tblCEs.FirstOrDefault<ClassLibrary.db.tblCE>(row => (row.id == ((ClassLibrary.db.tblCE)(this.io1.treeView1.SelectedNode.Tag)).id));
                     if ((_ce != null)) {
                         LiveCentralForm live = new LiveCentralForm(_ce);
-                        System.Windows.Forms.Form thisMDI = this.MdiParent;
-                        live.MdiParent = thisMDI;
+                        live.MdiParent = this.MdiParent;
                         live.Show();
                     }
                 }
@@ -1342,8 +1339,7 @@ namespace Central3000ConfigModule {
                     ClassLibrary.db.tblUC _uc = context.tblUCs.FirstOrDefault<ClassLibrary.db.tblUC>(row => (row.id == ((ClassLibrary.db.tblUC)(this.io1.treeView1.SelectedNode.Tag)).id));
                     if ((_uc != null)) {
                         LiveCentralForm live = new LiveCentralForm(_uc);
-                        System.Windows.Forms.Form thisMDI = this.MdiParent;
-                        live.MdiParent = thisMDI;
+                        live.MdiParent = this.MdiParent;
                         live.Show();
                     }
                 }

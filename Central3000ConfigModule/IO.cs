@@ -757,9 +757,8 @@ namespace Central3000ConfigModule
                                 this.Width += map1.Width;
                                 this.Width += 15;
                             }
-                            catch (Exception er)
+                            catch (Exception)
                             {
-                                string sad = er.Message;
                             }
                         }
                     }

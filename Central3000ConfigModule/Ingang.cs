@@ -353,7 +353,7 @@ namespace Central3000ConfigModule
 			// A 24h input (type 70) always sends zone 0, whatever zone is stored. The same rule is
 			// applied in every packet that carries a zone.
 			data[8] = (byte)(seki.fltTyp == 70 ? 0 : seki.fltTillhorLarmzon);
-			data[9] = (byte)seki.fltFordrojIngang;
+			data[9] = seki.fltFordrojIngang;
 			data[10] = seki.fltUtgang;
 			data[11] = seki.fltUtgang2;
 			data[12] = seki.fltVUtgang;
@@ -444,10 +444,10 @@ namespace Central3000ConfigModule
 					data[7] = seki.fltTyp;
 					data[8] = seki.fltResistans;
 					data[9] = (byte)(seki.fltTyp == 70 ? 0 : seki.fltTillhorLarmzon);
-					data[10] = (byte)seki.fltFordrojIngang;
+					data[10] = seki.fltFordrojIngang;
 					data[11] = seki.fltUtgang;
 					data[12] = (byte)seki.fltLarmKod;
-					data[13] = (byte)seki.fltUtgang2;
+					data[13] = seki.fltUtgang2;
 					sendState.fltData = data;
 					sendState.fltChecksumma = (byte)((ClassLibrary.Checksum.checksum(data, 6, data.Length)) + 0x46);
 				}
@@ -842,7 +842,7 @@ namespace Central3000ConfigModule
 				data1[5] = (byte)(0);
 				data1[6] = (byte)8;
 				data1[7] = (byte)(ucnr);
-				data1[8] = (byte)ingang.fltNr;
+				data1[8] = ingang.fltNr;
 				data1[9] = (byte)(ingang.fltAktiv ? 0x01 : 0x00);
 				data1[10] = (byte)(seki.fltTyp == 70 ? 0 : seki.fltTillhorLarmzon);
 				data1[11] = 0x00;

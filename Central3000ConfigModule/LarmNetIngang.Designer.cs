@@ -61,8 +61,7 @@ namespace Central3000ConfigModule
 
                     if (dr.Read())
                     {
-                        string id1 = Convert.ToString(dr["fltLarmNetID"]);
-                        textBoxID1.Text = id1;
+                        textBoxID1.Text = Convert.ToString(dr["fltLarmNetID"]);
                     }
                     else
                     {
@@ -73,19 +72,15 @@ namespace Central3000ConfigModule
 
                  
                 }
-                catch (Exception ex2)
+                catch (Exception)
                 {
                     this.textBoxID1.Text = "";
-                    string teest3 = ex2.Message;
                 }
 
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                
-                
-                string test = ex.Message;
             }
  
         }
@@ -96,11 +91,11 @@ namespace Central3000ConfigModule
             {
 
 
-                ClassLibrary.db.tblSektion fnds = (from i in dc.tblSektions where i.id == sektion.id select i).FirstOrDefault();
-                ClassLibrary.db.tblSektionsInstallningar   fnds2 = (from i in dc.tblSektionsInstallningars where i.id == sektionsinstallningar.id select i).FirstOrDefault();
+                ClassLibrary.db.tblSektion sek = (from i in dc.tblSektions where i.id == sektion.id select i).FirstOrDefault();
+                ClassLibrary.db.tblSektionsInstallningar   seki = (from i in dc.tblSektionsInstallningars where i.id == sektionsinstallningar.id select i).FirstOrDefault();
 
-                fnds.fltNamn = this.textBoxInNamn.Text;
-                fnds.fltAktiv = true ;
+                sek.fltNamn = this.textBoxInNamn.Text;
+                sek.fltAktiv = true ;
 
                                 
                 dc.SubmitChanges();

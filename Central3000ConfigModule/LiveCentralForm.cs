@@ -209,12 +209,12 @@ namespace Central3000ConfigModule
         {
             InitializeComponent();
 
-            int sektions;
+            int sektionCount;
             using (LORMETRODataContext d = new LORMETRODataContext(Settings.Instance.SqlSys))
             {
                 // Only the number of rows is used here. The rows themselves are read again in
                 // Init3000.
-                sektions =
+                sektionCount =
                     (from i in d.tblSektions where (i.fltCE == uc.fltCE && i.fltUC == uc.id) select i)
                         .ToArray()
                         .Length;
@@ -270,7 +270,7 @@ namespace Central3000ConfigModule
             for (int i = 0; i < _sektions.Length; i++)
             {
                 _sektions[i].UC = uc.fltNr;
-                if (i >= sektions)
+                if (i >= sektionCount)
                     _sektions[i].Visible = false;
             }
 
@@ -405,7 +405,7 @@ namespace Central3000ConfigModule
                 tblSektion[] sektions = (from s in dbSvc.tblSektions
                                          where (s.fltCE == _central.id && s.fltUC == uc)
                                          select s).ToArray();
-                tblZon[] zonez =
+                tblZon[] zoner =
                     (from z in dbSvc.tblZons where z.fltCE == _central.id select z).ToArray();
 
 
@@ -439,10 +439,10 @@ namespace Central3000ConfigModule
 
                 // One label per zone row, stacked 22 pixels apart. For example, the fourth zone
                 // sits at y = 66.
-                _zones = new Zone[zonez.Length];
+                _zones = new Zone[zoner.Length];
                 for (int i = 0; i < _zones.Length; i++)
                 {
-                    _zones[i] = new Zone(zonez[i]);
+                    _zones[i] = new Zone(zoner[i]);
                     _zones[i].Label.Location = new Point(3, i*22);
                     panelZoner.Controls.Add(_zones[i].Label);
                 }
@@ -910,7 +910,7 @@ namespace Central3000ConfigModule
             Invoke(new MethodInvoker(() =>
             {
                 blink =
-                    (byte) ~ (byte) blink;
+                    (byte) ~blink;
                 foreach (SektionControl sek in _sektions)
                 {
                     sek.Blink(blink);
@@ -947,10 +947,10 @@ namespace Central3000ConfigModule
             {
                 using (LORMETRODataContext dbSvc = new LORMETRODataContext(Settings.Instance.SqlSys))
                 {
-                    int ceid = _uc == null ? 0 : _uc.id;
+                    int ucId = _uc == null ? 0 : _uc.id;
                     tblSektion[] sektions =
                         (from s in dbSvc.tblSektions
-                         where (s.fltCE == _central.id && s.fltUC == ceid)
+                         where (s.fltCE == _central.id && s.fltUC == ucId)
                          select s).ToArray();
                     foreach (tblSektion s in sektions)
                     {
@@ -963,9 +963,8 @@ namespace Central3000ConfigModule
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
             }
         }
 

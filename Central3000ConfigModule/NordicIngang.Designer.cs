@@ -67,12 +67,10 @@ namespace Central3000ConfigModule
                     {
                        
                         byte[] id1byte = (byte[])dr["fltNordicID1"];
-                        int id1 = 0;
-                        id1 = id1byte[3] + (id1byte[2] << 8) + (id1byte[1] << 16) + (id1byte[0] << 24);
+                        int id1 = id1byte[3] + (id1byte[2] << 8) + (id1byte[1] << 16) + (id1byte[0] << 24);
                         textBoxID1.Text = id1 + "";
 
                         id1byte = (byte[])dr["fltNordicID2"];
-                        id1 = 0;
                         id1 = id1byte[3] + (id1byte[2] << 8) + (id1byte[1] << 16) + (id1byte[0] << 24);
                         textBoxID2.Text = id1 + "";
 
@@ -88,18 +86,14 @@ namespace Central3000ConfigModule
 
                  
                 }
-                catch (Exception ex2)
+                catch (Exception)
                 {
-                    string teest3 = ex2.Message;
                 }
 
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                
-                
-                string test = ex.Message;
             }
  
         }
@@ -110,11 +104,11 @@ namespace Central3000ConfigModule
             {
 
 
-                ClassLibrary.db.tblSektion fnds = (from i in dc.tblSektions where i.id == sektion.id select i).FirstOrDefault();
-                ClassLibrary.db.tblSektionsInstallningar   fnds2 = (from i in dc.tblSektionsInstallningars where i.id == sektionsinstallningar.id select i).FirstOrDefault();
+                ClassLibrary.db.tblSektion sek = (from i in dc.tblSektions where i.id == sektion.id select i).FirstOrDefault();
+                ClassLibrary.db.tblSektionsInstallningar   seki = (from i in dc.tblSektionsInstallningars where i.id == sektionsinstallningar.id select i).FirstOrDefault();
 
-                fnds.fltNamn = this.textBoxInNamn.Text;
-                fnds.fltAktiv = (this.checkBoxAktiv.Checked ? 1 : 0) != 0;
+                sek.fltNamn = this.textBoxInNamn.Text;
+                sek.fltAktiv = (this.checkBoxAktiv.Checked ? 1 : 0) != 0;
                 
 
                                 
@@ -129,10 +123,10 @@ namespace Central3000ConfigModule
 
             byte[] idValue = new byte[4];
 
-            Int32 out1;
-            if (Int32.TryParse(this.textBoxID1.Text, out out1))
+            Int32 nordicId;
+            if (Int32.TryParse(this.textBoxID1.Text, out nordicId))
             {
-                idValue = new byte[] { (byte)(out1 >> 24), (byte)(out1 >> 16), (byte)(out1 >> 8), (byte)out1 };
+                idValue = new byte[] { (byte)(nordicId >> 24), (byte)(nordicId >> 16), (byte)(nordicId >> 8), (byte)nordicId };
             }
             
             SqlCommand cmd = new SqlCommand("UPDATE tblSektion set fltNordicID1 = @nordicId where id = @id", conn);
@@ -141,9 +135,9 @@ namespace Central3000ConfigModule
             cmd.ExecuteNonQuery();
 
             idValue = new byte[4];
-            if (Int32.TryParse(this.textBoxID2.Text, out out1))
+            if (Int32.TryParse(this.textBoxID2.Text, out nordicId))
             {
-                idValue = new byte[] { (byte)(out1 >> 24), (byte)(out1 >> 16), (byte)(out1 >> 8), (byte)out1 };
+                idValue = new byte[] { (byte)(nordicId >> 24), (byte)(nordicId >> 16), (byte)(nordicId >> 8), (byte)nordicId };
             }
 
 

@@ -99,9 +99,9 @@ namespace Central3000ConfigModule
         /// Converts a stored function value to its combo index. Values 0–7 map to themselves and
         /// 9–14 map to 8–13. Value 8 and any unknown value fall to index 0 ("Ingen").
         /// </summary>
-        private int getIndexOf(int index)
+        private int getIndexOf(int functionValue)
         {
-            switch (index)
+            switch (functionValue)
             {
                 case 0:
                     return 0;
@@ -294,11 +294,11 @@ namespace Central3000ConfigModule
         public static void SendUCUtgang(long id)
         {
             tblUtgang utgang = null;
-            int cc = 0;
+            int ucNr = 0;
             using (LORMETRODataContext dataContext = new LORMETRODataContext(Settings.Instance.SqlSys))
             {
                 utgang = dataContext.tblUtgangs.FirstOrDefault(i => i.id == id);
-                cc = dataContext.tblUCs.FirstOrDefault(i => i.id == utgang.fltUC).fltNr;
+                ucNr = dataContext.tblUCs.FirstOrDefault(i => i.id == utgang.fltUC).fltNr;
                 tblUC uc = dataContext.tblCEs.FirstOrDefault(i => i.id == utgang.fltCE).tblUCs.Where(j => j.id == utgang.fltUC).FirstOrDefault();
 
 
@@ -313,13 +313,13 @@ namespace Central3000ConfigModule
                     {	(byte)'S',		
 						(byte)'e',
 						(byte)'r',
-						(byte)cc,
+						(byte)ucNr,
 						(byte)'G',
 						0x06,
-						(byte)utgang.fltNr,
-						(byte)utgang.fltAutoTidAterst,
-						(byte)utgang.fltFunktion,
-						(byte)utgang.fltZon,
+						utgang.fltNr,
+						utgang.fltAutoTidAterst,
+						utgang.fltFunktion,
+						utgang.fltZon,
 						(byte)r.Next(255),
 						0x00,
 					};
@@ -338,13 +338,13 @@ namespace Central3000ConfigModule
                     {	(byte)'S',		
 						(byte)'e',
 						(byte)'r',
-						(byte)cc,
+						(byte)ucNr,
 						(byte)'G',
 						0x04,
-						(byte)utgang.fltNr,
-						(byte)utgang.fltAutoTidAterst,
-						(byte)utgang.fltFunktion,
-						(byte)utgang.fltZon,
+						utgang.fltNr,
+						utgang.fltAutoTidAterst,
+						utgang.fltFunktion,
+						utgang.fltZon,
 						0x00, //padding
 						0x00, //padding
 						0x00, //padding
@@ -387,10 +387,10 @@ namespace Central3000ConfigModule
 								(byte)'o',
 								(byte)'g',
 								(byte)'O',
-								(byte)utgang.fltNr,
-								(byte)utgang.fltAutoTidAterst,
-								(byte)utgang.fltFunktion,
-								(byte)utgang.fltZon,
+								utgang.fltNr,
+								utgang.fltAutoTidAterst,
+								utgang.fltFunktion,
+								utgang.fltZon,
 								0x00
 							};
 

@@ -271,8 +271,8 @@ namespace Central3000ConfigModule
                 {
                     // Both the check above and this ALTER use fltOffTid, so once it is added the
                     // check no longer returns 0.
-                    SqlCommand addCommandAT2 = new SqlCommand("ALTER TABLE tblAutoTillk ADD fltOffTid DateTime NULL", conn);
-                    addCommandAT2.ExecuteNonQuery();
+                    SqlCommand addCommandAT3 = new SqlCommand("ALTER TABLE tblAutoTillk ADD fltOffTid DateTime NULL", conn);
+                    addCommandAT3.ExecuteNonQuery();
                 }
 
                 string queryKL4 = "SELECT CASE " +
@@ -318,8 +318,8 @@ namespace Central3000ConfigModule
                     // COL_LENGTH matches column names according to the database collation, so
                     // under a case-sensitive collation this name must match the checked spelling
                     // exactly.
-                    SqlCommand addCommandLPT = new SqlCommand("ALTER TABLE tblZon ADD fltPassivitetsTid smallint NULL", conn);
-                    addCommandLPT.ExecuteNonQuery();
+                    SqlCommand addCommandPT = new SqlCommand("ALTER TABLE tblZon ADD fltPassivitetsTid smallint NULL", conn);
+                    addCommandPT.ExecuteNonQuery();
                 }
 
                 string queryRT = "SELECT CASE " +
