@@ -55,9 +55,8 @@ namespace TORRORO
                 Common.OnStartup();
                 UpdateDatabase.updateDatabase();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string stackTrace = ex.StackTrace;
             }
 
             try
@@ -239,9 +238,8 @@ namespace TORRORO
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
             }
 
             return false;
@@ -295,7 +293,7 @@ namespace TORRORO
                 // Assembly.LoadFile is called again here after IsValidPlugin, so every plugin file
                 // is loaded twice.
                 Assembly myDLL = Assembly.LoadFile(filename);
-                Type[] theType = myDLL.GetTypes();
+                Type[] types = myDLL.GetTypes();
 
                 // The module name and build time are collected for the About box.
                 // RetrieveLinkerTimestamp runs before the menu is touched, so an unreadable file
@@ -304,7 +302,7 @@ namespace TORRORO
 
                 moduleMenuItem.Visible = true;
 
-                foreach (Type t in theType)
+                foreach (Type t in types)
                 {
                     // BasePlugin is skipped so that only concrete plugin types are registered,
                     // even though the base type also has the "isValidPlugin" member.
@@ -325,14 +323,13 @@ namespace TORRORO
                                         /*Titel i plugin*/
                                         if (fo.Name.Equals("_title"))
                                         {
-                                            Object ob;
-                                            ob = fo.GetValue(null);
-                                            string t2 = ob.ToString();
+                                            Object title;
+                                            title = fo.GetValue(null);
                                             // thePluginsName gets an entry only for types that
                                             // have a "_title" field. It can then be shorter than
                                             // thePluginsType, and FoundPlugin pairs the two lists
                                             // by index.
-                                            thePluginsName.Add(ob.ToString());
+                                            thePluginsName.Add(title.ToString());
                                         }
                                         /*Ska starta när programmet startar*/
                                         if (fo.Name.Equals("loadOnStartup"))
@@ -352,8 +349,8 @@ namespace TORRORO
                                             // the error message for the whole module.
                                             if (Boolean.Parse(fo.GetValue(null).ToString()))
                                             {
-                                                object ob1 = Activator.CreateInstance(thePluginsType[thePluginsType.Count - 1], null);
-                                                MenuItem[] theItems = (MenuItem[])thePluginsType[thePluginsType.Count - 1].GetMethod("getMenuItems").Invoke(ob1, new object[] { this });
+                                                object pluginInstance = Activator.CreateInstance(thePluginsType[thePluginsType.Count - 1], null);
+                                                MenuItem[] theItems = (MenuItem[])thePluginsType[thePluginsType.Count - 1].GetMethod("getMenuItems").Invoke(pluginInstance, new object[] { this });
 
 
                                                 for (int i = 0; i < theItems.Length; i++)
@@ -365,33 +362,33 @@ namespace TORRORO
                                                     // shown text. Example: "Status_Extra_Show" goes
                                                     // under the top menu "Status", then "Extra", and is
                                                     // shown as "Show".
-                                                    string[] ml = item.Text.ToString().Split('_');
-                                                    item.Text = ml[ml.Length - 1];
+                                                    string[] pathParts = item.Text.ToString().Split('_');
+                                                    item.Text = pathParts[pathParts.Length - 1];
                                                     // "_replaceTitles" is looked up only on the direct
                                                     // base type. When it exists it supplies display
                                                     // names by item position, so its array must have at
                                                     // least as many entries as getMenuItems returns.
-                                                    FieldInfo fi1 = t.BaseType.GetFields().Where(name => name.Name.Equals("_replaceTitles")).FirstOrDefault();
-                                                    MenuItem newMenu1 = null;
+                                                    FieldInfo replaceTitlesField = t.BaseType.GetFields().Where(name => name.Name.Equals("_replaceTitles")).FirstOrDefault();
+                                                    MenuItem parentMenu = null;
                                                     foreach (MenuItem mi in this.mainMenu.MenuItems)
                                                     {
                                                         // When several top-level menus share a text, the
                                                         // last one wins. An item whose first part matches no
                                                         // top-level menu is never added.
-                                                        if (mi.Text == ml[0])
+                                                        if (mi.Text == pathParts[0])
                                                         {
                                                             // use to append an existing menu item
-                                                            newMenu1 = mi;
+                                                            parentMenu = mi;
                                                         }
                                                     }
 
-                                                    if (newMenu1 != null)
+                                                    if (parentMenu != null)
                                                     {
                                                         int addTo = -1;
 
-                                                        foreach (MenuItem mi in newMenu1.MenuItems)
+                                                        foreach (MenuItem mi in parentMenu.MenuItems)
                                                         {
-                                                            if (mi.Text == ml[ml.Length - 1])
+                                                            if (mi.Text == pathParts[pathParts.Length - 1])
                                                             {
                                                                 // An existing item with the same text is replaced in
                                                                 // place, so a plugin can override a built-in menu
@@ -401,44 +398,44 @@ namespace TORRORO
                                                             }
                                                         }
 
-                                                        if (fi1 != null)
+                                                        if (replaceTitlesField != null)
                                                         {
-                                                            string[] name = (string[])fi1.GetValue(ob1);
-                                                            item.Text = name[i];
+                                                            string[] titles = (string[])replaceTitlesField.GetValue(pluginInstance);
+                                                            item.Text = titles[i];
                                                         }
 
                                                         if (addTo != -1)
                                                         {
-                                                            newMenu1.MenuItems.RemoveAt(addTo);
-                                                            newMenu1.MenuItems.Add(addTo, item);
+                                                            parentMenu.MenuItems.RemoveAt(addTo);
+                                                            parentMenu.MenuItems.Add(addTo, item);
                                                         }
                                                         else
                                                         {
                                                             // Missing submenus along the path are created.
                                                             // Existing ones are reused, and the last item with a
                                                             // matching text wins.
-                                                            for (int j = 1; j < ml.Length - 1; j++)
+                                                            for (int j = 1; j < pathParts.Length - 1; j++)
                                                             {
-                                                                bool fef = false;
-                                                                foreach (MenuItem mi in newMenu1.MenuItems)
+                                                                bool found = false;
+                                                                foreach (MenuItem mi in parentMenu.MenuItems)
                                                                 {
-                                                                    if (mi.Text == ml[j])
+                                                                    if (mi.Text == pathParts[j])
                                                                     {
-                                                                        fef = true;
+                                                                        found = true;
 
-                                                                        newMenu1 = mi;
+                                                                        parentMenu = mi;
                                                                     }
                                                                 }
 
-                                                                if (!fef)
+                                                                if (!found)
                                                                 {
-                                                                    MenuItem mi1 = new MenuItem(ml[j]);
-                                                                    newMenu1.MenuItems.Add(mi1);
-                                                                    newMenu1 = mi1;
+                                                                    MenuItem subMenu = new MenuItem(pathParts[j]);
+                                                                    parentMenu.MenuItems.Add(subMenu);
+                                                                    parentMenu = subMenu;
                                                                 }
                                                             }
 
-                                                            newMenu1.MenuItems.Add(item);
+                                                            parentMenu.MenuItems.Add(item);
                                                         }
 
                                                         // A numeric Tag is a security bit mask. The item
@@ -556,7 +553,7 @@ namespace TORRORO
 
             if (ClientSettings.Instance.CurrentUser.CurrentEstate != null)
             {
-                LogHandler.InsertOpLog((short)(short)DBLogTypes.OPERATOR_LOGGED_OUT, ClientSettings.Instance.CurrentUser.CurrentPerson.FirstName + " " + ClientSettings.Instance.CurrentUser.CurrentPerson.SurName, "", (byte)DBPersonTypes.Operator, 0);
+                LogHandler.InsertOpLog((short)DBLogTypes.OPERATOR_LOGGED_OUT, ClientSettings.Instance.CurrentUser.CurrentPerson.FirstName + " " + ClientSettings.Instance.CurrentUser.CurrentPerson.SurName, "", (byte)DBPersonTypes.Operator, 0);
                 SetAccess(ClientSettings.Instance.CurrentUser.CurrentOperator.SecLev, false);
                 realForm.Visible = false;
             }
@@ -937,10 +934,10 @@ namespace TORRORO
                 case ("log_show"): // open LogForm
                     if (!IsWindowCreated(typeof(LogForm)))
                     {
-                        LogForm form4 = new LogForm();
-                        form4.MdiParent = this;
-                        form4.Show();
-                        form4.WindowState = FormWindowState.Normal;
+                        LogForm logForm = new LogForm();
+                        logForm.MdiParent = this;
+                        logForm.Show();
+                        logForm.WindowState = FormWindowState.Normal;
                     }
                     break;
                 default:

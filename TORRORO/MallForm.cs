@@ -151,8 +151,7 @@ namespace TORRORO
             // back to the UI thread before Retrieve touches the grid.
             if (this.InvokeRequired)
             {
-                var d = new EventHandler(DataRefreshed);
-                this.Invoke(d);
+                this.Invoke(new EventHandler(DataRefreshed));
             }
             else
             {
@@ -252,11 +251,11 @@ namespace TORRORO
         private void kopieraMallToolStripMenuItem_Click(object sender, EventArgs e)
         {
             
-            var vt = dataGridViewMallar.SelectedRows[0].DataBoundItem as ClassLibrary.db.tblMallar;
-            if (vt != null)
+            var mall = dataGridViewMallar.SelectedRows[0].DataBoundItem as ClassLibrary.db.tblMallar;
+            if (mall != null)
             {
                 hasCopy = true;
-                copyIndex = vt.id;
+                copyIndex = mall.id;
             }
             
         }

@@ -302,9 +302,8 @@ namespace TORRORO
         /// </summary>
         private void SubmitData()
         {
-            var validationResult = validateData();
             // validateData already shows its own message box, so any failure just returns here.
-            if (validationResult != 0)
+            if (validateData() != 0)
                 return;
 
             using (LORMETRODataContext dc = new LORMETRODataContext(Settings.Instance.SqlSys))
@@ -613,8 +612,8 @@ namespace TORRORO
                             if (deleteRow != null)  //removed rows
                             {
 
-                                var deleteMallRow = dc.tblPasserkodBehs.Where(r => r.fltLasare == readerId && r.fltPasserkod == passerkod.id).ToArray();
-                                dc.tblPasserkodBehs.DeleteAllOnSubmit(deleteMallRow);
+                                var deleteReaderRows = dc.tblPasserkodBehs.Where(r => r.fltLasare == readerId && r.fltPasserkod == passerkod.id).ToArray();
+                                dc.tblPasserkodBehs.DeleteAllOnSubmit(deleteReaderRows);
                             }
                         }
 
@@ -650,7 +649,7 @@ namespace TORRORO
                     // The selected schedule's number is saved, and 0 stands for "Inget".
                     // SelectedIndex -1 makes the Items lookup throw; the catch below passes that
                     // on to button_spara_Click, which shows it and keeps the form open.
-                    passerkod.fltSchema = (int)(((tblSchema)comboBoxSchema.Items[comboBoxSchema.SelectedIndex]).fltNr);
+                    passerkod.fltSchema = ((tblSchema)comboBoxSchema.Items[comboBoxSchema.SelectedIndex]).fltNr;
                     dc.tblPasserkods.InsertOnSubmit(passerkod);
                     dc.SubmitChanges();
                     // The database-assigned id is copied into id so that a later save through
@@ -695,7 +694,7 @@ namespace TORRORO
                         row.fltKod = Cryptography.encrypt(textBoxCode1.Text, textBox_card.Text);
                         row.fltNamn = textBox_name.Text;
                         row.fltNr = textBox_card.Text;
-                        row.fltSchema = (int)(((tblSchema)comboBoxSchema.Items[comboBoxSchema.SelectedIndex]).fltNr);
+                        row.fltSchema = ((tblSchema)comboBoxSchema.Items[comboBoxSchema.SelectedIndex]).fltNr;
 
                         dc.SubmitChanges();
                     }

@@ -39,7 +39,7 @@ namespace TORRORO
         /// Constructor 
         /// used when editing
         /// </summary>
-        public PersonEgenskaper(int index, PersonForm _parent)
+        public PersonEgenskaper(int personId, PersonForm _parent)
         {
             InitializeComponent();
             _isAnUpdate = true;
@@ -47,7 +47,7 @@ namespace TORRORO
             // The record is read in a short-lived context. The save step looks it up again by id.
             using (var dc = new LORMETRODataContext(ClassLibrary.Settings.Instance.SqlSys))
             {
-                _person = dc.tblPersons.FirstOrDefault(row => row.id == index);
+                _person = dc.tblPersons.FirstOrDefault(row => row.id == personId);
 
                 //fills form with info
                 Text = _person.fltFNamn + " " + _person.fltENamn;

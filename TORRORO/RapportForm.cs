@@ -62,7 +62,7 @@ namespace TORRORO
             // Weeks run Monday to Sunday: diff is the number of days back to Monday, so Sunday
             // gives 6. Example: Wednesday 2009-07-01 gives diff 2, start 2009-06-29 and stop
             // 2009-07-06.
-            int diff = (int)(this.start.DayOfWeek == DayOfWeek.Sunday ? 6 : ((int)this.start.DayOfWeek) - 1);
+            int diff = this.start.DayOfWeek == DayOfWeek.Sunday ? 6 : ((int)this.start.DayOfWeek) - 1;
             // Stop is the following Monday and is exclusive; the title below subtracts one day so
             // it shows Sunday.
             this.stop = this.start.AddDays(7 - diff);
@@ -190,7 +190,7 @@ namespace TORRORO
                 }
                 else if (buttonCritical.Enabled == false)
                 {
-                    this.RetreiveCritical();
+                    this.RetrieveCritical();
                 }
             }
             catch (System.Exception ex)
@@ -239,7 +239,7 @@ namespace TORRORO
             }
         }
 
-        void RetreiveCritical()
+        void RetrieveCritical()
         {
             using (LogDataContext context = new LogDataContext(Settings.Instance.SqlLog))
             {

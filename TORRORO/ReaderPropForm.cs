@@ -99,7 +99,7 @@ namespace TORRORO
                 // The changed reader goes out to its central; the door configuration only to a
                 // 3000 central, as the plug-in sends it.
                 Output.Reader(reader);
-                if (reader.tblCE.fltTyp == 3)
+                if (reader.tblCE.fltTyp == (int)ControllerType.CE)
                     Output.DoorConfig(reader);
             }
         }

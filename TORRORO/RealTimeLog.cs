@@ -34,8 +34,7 @@ namespace TORRORO
         {
             if (this.dataGridViewLog.InvokeRequired)
             {
-                ClassLibraryClient.LogEventHandler f = new ClassLibraryClient.LogEventHandler(AddLog);
-                this.Invoke(f, new object[] { log });
+                this.Invoke(new ClassLibraryClient.LogEventHandler(AddLog), new object[] { log });
             }
             else
             {
