@@ -207,7 +207,7 @@ namespace TORRORO
             }
             // Elapsed days times rate plus offset, e.g. 36 hours, rate 1.5, offset 2 gives 1.5 *
             // 1.5 + 2 = 4.25.
-            return (total.TotalSeconds / (60.0 * 60.0 * 24.0) * (double)syncSeconds + (double)decinfo[0]);
+            return (total.TotalSeconds / (60.0 * 60.0 * 24.0) * syncSeconds + decinfo[0]);
 
         }
         public static void ExecuteQuery(string sql)

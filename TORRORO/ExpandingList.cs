@@ -433,7 +433,7 @@ namespace TORRORO
 
                 newLBL = new ListboxLabelButtonControl();
                 newLBL.Name = "listbox2";
-                newLBL.listbox.Tag = (int)2;
+                newLBL.listbox.Tag = 2;
                 newLBL.OnAction += addList_onAction;
                 newLBL.OnRemove += addList_OnRemove;
                 flowLayoutPanel1.Controls.Add(newLBL);
@@ -679,11 +679,11 @@ namespace TORRORO
                             var tmpSektion = ctx.tblSektions.FirstOrDefault(row => row.id == classicSektion.id);
                             tmpSektion.fltNamn = classicSektion.fltNamn;
                         }
-                        foreach (tblZon classicZoner in _dh.zoner)
+                        foreach (tblZon classicZon in _dh.zoner)
                         {
-                            var tmpZon = ctx.tblZons.FirstOrDefault(row => row.id == classicZoner.id);
-                            tmpZon.fltNamn = classicZoner.fltNamn;
-                            tmpZon.fltAktiv = classicZoner.fltAktiv;
+                            var tmpZon = ctx.tblZons.FirstOrDefault(row => row.id == classicZon.id);
+                            tmpZon.fltNamn = classicZon.fltNamn;
+                            tmpZon.fltAktiv = classicZon.fltAktiv;
                         }
 
                     }                                       
@@ -699,12 +699,12 @@ namespace TORRORO
                     {
                         // For burglary centrals, only the zone name, the active flag and
                         // fltAutoTillk are saved.
-                        foreach (tblZon classicZoner in _dh.zoner)
+                        foreach (tblZon classicZon in _dh.zoner)
                         {
-                            var tmpZon = ctx.tblZons.FirstOrDefault(row => row.id == classicZoner.id);
-                            tmpZon.fltNamn = classicZoner.fltNamn;
-                            tmpZon.fltAktiv = classicZoner.fltAktiv;
-                            tmpZon.fltAutoTillk = classicZoner.fltAutoTillk;
+                            var tmpZon = ctx.tblZons.FirstOrDefault(row => row.id == classicZon.id);
+                            tmpZon.fltNamn = classicZon.fltNamn;
+                            tmpZon.fltAktiv = classicZon.fltAktiv;
+                            tmpZon.fltAutoTillk = classicZon.fltAutoTillk;
                         }
                     }
                     Data.Submit(ctx);

@@ -31,9 +31,9 @@ namespace TORRORO {
         Settings.Instance.SqlSys)) {
         // Only properties linked to the current operator through tblOperatorBehFastighets are
         // listed; the grid shows id, number and name.
-        var t = from row in (from fastighet in db.tblOperatorBehFastighets join row in db.tblFastighets on fastighet.fltFastighet equals row.id select new { fastighet, row }).Where(pair => pair.fastighet.fltOperator == ClientSettings.Instance.CurrentUser.CurrentOperator.Id) select new { id = row.row.id, fltNr = row.row.fltNr, fltNamn = row.row.fltNamn };
+        var properties = from row in (from fastighet in db.tblOperatorBehFastighets join row in db.tblFastighets on fastighet.fltFastighet equals row.id select new { fastighet, row }).Where(pair => pair.fastighet.fltOperator == ClientSettings.Instance.CurrentUser.CurrentOperator.Id) select new { id = row.row.id, fltNr = row.row.fltNr, fltNamn = row.row.fltNamn };
         dataGridView_Delsystem.DataSource =
-          t;
+          properties;
       }
     }
     /// <summary>
@@ -55,32 +55,31 @@ namespace TORRORO {
         // the selection must not change until Delete returns.
         int fastighetsid = int.Parse(dataGridView_Delsystem.SelectedRows[0].Cells["id"].Value.ToString());
         try {
-          var ce1 = db.tblCEs.Where(i => i.fltFastighet == fastighetsid).ToList();
-          if (ce1.Count > 0) {
-            tblCE[] array3 = ce1.ToArray();
-            foreach (tblCE ce2 in array3) {
-              if (ce2 == null) {
+          var centrals = db.tblCEs.Where(i => i.fltFastighet == fastighetsid).ToList();
+          if (centrals.Count > 0) {
+            foreach (tblCE central in centrals) {
+              if (central == null) {
                 continue;
               }
-              var lasare = from i in db.tblLasares where i.fltCE == ce2.id select i;
-              foreach (tblLasare tblLasare in lasare.ToArray<tblLasare>()) {
+              var lasare = from i in db.tblLasares where i.fltCE == central.id select i;
+              foreach (tblLasare reader in lasare.ToArray<tblLasare>()) {
                 // Template, card and code rights are queued per reader but only sent with the next
-                // Submit; the readers themselves are never deleted here.
-                db.tblMallBehs.DeleteAllOnSubmit(from i in db.tblMallBehs where i.fltLasare == tblLasare.id select i);
-                db.tblKortBehs.DeleteAllOnSubmit(from i in db.tblKortBehs where i.fltLasare == tblLasare.id select i);
-                db.tblPasserkodBehs.DeleteAllOnSubmit(from i in db.tblPasserkodBehs where i.fltLasare == tblLasare.id select i);
+                // Submit; the readers themselves go with their central, whose key they cascade on.
+                db.tblMallBehs.DeleteAllOnSubmit(from i in db.tblMallBehs where i.fltLasare == reader.id select i);
+                db.tblKortBehs.DeleteAllOnSubmit(from i in db.tblKortBehs where i.fltLasare == reader.id select i);
+                db.tblPasserkodBehs.DeleteAllOnSubmit(from i in db.tblPasserkodBehs where i.fltLasare == reader.id select i);
               }
-              db.tblUtdatas.DeleteAllOnSubmit(db.tblUtdatas.Where(i => i.fltCE == ce2.id));
-              db.tblUtdataFels.DeleteAllOnSubmit(db.tblUtdataFels.Where(i => i.fltCE == ce2.id));
-              db.tblUtgangs.DeleteAllOnSubmit(db.tblUtgangs.Where(i => i.fltCE == ce2.id));
-              db.tblVUtgangs.DeleteAllOnSubmit(db.tblVUtgangs.Where(i => i.fltCE == ce2.id));
-              db.tblSektions.DeleteAllOnSubmit(db.tblSektions.Where(i => i.fltCE == ce2.id));
-              db.tblZons.DeleteAllOnSubmit(db.tblZons.Where(i => i.fltCE == ce2.id));
-              db.tblUCs.DeleteAllOnSubmit(db.tblUCs.Where(i => i.fltCE == ce2.id));
+              db.tblUtdatas.DeleteAllOnSubmit(db.tblUtdatas.Where(i => i.fltCE == central.id));
+              db.tblUtdataFels.DeleteAllOnSubmit(db.tblUtdataFels.Where(i => i.fltCE == central.id));
+              db.tblUtgangs.DeleteAllOnSubmit(db.tblUtgangs.Where(i => i.fltCE == central.id));
+              db.tblVUtgangs.DeleteAllOnSubmit(db.tblVUtgangs.Where(i => i.fltCE == central.id));
+              db.tblSektions.DeleteAllOnSubmit(db.tblSektions.Where(i => i.fltCE == central.id));
+              db.tblZons.DeleteAllOnSubmit(db.tblZons.Where(i => i.fltCE == central.id));
+              db.tblUCs.DeleteAllOnSubmit(db.tblUCs.Where(i => i.fltCE == central.id));
               // Dependent rows of this unit are submitted before the unit itself is queued, so the
               // dependents are gone when the unit row is deleted.
               Data.Submit(db);
-              db.tblCEs.DeleteOnSubmit(ce2);
+              db.tblCEs.DeleteOnSubmit(central);
               Data.Submit(db);
             }
           }
@@ -98,10 +97,10 @@ namespace TORRORO {
         }
 
         try {
-          var ch = db.tblMallars.Where(rows =>
+          var templates = db.tblMallars.Where(rows =>
            rows.fltFastighet == int.Parse(dataGridView_Delsystem.SelectedRows[0].Cells["id"].Value.ToString()));
-          if (ch != null) {
-            db.tblMallars.DeleteAllOnSubmit(ch);
+          if (templates != null) {
+            db.tblMallars.DeleteAllOnSubmit(templates);
           }
           var item = db.tblFastighets.FirstOrDefault(
             d => d.id == int.Parse(dataGridView_Delsystem.SelectedRows[0].Cells["id"].Value.ToString()));
@@ -113,10 +112,10 @@ namespace TORRORO {
         }
 
         try {
-          var obj2 = db.tblAutoTillks.Where(rows =>
+          var autoTillks = db.tblAutoTillks.Where(rows =>
    rows.fltFastighet == fastighetsid);
-          if (obj2 != null) {
-            db.tblAutoTillks.DeleteAllOnSubmit(obj2);
+          if (autoTillks != null) {
+            db.tblAutoTillks.DeleteAllOnSubmit(autoTillks);
           }
         } catch (Exception ba) {
           MessageBox.Show("Ett fel uppstod då autotillkopplingsscheman skulle raderas, id = " + fastighetsid + ".\r\n" + ba.Message);

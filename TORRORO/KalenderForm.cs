@@ -182,9 +182,9 @@ namespace TORRORO {
                 kal[i].Changed = true;
                 // The array index is the number of whole days from start. Rows at or past the
                 // array length are skipped.
-                var id = (kal[i].fltDatum - start).Days;
-                if(id < kalender.Length)
-                    kalender[id]=kal[i];
+                var dayIndex = (kal[i].fltDatum - start).Days;
+                if(dayIndex < kalender.Length)
+                    kalender[dayIndex]=kal[i];
             }
             dataGridViewCalendar.DataSource = kalender;
             dataGridViewCalendar.CellPainting += dataGridViewCalendar_CellPainting;
@@ -237,7 +237,7 @@ namespace TORRORO {
                 {
                     // Every day in kalender is queued once for each matching tblCEs row, not only
                     // the updated days.
-                    var index = SqlSys.tblCEs.Where(c => (c.fltTyp == 1 || c.fltTyp == 3) && c.fltFastighet == ClassLibraryClient.ClientSettings.Instance.CurrentUser.CurrentEstate.Id).ToArray();
+                    var centrals = SqlSys.tblCEs.Where(c => (c.fltTyp == (int)ControllerType.CEEntre || c.fltTyp == (int)ControllerType.CE) && c.fltFastighet == ClassLibraryClient.ClientSettings.Instance.CurrentUser.CurrentEstate.Id).ToArray();
                     foreach (var kal in kalender)
                     {
                         if (kal.Update)
@@ -262,10 +262,10 @@ namespace TORRORO {
                                 SqlSys.tblKalenders.InsertOnSubmit(date);
                             }
                         }
-                        Guid Battery = new Guid();
-                        foreach (var bat in index)
+                        Guid kolliId = new Guid();
+                        foreach (var central in centrals)
                         {
-                            SqlSys.tblUtdatas.InsertOnSubmit(ClassLibraryClient.Output.Calendar(kal.GetTblKalender(), bat.id,  Battery.ToString()));
+                            SqlSys.tblUtdatas.InsertOnSubmit(ClassLibraryClient.Output.Calendar(kal.GetTblKalender(), central.id,  kolliId.ToString()));
                         }
                     }
                     // All inserts and changes from the loop are handed to a single Data.Submit

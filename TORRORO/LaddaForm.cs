@@ -321,12 +321,12 @@ namespace TORRORO
 
                 //Get CE real
                 var ce = ctx.tblCEs.Where( row=>row.fltFastighet == ClientSettings.Instance.CurrentUser.CurrentEstate.Id && (row.fltTyp == (int)ControllerType.CE || row.fltTyp == (int)ControllerType.CEEntre) );
-                Guid serverId = new Guid( );
+                Guid kolliId = new Guid( );
                 if( ce != null )
                     foreach( var c in ce )
                         for( int i = 0; i < lenght; i++ )
                         {
-                            ctx.tblUtdatas.InsertOnSubmit( Output.Calendar( newCalendar[i], c.id, serverId.ToString() ) );
+                            ctx.tblUtdatas.InsertOnSubmit( Output.Calendar( newCalendar[i], c.id, kolliId.ToString() ) );
                         }
                 // Rows are only queued by InsertOnSubmit, and nothing is written until this
                 // submit.

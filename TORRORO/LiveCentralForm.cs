@@ -80,8 +80,7 @@ namespace TORRORO
         {
             if (this.InvokeRequired)
             {
-                ConnectionHandler temp = new ConnectionHandler(OnConnection);
-                this.Invoke(temp, new object[] { connected });
+                this.Invoke(new ConnectionHandler(OnConnection), new object[] { connected });
                 return;
             }
 
@@ -110,8 +109,7 @@ namespace TORRORO
         {
             if (this.InvokeRequired)
             {
-                CentralConectionStatusHandler temp = new CentralConectionStatusHandler(OnCentralConnectionStatusChanged);
-                this.Invoke(temp, new object[] { status });
+                this.Invoke(new CentralConectionStatusHandler(OnCentralConnectionStatusChanged), new object[] { status });
                 return;
             }
 
@@ -141,8 +139,7 @@ namespace TORRORO
         {
             if (this.InvokeRequired)
             {
-                VredReceivedHandler temp = new VredReceivedHandler(OnVredReceived);
-                this.Invoke(temp, new object[] { status });
+                this.Invoke(new VredReceivedHandler(OnVredReceived), new object[] { status });
                 return;
             }
 
@@ -647,27 +644,27 @@ namespace TORRORO
             // One-based, so it matches the section number shown in the log line rather than the
             // array index.
             int sectionIndex = 1;
-            foreach (var S in _sektions) //Check all sections for ON/OFF status
+            foreach (var section in _sektions) //Check all sections for ON/OFF status
             {
-                if (S.expectedStatus == 0 && S.Status == 4)
+                if (section.expectedStatus == 0 && section.Status == 4)
                 {
                     if (DEBUG_ENABLED) 
                     {
                         textBox1.Text += DateTime.Now.ToShortTimeString() + ": Skickar att sektion " + sectionIndex + " ska sättas till läge TILL.\r\n";
                         AutoScroll();
                     }
-                    S.setSectionOn();
+                    section.setSectionOn();
                     // Stops after the first correction, so later sections wait for the next tick.
                     break;
                 }
-                else if (S.expectedStatus == 4 && S.Status == 0)
+                else if (section.expectedStatus == 4 && section.Status == 0)
                 { 
                     if (DEBUG_ENABLED)
                     {
                         textBox1.Text += DateTime.Now.ToShortTimeString() + ": Skickar att sektion " + sectionIndex + " ska sättas till läge FRÅN.\r\n";
                         AutoScroll();
                     }
-                    S.setSectionOff();
+                    section.setSectionOff();
                     break; 
                 }
                 sectionIndex++;

@@ -37,13 +37,12 @@ namespace TORRORO
             
             dataGridViewLog.DataSource = theDataHolder;
 
-            var newSortDirection = ListSortDirection.Descending;
 
             // Subscribe to the VideoFileReceivedHandler reader
             ConnectionEvents.Instance.OnVideoFileReceived += new VideoFileReceivedHandler(OnVideoFileReceived);
 
             // Column 0 is column_date, so the newest events come first.
-            dataGridViewLog.Sort(dataGridViewLog.Columns[0], newSortDirection);
+            dataGridViewLog.Sort(dataGridViewLog.Columns[0], ListSortDirection.Descending);
 
             // Image columns would otherwise draw a placeholder image for null cells. Setting
             // NullValue to null leaves them blank.
@@ -109,10 +108,10 @@ namespace TORRORO
 
         #endregion
 
-        private void Retreive(string filter)
+        private void RetrieveRows(string filter)
         {
-            int visituals = theDataHolder.getData(filter);
-            _selectedRow += visituals;
+            int addedRows = theDataHolder.getData(filter);
+            _selectedRow += addedRows;
             dataGridViewLog.Focus();
         }
 
@@ -142,8 +141,8 @@ namespace TORRORO
 
                 this.filterQuery = newFilterQuery;
 
-                var testQueryResult = logDataContext.ExecuteQuery<FilterLogForm.FilteredLog>(newFilterQuery).ToArray();
-                Retreive(this.filterQuery);
+                logDataContext.ExecuteQuery<FilterLogForm.FilteredLog>(newFilterQuery).ToArray();
+                RetrieveRows(this.filterQuery);
 
             }
         }
@@ -154,8 +153,7 @@ namespace TORRORO
         {
             try
             {
-                bool OK = SetupThePrinting();
-                if (OK)
+                if (SetupThePrinting())
                     printDocument.Print();
             }
             catch (Exception ex)
@@ -174,8 +172,7 @@ namespace TORRORO
             filterLogForm.ShowDialog();
 
             dataGridViewLog.Focus();
-            var newSortDirection = ListSortDirection.Descending;
-            dataGridViewLog.Sort(dataGridViewLog.Columns[0], newSortDirection);
+            dataGridViewLog.Sort(dataGridViewLog.Columns[0], ListSortDirection.Descending);
         }
 
         private void DataRefreshed(object sender, EventArgs e)
@@ -294,7 +291,7 @@ namespace TORRORO
             // through DataRefreshed.
             if (FilterLogForm.FilterSettings.IsDefault)
             {
-                Retreive(filterQuery);
+                RetrieveRows(filterQuery);
                 return;
             }
             else
@@ -312,8 +309,7 @@ namespace TORRORO
                 } 
             }
             dataGridViewLog.Focus();
-            var newSortDirection = ListSortDirection.Descending;
-            dataGridViewLog.Sort(dataGridViewLog.Columns[0], newSortDirection);
+            dataGridViewLog.Sort(dataGridViewLog.Columns[0], ListSortDirection.Descending);
         }
 
         private void dataGridViewLog_Sorted(object sender, EventArgs e)

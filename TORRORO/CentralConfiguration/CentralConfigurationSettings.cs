@@ -106,16 +106,16 @@ namespace TORRORO.CentralConfiguration
             panel4.Visible = true;
         }
 
-        public CentralConfigurationSettings(tblUtgang gate)
+        public CentralConfigurationSettings(tblUtgang output)
         {
             InitializeComponent();
 
-            _currentTable = gate;
-            nbr = gate.fltNr;
-            txtBox_outputName.Text = gate.fltNamn;
-            comboBox_function.SelectedIndex = gate.fltFunktion;
-            txtBox_outputZon.Text = gate.fltZon.ToString();
-            txtBox_outputAutoTimereset.Text = gate.fltAutoTidAterst.ToString();
+            _currentTable = output;
+            nbr = output.fltNr;
+            txtBox_outputName.Text = output.fltNamn;
+            comboBox_function.SelectedIndex = output.fltFunktion;
+            txtBox_outputZon.Text = output.fltZon.ToString();
+            txtBox_outputAutoTimereset.Text = output.fltAutoTidAterst.ToString();
 
             groupBox_outputSettings.Visible = true;
             groupBox_outputSettings.Location = new System.Drawing.Point(0, 0);
@@ -311,7 +311,7 @@ namespace TORRORO.CentralConfiguration
             lbl_inputOutput.Text = "Utgångar:";
             
 
-            if (typeIn == 65)
+            if (typeIn == (int)Typ.NC)
             {
                 panel_checkBoxes.Enabled = true;
             }
@@ -543,8 +543,8 @@ namespace TORRORO.CentralConfiguration
             }
             else if (_currentTable is tblUtgang)
             {
-                tblUtgang gate = _currentTable as tblUtgang;
-                gate.fltNamn = txtBox_outputName.Text;
+                tblUtgang output = _currentTable as tblUtgang;
+                output.fltNamn = txtBox_outputName.Text;
                 byte fun;
                 try
                 {
@@ -555,26 +555,26 @@ namespace TORRORO.CentralConfiguration
                     fun = 0;
                 }
     
-                gate.fltFunktion = fun;
+                output.fltFunktion = fun;
                 // An empty zone or auto-reset box is stored as 0 instead of being parsed.
                 if (txtBox_outputZon.Text != "")
                 {
-                    gate.fltZon = byte.Parse(txtBox_outputZon.Text);
+                    output.fltZon = byte.Parse(txtBox_outputZon.Text);
                 }
                 else
                 {
-                    gate.fltZon = 0;
+                    output.fltZon = 0;
                 }
                 if (txtBox_outputAutoTimereset.Text != "")
                 {
-                    gate.fltAutoTidAterst = byte.Parse(txtBox_outputAutoTimereset.Text);
+                    output.fltAutoTidAterst = byte.Parse(txtBox_outputAutoTimereset.Text);
                 }
                 else
                 {
-                    gate.fltAutoTidAterst = 0;
+                    output.fltAutoTidAterst = 0;
                 }
-                gate.time_stamp = DateTime.Now;
-                return gate.fltNamn;
+                output.time_stamp = DateTime.Now;
+                return output.fltNamn;
             }
             else if (_currentTable is tblZon && _currentIndex != 0)
             {
