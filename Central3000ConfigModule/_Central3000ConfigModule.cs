@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using System.Resources;
 using ClassLibraryClient;
@@ -57,10 +56,7 @@ namespace Central3000ConfigModule
 
         public override void theMenu_Click(object sender, EventArgs e)
         {
-            // With a maximised MDI child Mono shows a copy of the menu: the entry with the same
-            // text and parent text is the one clicked.
-            MenuItem clicked = (MenuItem)sender;
-            sender = theMenuItems.FirstOrDefault(i => i.Text == clicked.Text && (i.Parent as MenuItem)?.Text == (clicked.Parent as MenuItem)?.Text) ?? sender;
+            
             // Each entry reuses its window while it is open, and builds a new one only when none
             // exists yet or the old one was closed and disposed.
             if (sender.Equals(theMenuItems[0])) // Konfigurera

@@ -116,9 +116,11 @@ namespace ClassLibraryClient
             theMenuItems = new MenuItem[_titles.Length];
             for (int nbr = 0; nbr < theMenuItems.Length; nbr++)
             {
-                theMenuItems[nbr] = new MenuItem();
+                MenuItem item = theMenuItems[nbr] = new MenuItem();
                 theMenuItems[nbr].Text = _titles[nbr];
-                theMenuItems[nbr].Click += new EventHandler(theMenu_Click);
+                // The copy of the menu that Mono shows while an MDI child is maximised keeps this
+                // handler, so the plug-in is handed its own item whichever copy was clicked.
+                theMenuItems[nbr].Click += (sender, e) => theMenu_Click(item, e);
                 if (OPCodes != null && OPCodes.Length == theMenuItems.Length)
                 {
                     theMenuItems[nbr].Tag = OPCodes[nbr];

@@ -110,8 +110,7 @@ namespace TORRORO.Tests
                 new MenuItem("Konfigurera", new[] { items[0] });
                 new MenuItem("Status", new[] { items[1], items[2] });
                 // The copy of the menu that Mono shows while an MDI child is maximised
-                var copy = new MenuItem("Status", new[] { new MenuItem("Centralapparater") });
-                plugin.theMenu_Click(copy.MenuItems[0], EventArgs.Empty);
+                ((MenuItem)items[1].Parent).CloneMenu().MenuItems[0].PerformClick();
                 Assert.IsType<CE_UC_StatusForm>(BasePlugin.forms[1]);
                 Assert.True(BasePlugin.forms[1].Visible);
                 BasePlugin.forms[1].Close();
