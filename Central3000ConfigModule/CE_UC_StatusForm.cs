@@ -60,9 +60,7 @@ namespace Central3000ConfigModule {
                 // the units answer; readFromDBTimer reads again 2.5 seconds later.
                 d.readValueFromDB();
             }
-            readFromDBTimer.Stop();
-            readFromDBTimer.Interval = 2500;
-            readFromDBTimer.Start();
+            buttonAskVersion_Click(null, null);
             timerNormalCheck.Stop();
             timerNormalCheck.Interval = 900000;
             timerNormalCheck.Start();
