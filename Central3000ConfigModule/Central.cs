@@ -45,7 +45,7 @@ namespace Central3000ConfigModule
         /// </summary>
         void Instance_OnCentralTimeReceived(CentralTimeStatus time)
         {
-            if (time.Central == ce.id)
+            if (ce != null && time.Central == ce.id)
             {
 
                 try
@@ -69,7 +69,8 @@ namespace Central3000ConfigModule
 
         /// <summary>
         /// Clears the form for a new central. It shows the empty record through the normal path,
-        /// then drops ce so that the timer and the save path treat the panel as having no central.
+        /// then drops ce, and any sub-unit shown before, so that the timer and the save path treat the
+        /// panel as having no central.
         /// </summary>
         public void setData(int input, int output)
         {
@@ -78,6 +79,7 @@ namespace Central3000ConfigModule
             ClassLibrary.db.tblCE ce = new ClassLibrary.db.tblCE();
             setData(ce, false);
             this.ce = null;
+            this.uc = null;
         }
 
         /// <summary>
@@ -281,7 +283,7 @@ namespace Central3000ConfigModule
             }
             else
             {
-                SetUCStatus(this.ce.fltNr, 1);
+                SetUCStatus(this.uc.id, 1);
             }
         }
 
@@ -293,7 +295,7 @@ namespace Central3000ConfigModule
             }
             else
             {
-                SetUCStatus(this.ce.fltNr, 0);
+                SetUCStatus(this.uc.id, 0);
             }
         }
 
@@ -379,6 +381,8 @@ namespace Central3000ConfigModule
                             ce.fltAktiverad = this.checkBox1.Checked;
                             ce.fltKlass4 = checkBox_class4.Checked;
                             db.SubmitChanges();
+                            // The load below reads the flags just stored, not those of setData.
+                            this.ce = ce;
                         }
                     }
                     else
@@ -400,6 +404,7 @@ namespace Central3000ConfigModule
                                     uc.fltNr = num;
                                 }
                                 db.SubmitChanges();
+                                this.uc = uc;
                             }
                         }
                     }

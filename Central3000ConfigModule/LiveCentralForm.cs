@@ -20,7 +20,7 @@ namespace Central3000ConfigModule
         protected Timer _statusTimer;
         protected tblCE _central;
         protected tblUC _uc;
-        protected Zone[] _zones;
+        protected Zone[] _zones = new Zone[0];
         protected bool receivedStatus;
 
         #region variables
@@ -640,12 +640,13 @@ namespace Central3000ConfigModule
         }
 
         /// <summary>
-        /// For type 3, each zone reads the byte at its own fltNr - 1. A zone whose number lies
-        /// beyond the received bytes gets -1, which shows its name with an empty state.
+        /// For type 3, each zone of this central reads the byte at its own fltNr - 1. A zone whose
+        /// number is 0 or lies beyond the received bytes gets -1, which shows its name with an
+        /// empty state.
         /// </summary>
         protected virtual void SetZones(ZoneStatus zon)
         {
-            if (_central.fltTyp == 3)
+            if (_central.fltTyp == 3 && zon.Central == _central.id)
             {
                 if (DEBUG_ENABLED)
                 {
@@ -656,7 +657,7 @@ namespace Central3000ConfigModule
                 for (int i = 0; i < _zones.Length; i++)
                 {
                     int index = _zones[i].Zon.fltNr - 1;
-                    var st = index >= zones.Length ? -1 : zones[index];
+                    var st = index < 0 || index >= zones.Length ? -1 : zones[index];
 
                     if (st == 0) //Ej pålarmat
                     {

@@ -84,7 +84,7 @@ namespace Central3000ConfigModule
             comboBoxFunktion.Items.Add("Dörrmiljö, dörrlarm");                  //13
 
             // Zone is set before the function. The function's change handler then adjusts the zone
-            // maximum (128 or 1024).
+            // maximum (128 or 255).
             numericUpDownZon.Value = utgang.fltZon;
             comboBoxFunktion.SelectedIndex = getIndexOf( utgang1.fltFunktion);
 
@@ -241,7 +241,8 @@ namespace Central3000ConfigModule
             if (comboBoxFunktion.Text.Contains("Dörrmiljö"))
             {
                 label3.Text = "Tillhör dörrmiljö";
-                numericUpDownZon.Maximum = 1024;
+                // fltZon and the progO packet hold one byte each.
+                numericUpDownZon.Maximum = byte.MaxValue;
                 if (this.comboBoxFunktion.Text.Contains("dörrlarm"))
                 {
                     this.label4.Text = "Återställningsfunktion";

@@ -102,6 +102,8 @@ namespace ClassLibraryClient
             try
             {
                 _isConnected = false;
+                // A send that failed never completes, so the next connection starts sending anew.
+                _isSending = false;
                 _socket.Blocking = true;
                 _socket.Shutdown(SocketShutdown.Both);
                 _socket.Disconnect(true);
@@ -307,7 +309,10 @@ namespace ClassLibraryClient
 
             if (((byte[])result.AsyncState).Length != read)
             {
-                _socket.BeginSend((byte[])result.AsyncState, read, ((byte[])result.AsyncState).Length, SocketFlags.None, new AsyncCallback(SendCallback), (byte[])result.AsyncState);
+                // The rest is sent as its own buffer, so each partial send counts from what is left.
+                byte[] rest = new byte[((byte[])result.AsyncState).Length - read];
+                Array.Copy((byte[])result.AsyncState, read, rest, 0, rest.Length);
+                _socket.BeginSend(rest, 0, rest.Length, SocketFlags.None, new AsyncCallback(SendCallback), rest);
             }
             else
             {

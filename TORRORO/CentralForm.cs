@@ -300,7 +300,8 @@ namespace TORRORO
 					buttonShow.Enabled = true;
 				}
 				buttonConfig.Enabled = true;
-                button_erase.Enabled = true;
+                // Removing units takes the same right as adding them.
+                button_erase.Enabled = (ClassLibraryClient.ClientSettings.Instance.CurrentUser.CurrentOperator.SecLev & 1) != 0;
             }
 			else
 			{

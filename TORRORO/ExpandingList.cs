@@ -18,6 +18,9 @@ namespace TORRORO
         public UserControl _window;
         int ce;
         bool _pushOutAll;
+        // save() stores each local time_stamp before SubmitData runs, so SubmitData tells an edit
+        // by a time_stamp newer than the opening of this dialog.
+        DateTime _opened = DateTime.Now;
         /// <summary>
         /// The data handler is a shared singleton. Each constructor overwrites its central, newData
         /// and lists, so only one dialog should work on it at a time.
@@ -207,8 +210,8 @@ namespace TORRORO
                     _dh.sektionsInstallningar[i].fltResistans = 1;     
                     _dh.sektionsInstallningar[i].fltTyp = (byte)Typ.NC;
                     _dh.sektionsInstallningar[i].fltCam = (byte)0;
-                    // These time stamps are compared against the stored ones in SubmitData to
-                    // decide what to send.
+                    // These time stamps are compared against _opened in SubmitData to decide
+                    // what to send.
                     _dh.sektionsInstallningar[i].time_stamp = DateTime.Now;
                     _dh.sektionsInstallningar[i].tblSektion = _dh.sektioner[i];
                 }
@@ -544,7 +547,12 @@ namespace TORRORO
                     }
                 }
             }
-            this.Close();
+            // An industrial central closes once its worker has queued without error, as the worker
+            // reads _dh.
+            if (backgroundWorker1.IsBusy)
+                backgroundWorker1.RunWorkerCompleted += (s, args) => { if (args.Error == null) Close(); };
+            else
+                this.Close();
         }
 
         public void disableControlls()
@@ -784,10 +792,11 @@ namespace TORRORO
                         {
                             // When not pushing everything, a section is skipped only if it has a
                             // stored id, its stored time_stamp is non-null, and its local
-                            // time_stamp is not newer. Anything new or changed is queued. nr still
-                            // advances on a skip so numbering stays in step with the list.
+                            // time_stamp is not newer than _opened. Anything new or changed is
+                            // queued. nr still advances on a skip so numbering stays in step with
+                            // the list.
                             if ((sektion.id != 0) && (ctx.tblSektionsInstallningars.FirstOrDefault(k => k.id == sektion.id).time_stamp != null) &&
-                                !(sektion.time_stamp > ctx.tblSektionsInstallningars.FirstOrDefault(k => k.id == sektion.id).time_stamp))
+                                !(sektion.time_stamp > _opened))
                             {
                                 nr++;
                                 // Progress is only reported while below 100, so ReportProgress
@@ -907,7 +916,7 @@ namespace TORRORO
                                 // unchanged stored outputs are not re-queued unless _pushOutAll is
                                 // set.
                                 if ((utgang.id != 0) && (ctx.tblUtgangs.FirstOrDefault(k => k.id == utgang.id).time_stamp != null) &&
-                                    !(utgang.time_stamp > ctx.tblUtgangs.FirstOrDefault(k => k.id == utgang.id).time_stamp))
+                                    !(utgang.time_stamp > _opened))
                                 {
                                     nr++;
                                     if (progress < 100)
@@ -964,7 +973,7 @@ namespace TORRORO
                             // This is the same skip rule as for sections and outputs, applied to
                             // zones.
                             if ((zon.id != 0) && (ctx.tblZons.FirstOrDefault(k => k.id == zon.id).time_stamp != null) &&
-                                !(zon.time_stamp > ctx.tblZons.FirstOrDefault(k => k.id == zon.id).time_stamp))
+                                !(zon.time_stamp > _opened))
                             {
                                 nr++;
                                 if (progress < 100)

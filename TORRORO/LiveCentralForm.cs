@@ -417,12 +417,12 @@ namespace TORRORO
         }
 
         /// <summary>
-        /// Writes zone state into the zone labels. How the status bytes are read depends on the
+        /// Writes this panel's zone state into the zone labels. How the status bytes are read depends on the
         /// panel type.
         /// </summary>
         protected virtual void SetZones(ZoneStatus zon)
         {
-            if (_central.fltTyp == 3)
+            if (_central.fltTyp == 3 && zon.Central == _central.id)
             {
                 if (DEBUG_ENABLED)
                 {
@@ -435,10 +435,9 @@ namespace TORRORO
                     // Zones are matched to the status bytes by their own fltNr, not by list
                     // position. For example, fltNr 5 reads status[4].
                     int index = _zones[i].Zon.fltNr - 1;
-                    // A zone numbered beyond the received bytes gets -1 and falls through to the
-                    // bare name with an empty state. The same happens for fltNr 0, whose index is
-                    // -1.
-                    int value = index < status.Length ? status[index] : -1;
+                    // A zone numbered 0 or beyond the received bytes gets -1 and falls through to
+                    // the bare name with an empty state.
+                    int value = index >= 0 && index < status.Length ? status[index] : -1;
                     if (value == 0)
                     {
                         _zones[i].Label.Text = _zones[i].Zon.fltNamn + ": Frånkopplad";

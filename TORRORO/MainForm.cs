@@ -192,9 +192,13 @@ namespace TORRORO
                     return;
                 }
 
-                // Rights are reread from the database, so a raised SecLev takes effect within one
-                // tick. A lowered one does not disable anything, because SetAccess only enables
-                // items.
+                // Rights are reread from the database, so a changed SecLev takes effect within one
+                // tick. SetAccess only enables items, so a changed level first disables them all.
+                if (oper.fltSecLev != ClientSettings.Instance.CurrentUser.CurrentOperator.SecLev)
+                {
+                    SetAccess(oper.fltSecLev, false);
+                    ClientSettings.Instance.CurrentUser.CurrentOperator.SecLev = oper.fltSecLev;
+                }
                 SetAccess(oper.fltSecLev, true);
             }
         }
@@ -641,7 +645,8 @@ namespace TORRORO
             // Each branch covers one SecLev bit: 0x0001, 0x0002, 0x0004, 0x0010 or 0x0020, then
             // 0x0040. When signing out (isSignedIn false) every branch runs, so all items are
             // disabled. When signing in, a bit only enables items and never disables them, so
-            // rights left from an earlier, higher level stay in place until a sign-out.
+            // rights left from an earlier, higher level stay in place until a sign-out, or until
+            // CheckSecLev_Tick sees the level change.
             if ((secLev & 0x0001) != 0 || !isSignedIn)
             {
                 menuItem_config.Enabled = isSignedIn;

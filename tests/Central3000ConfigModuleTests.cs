@@ -167,6 +167,13 @@ namespace TORRORO.Tests
                 tblUtdata ut = Assert.Single(Queued(ce.id));
                 Assert.Equal(new byte[] { (byte)'p', (byte)'r', (byte)'o', (byte)'g', (byte)'O', 3, 5, 1, 2, 0 }, ut.fltData);
                 Assert.Equal((byte)11, ut.fltChecksumma);
+
+                // A door environment is kept to what the stored byte holds.
+                Field<ComboBox>(utgang, "comboBoxFunktion").SelectedItem = "Dörrmiljö, dörrlarm";
+                Field<NumericUpDown>(utgang, "numericUpDownZon").Text = "300";
+                Call(utgang, "buttonOutputSave_Click", null, EventArgs.Empty);
+                using (var db2 = new LORMETRODataContext(Settings.Instance.SqlSys))
+                    Assert.Equal(255, db2.tblUtgangs.Single(u => u.id == row.id).fltZon);
             }
         }
 
@@ -240,6 +247,76 @@ namespace TORRORO.Tests
             section.Status = 5;
             section.Status = 4;
             Assert.Same(System.Drawing.Brushes.Orange, Field<System.Drawing.Brush>(section, "statusColor"));
+        }
+
+        [Fact]
+        public void LiveViewShowsOnlyItsOwnZonesAndBlinksWithoutAny()
+        {
+            StandIns.Login();
+            using (var form = new Central3000ConfigModule.CentralForm())
+            {
+                tblCE ce = NewCentral(form);
+                using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
+                {
+                    db.tblZons.InsertOnSubmit(new tblZon { fltCE = ce.id, fltNr = 0, fltNamn = "Nollzon" });
+                    db.SubmitChanges();
+                }
+                Call(form, "addNordicCEMenuItem_Click", null, EventArgs.Empty);
+                tblCE nordic = Assert.IsType<tblCE>(Field<IO>(form, "io1").treeView1.SelectedNode.Tag);
+                using (var live = new Central3000ConfigModule.LiveCentralForm(ce))
+                using (var nordicLive = new Central3000ConfigModule.LiveCentralForm(nordic))
+                {
+                    live.Show();
+                    nordicLive.Show();
+                    var zones = Field<Panel>(live, "panelZoner").Controls.Cast<Control>();
+                    var other = new ZoneStatus { Central = nordic.id };
+                    other.Bytes[0] = 1;
+                    live.ZoneStatus(other);
+                    Assert.Contains(zones, z => z.Text == "Zon 1");
+                    var own = new ZoneStatus { Central = ce.id };
+                    own.Bytes[0] = 1;
+                    live.ZoneStatus(own);
+                    Assert.Contains(zones, z => z.Text == "Zon 1: Pålarmad");
+                    Assert.Contains(zones, z => z.Text == "Nollzon: ");
+                    Call(nordicLive, "blinkTimer_Tick", null, EventArgs.Empty);
+                    live.Close();
+                    nordicLive.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void SubCentralSwitchedOnThenLoadedInactiveQueuesOnlyItsStatus()
+        {
+            StandIns.Login();
+            tblUC uc;
+            using (var form = new Central3000ConfigModule.CentralForm())
+            {
+                NewCentral(form);
+                Call(form, "addUC", 16, 4);
+                uc = Assert.IsType<tblUC>(Field<IO>(form, "io1").treeView1.SelectedNode.Tag);
+            }
+            try
+            {
+                using (var host = new Form())
+                {
+                    var panel = new Central();
+                    host.Controls.Add(panel);
+                    panel.setData(uc, true);
+                    Call(panel, "Instance_OnCentralTimeReceived", new CentralTimeStatus { Central = uc.fltCE });
+                    Call(panel, "buttonTill_Click", null, EventArgs.Empty);
+                    int switchedOn = Queued(uc.fltCE).Length;
+                    Field<CheckBox>(panel, "checkBox1").Checked = false;
+                    Call(panel, "buttonLoadAll_Click", null, EventArgs.Empty);
+                    tblUtdata[] queued = Queued(uc.fltCE);
+                    Assert.Equal(new byte[] { 85, 99, (byte)uc.fltNr, 1 }, queued[switchedOn - 1].fltData);
+                    Assert.Equal(new byte[] { 85, 99, (byte)uc.fltNr, 0 }, Assert.Single(queued.Skip(switchedOn)).fltData);
+                }
+            }
+            finally
+            {
+                StandIns.Reset(); // the sub-central stays out of the other tests' status lists
+            }
         }
 
         [Fact]

@@ -184,13 +184,46 @@ namespace TORRORO.Tests
                 var sections = (ListboxLabelButtonControl)Field<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls.Find("listbox2", false)[0];
                 sections.listbox.SelectedIndex = 1;
                 Field<TextBox>(form._window, "txtBox_inputName").Text = "Entré";
+                form.Show();
+                Click(form, "button_save_Click");
+                // The dialog stays open while its worker reads the shared data handler.
+                Assert.True(form.Visible);
+                var worker = Field<BackgroundWorker>(form, "backgroundWorker1");
+                while (worker.IsBusy)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.False(form.Visible);
+            }
+            tblCE ce;
+            int queued;
+            using (var db = Db())
+            {
+                ce = db.tblCEs.Single(c => c.fltNamn == "Panel 3000");
+                queued = db.tblUtdatas.Count(u => u.fltCE == ce.id);
+                Assert.Equal("Entré", db.tblSektions.Single(s => s.fltCE == ce.id && s.fltNr == 2).fltNamn);
+                Assert.Contains(db.tblUtdatas.Where(u => u.fltCE == ce.id).ToList(), u => u.fltText.Contains("sektion 2 tillEntré"));
+                db.tblSektionsInstallningars.Single(i => i.tblSektion.fltCE == ce.id && i.tblSektion.fltNr == 2).fltCam = 5;
+                db.SubmitChanges();
+            }
+
+            // Edited again once stored: only the edit is programmed, and the section keeps its camera.
+            using (var form = new ExpandingList(ce, (byte)3))
+            {
+                Field<ListboxLabelButtonControl>(form, "listboxLabelButtonControl1").listbox.SelectedIndex = 0;
+                var sections = (ListboxLabelButtonControl)Field<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls.Find("listbox2", false)[0];
+                sections.listbox.SelectedIndex = 1;
+                Field<TextBox>(form._window, "txtBox_inputName").Text = "Kontor";
                 SaveAndProgram(form);
             }
             using (var db = Db())
             {
-                tblCE ce = db.tblCEs.Single(c => c.fltNamn == "Panel 3000");
-                Assert.Equal("Entré", db.tblSektions.Single(s => s.fltCE == ce.id && s.fltNr == 2).fltNamn);
-                Assert.Contains(db.tblUtdatas.Where(u => u.fltCE == ce.id).ToList(), u => u.fltText.Contains("sektion 2 tillEntré"));
+                var added = db.tblUtdatas.Where(u => u.fltCE == ce.id).OrderBy(u => u.id).Select(u => u.fltText).ToList().Skip(queued).ToList();
+                // Its programming message and the eight parts of its name; no other section or output.
+                Assert.Equal(9, added.Count(t => t.Contains("sektion 2")));
+                Assert.Equal(9, added.Count(t => t.Contains("sektion") || t.Contains("utgång")));
+                Assert.Equal(5, db.tblSektionsInstallningars.Single(i => i.tblSektion.fltCE == ce.id && i.tblSektion.fltNr == 2).fltCam);
             }
         }
     
@@ -356,6 +389,20 @@ namespace TORRORO.Tests
         }
 
         [Fact]
+        public void OnlyAnOperatorWhoMayAddCentralsMayRemoveThem()
+        {
+            NewCentral(95, 3);
+            ClientSettings.Instance.CurrentUser.CurrentOperator.SecLev &= ~1;
+            using (var list = new CentralForm())
+            {
+                list.Show();
+                Field<DataGridView>(list, "dataGridView_Centrals").Rows[0].Selected = true;
+                Assert.True(Field<Button>(list, "buttonConfig").Enabled);
+                Assert.False(Field<Button>(list, "button_erase").Enabled);
+            }
+        }
+
+        [Fact]
         public void ClockOfACentralIsAskedForAndItsReplyShown()
         {
             tblCE central = NewCentral(92, 3);
@@ -384,12 +431,30 @@ namespace TORRORO.Tests
         public void LiveViewResetsTheStatusOfItsCentral()
         {
             tblCE central = NewCentral(93, 3);
+            using (var db = Db())
+            {
+                db.tblZons.InsertOnSubmit(new tblZon { fltCE = central.id, fltNr = 0, fltNamn = "Nollzon" });
+                db.tblZons.InsertOnSubmit(new tblZon { fltCE = central.id, fltNr = 1, fltNamn = "Zon 1" });
+                db.SubmitChanges();
+            }
             using (var server = new FakeServer())
             using (var form = new LiveCentralForm(central))
             {
                 form.Show();
                 Click(form, "buttonReset_Click");
                 Assert.Equal(Output.ClearStatus(central.id).Bytes, ((CentralCommand)server.Next("OnSendCentralCommand")).Bytes);
+
+                // Zone states: only those of this central, and a zone numbered 0 shows its bare name.
+                var zones = Field<Panel>(form, "panelZoner").Controls;
+                var other = new ZoneStatus { Central = central.id + 1 };
+                other.Bytes[0] = 1;
+                form.ZoneStatus(other);
+                Assert.Contains("Zon 1", zones.Cast<Control>().Select(c => c.Text));
+                var own = new ZoneStatus { Central = central.id };
+                own.Bytes[0] = 3;
+                form.ZoneStatus(own);
+                Assert.Contains("Zon 1: Utlöst larm", zones.Cast<Control>().Select(c => c.Text));
+                Assert.Contains("Nollzon: ", zones.Cast<Control>().Select(c => c.Text));
                 form.Close();
             }
         }

@@ -83,6 +83,7 @@ namespace TORRORO.CentralConfiguration
             #endregion
 
             txtBox_inputZon.Text = input.fltTillhorLarmzon.ToString();
+            checkBox_inputCam.Checked = input.fltCam == 0;
             // Section types are stored as 65 and up, while the type list is indexed from 0. So a
             // stored 65 selects "Normal sektion", and 70 selects "24H". Setting the index also
             // raises comboBox_inputType_SelectedIndexChanged, which reads _currentTable. That is
@@ -443,8 +444,8 @@ namespace TORRORO.CentralConfiguration
                     input.fltResistans = 2;
                 }
 
-                // The "Ingen" checkbox means no camera, which is stored as 0. It is checked by
-                // default.
+                // The "Ingen" checkbox means no camera, which is stored as 0. It is checked when the
+                // section has none.
                 if (checkBox_inputCam.Checked)
                 {
                     input.fltCam = 0;
@@ -457,7 +458,7 @@ namespace TORRORO.CentralConfiguration
                     }
                     catch
                     {
-                        input.fltCam = 0;
+                        // Nothing chosen in the list: the stored camera stays.
                     }
                 }
 
