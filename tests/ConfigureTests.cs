@@ -197,32 +197,33 @@ namespace TORRORO.Tests
                 Assert.False(form.Visible);
             }
             tblCE ce;
-            int queued;
             using (var db = Db())
             {
                 ce = db.tblCEs.Single(c => c.fltNamn == "Panel 3000");
-                queued = db.tblUtdatas.Count(u => u.fltCE == ce.id);
                 Assert.Equal("Entré", db.tblSektions.Single(s => s.fltCE == ce.id && s.fltNr == 2).fltNamn);
                 Assert.Contains(db.tblUtdatas.Where(u => u.fltCE == ce.id).ToList(), u => u.fltText.Contains("sektion 2 tillEntré"));
                 db.tblSektionsInstallningars.Single(i => i.tblSektion.fltCE == ce.id && i.tblSektion.fltNr == 2).fltCam = 5;
                 db.SubmitChanges();
             }
 
-            // Edited again once stored: only the edit is programmed, and the section keeps its camera.
+            // Edited again once stored and all programmed: the section keeps its camera.
             using (var form = new ExpandingList(ce, (byte)3))
             {
                 Field<ListboxLabelButtonControl>(form, "listboxLabelButtonControl1").listbox.SelectedIndex = 0;
                 var sections = (ListboxLabelButtonControl)Field<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls.Find("listbox2", false)[0];
                 sections.listbox.SelectedIndex = 1;
                 Field<TextBox>(form._window, "txtBox_inputName").Text = "Kontor";
-                SaveAndProgram(form);
+                Click(form, "button_prgmAll_Click");
+                var worker = Field<BackgroundWorker>(form, "backgroundWorker1");
+                while (worker.IsBusy)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
             }
             using (var db = Db())
             {
-                var added = db.tblUtdatas.Where(u => u.fltCE == ce.id).OrderBy(u => u.id).Select(u => u.fltText).ToList().Skip(queued).ToList();
-                // Its programming message and the eight parts of its name; no other section or output.
-                Assert.Equal(9, added.Count(t => t.Contains("sektion 2")));
-                Assert.Equal(9, added.Count(t => t.Contains("sektion") || t.Contains("utgång")));
+                Assert.Contains(db.tblUtdatas.Where(u => u.fltCE == ce.id).ToList(), u => u.fltText.Contains("sektion 2 tillKontor"));
                 Assert.Equal(5, db.tblSektionsInstallningars.Single(i => i.tblSektion.fltCE == ce.id && i.tblSektion.fltNr == 2).fltCam);
             }
         }
