@@ -304,7 +304,7 @@ namespace TORRORO.Tests
                     host.Controls.Add(panel);
                     panel.setData(uc, true);
                     Call(panel, "Instance_OnCentralTimeReceived", new CentralTimeStatus { Central = uc.fltCE });
-                    Call(panel, "buttonTill_Click", null, EventArgs.Empty);
+                    Call(panel, "ladda_som_aktiv_button_Click", null, EventArgs.Empty);
                     int switchedOn = Queued(uc.fltCE).Length;
                     Field<CheckBox>(panel, "checkBox1").Checked = false;
                     Call(panel, "buttonLoadAll_Click", null, EventArgs.Empty);
