@@ -39,6 +39,18 @@ namespace TORRORO.Tests
                 return NewCentral(form);
         }
 
+        /// <summary>A sub-central with 16 inputs and 4 outputs, added under a new central through CentralForm.</summary>
+        static tblUC NewSubCentral()
+        {
+            StandIns.Login();
+            using (var form = new Central3000ConfigModule.CentralForm())
+            {
+                NewCentral(form);
+                Call(form, "addUC", 16, 4);
+                return Assert.IsType<tblUC>(Field<IO>(form, "io1").treeView1.SelectedNode.Tag);
+            }
+        }
+
         static tblUtdata[] Queued(int ce)
         {
             using (var db = new LORMETRODataContext(Settings.Instance.SqlSys))
@@ -288,14 +300,7 @@ namespace TORRORO.Tests
         [Fact]
         public void SubCentralSwitchedOnThenLoadedInactiveQueuesOnlyItsStatus()
         {
-            StandIns.Login();
-            tblUC uc;
-            using (var form = new Central3000ConfigModule.CentralForm())
-            {
-                NewCentral(form);
-                Call(form, "addUC", 16, 4);
-                uc = Assert.IsType<tblUC>(Field<IO>(form, "io1").treeView1.SelectedNode.Tag);
-            }
+            tblUC uc = NewSubCentral();
             try
             {
                 using (var host = new Form())
@@ -322,14 +327,7 @@ namespace TORRORO.Tests
         [Fact]
         public void SectionSwitchedOffInASubCentralsLiveViewAddressesTheSubCentral()
         {
-            StandIns.Login();
-            tblUC uc;
-            using (var form = new Central3000ConfigModule.CentralForm())
-            {
-                NewCentral(form);
-                Call(form, "addUC", 16, 4);
-                uc = Assert.IsType<tblUC>(Field<IO>(form, "io1").treeView1.SelectedNode.Tag);
-            }
+            tblUC uc = NewSubCentral();
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             Connection.instance = new Connection();
