@@ -89,6 +89,7 @@ namespace TORRORO.Tests
                 Call(form, "livevisningMenuItem_Click", null, EventArgs.Empty);
                 Central3000ConfigModule.LiveCentralForm live = main.MdiChildren.OfType<Central3000ConfigModule.LiveCentralForm>().Single();
                 Assert.Equal(ce.id, live.Central.id);
+                Application.DoEvents(); // a connection event waiting on a closed window would hold its thread
                 live.Close();
             }
         }
@@ -273,15 +274,11 @@ namespace TORRORO.Tests
                     db.tblZons.InsertOnSubmit(new tblZon { fltCE = ce.id, fltNr = 0, fltNamn = "Nollzon" });
                     db.SubmitChanges();
                 }
-                Call(form, "addNordicCEMenuItem_Click", null, EventArgs.Empty);
-                tblCE nordic = Assert.IsType<tblCE>(Field<IO>(form, "io1").treeView1.SelectedNode.Tag);
                 using (var live = new Central3000ConfigModule.LiveCentralForm(ce))
-                using (var nordicLive = new Central3000ConfigModule.LiveCentralForm(nordic))
                 {
                     live.Show();
-                    nordicLive.Show();
                     var zones = Field<Panel>(live, "panelZoner").Controls.Cast<Control>();
-                    var other = new ZoneStatus { Central = nordic.id };
+                    var other = new ZoneStatus { Central = ce.id + 1 };
                     other.Bytes[0] = 1;
                     live.ZoneStatus(other);
                     Assert.Contains(zones, z => z.Text == "Zon 1");
@@ -290,8 +287,15 @@ namespace TORRORO.Tests
                     live.ZoneStatus(own);
                     Assert.Contains(zones, z => z.Text == "Zon 1: Pålarmad");
                     Assert.Contains(zones, z => z.Text == "Nollzon: ");
-                    Call(nordicLive, "blinkTimer_Tick", null, EventArgs.Empty);
+                    Application.DoEvents(); // a connection event waiting on a closed window would hold its thread
                     live.Close();
+                }
+                Call(form, "addNordicCEMenuItem_Click", null, EventArgs.Empty);
+                using (var nordicLive = new Central3000ConfigModule.LiveCentralForm(Assert.IsType<tblCE>(Field<IO>(form, "io1").treeView1.SelectedNode.Tag)))
+                {
+                    nordicLive.Show();
+                    Call(nordicLive, "blinkTimer_Tick", null, EventArgs.Empty);
+                    Application.DoEvents();
                     nordicLive.Close();
                 }
             }
@@ -341,6 +345,7 @@ namespace TORRORO.Tests
                 {
                     live.Show(); // so that Close leaves the connection's events
                     Field<TORRORO.SektionControl[]>(live, "_sektions")[0].setSectionOff();
+                    Application.DoEvents(); // a connection event waiting on a closed window would hold its thread
                     live.Close();
                 }
                 CentralCommand cmd = null;

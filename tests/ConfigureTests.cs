@@ -456,6 +456,7 @@ namespace TORRORO.Tests
                 form.ZoneStatus(own);
                 Assert.Contains("Zon 1: Utlöst larm", zones.Cast<Control>().Select(c => c.Text));
                 Assert.Contains("Nollzon: ", zones.Cast<Control>().Select(c => c.Text));
+                Application.DoEvents(); // a connection event waiting on a closed window would hold its thread
                 form.Close();
             }
         }
