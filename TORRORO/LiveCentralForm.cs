@@ -417,8 +417,8 @@ namespace TORRORO
         }
 
         /// <summary>
-        /// Writes this panel's zone state into the zone labels. How the status bytes are read depends on the
-        /// panel type.
+        /// Writes this panel's zone state into the zone labels. How the status bytes are read
+        /// depends on the panel type.
         /// </summary>
         protected virtual void SetZones(ZoneStatus zon)
         {
