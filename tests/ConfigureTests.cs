@@ -133,6 +133,12 @@ namespace TORRORO.Tests
         static void SaveAndProgram(ExpandingList form)
         {
             Click(form, "button_save_Click");
+            WaitForWorker(form);
+        }
+
+        /// <summary>Lets the dialog's programming worker finish, with its completion run on this thread.</summary>
+        static void WaitForWorker(ExpandingList form)
+        {
             var worker = Field<BackgroundWorker>(form, "backgroundWorker1");
             var watch = Stopwatch.StartNew();
             while (worker.IsBusy && watch.Elapsed.TotalSeconds < 30)
@@ -188,12 +194,7 @@ namespace TORRORO.Tests
                 Click(form, "button_save_Click");
                 // The dialog stays open while its worker reads the shared data handler.
                 Assert.True(form.Visible);
-                var worker = Field<BackgroundWorker>(form, "backgroundWorker1");
-                while (worker.IsBusy)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
+                WaitForWorker(form);
                 Assert.False(form.Visible);
             }
             tblCE ce;
@@ -214,12 +215,7 @@ namespace TORRORO.Tests
                 sections.listbox.SelectedIndex = 1;
                 Field<TextBox>(form._window, "txtBox_inputName").Text = "Kontor";
                 Click(form, "button_prgmAll_Click");
-                var worker = Field<BackgroundWorker>(form, "backgroundWorker1");
-                while (worker.IsBusy)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
+                WaitForWorker(form);
             }
             using (var db = Db())
             {
