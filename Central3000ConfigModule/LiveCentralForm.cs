@@ -276,6 +276,8 @@ namespace Central3000ConfigModule
 
 
             buttonReset.Enabled = true;
+            buttonSek17.Visible = true;
+            buttonSek1.Visible = true;
             Init3000(_uc.id);
 
 
@@ -447,8 +449,8 @@ namespace Central3000ConfigModule
                     panelZoner.Controls.Add(_zones[i].Label);
                 }
 
-                // The 17-32 page button is enabled only when there are more than 31 sections.
-                if (sektions.Length > 31)
+                // The 17-32 page button is enabled only when there are more than 16 sections.
+                if (sektions.Length > 16)
                 {
                     buttonSek17.Enabled = true;
                 }
@@ -494,7 +496,7 @@ namespace Central3000ConfigModule
                 _zones[4].Label.Text = "Säkringar";
                 _zones[5].Label.Text = "Telelinje";
 
-                if (sektions.Length > 31)
+                if (sektions.Length > 16)
                 {
                     buttonSek17.Enabled = true;
                 }
@@ -507,6 +509,13 @@ namespace Central3000ConfigModule
         /// </summary>
         protected virtual void server_LogReveiced(Log log)
         {
+            // Log events arrive on a network thread, and the section controls below belong to the
+            // UI thread.
+            if (InvokeRequired)
+            {
+                Invoke(new LogEventHandler(server_LogReveiced), log);
+                return;
+            }
             Invoke(new MethodInvoker(() =>
             {
                 if (!DEBUG_ENABLED)

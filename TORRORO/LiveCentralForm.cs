@@ -44,6 +44,8 @@ namespace TORRORO
             if (central.fltTyp == 3)  //Init 3000 central
             {
                 buttonReset.Enabled = true;
+                buttonSek17.Visible = true;
+                buttonSek1.Visible = true;
                 Init3000();
             }
             else if (central.fltTyp == 2) //init 2000 Central
@@ -209,9 +211,9 @@ namespace TORRORO
                     panelZoner.Controls.Add(_zones[i].Label);
                 }
 
-                // The second page of sections only becomes reachable when there are more than 31
+                // The second page of sections only becomes reachable when there are more than 16
                 // section rows.
-                if (sektions.Length > 31) buttonSek17.Enabled = true;
+                if (sektions.Length > 16) buttonSek17.Enabled = true;
             }
         }
 
@@ -251,12 +253,19 @@ namespace TORRORO
                 _zones[3].Label.Text = "Zon4";
                 _zones[4].Label.Text = "Säkringar";
                 _zones[5].Label.Text = "Telelinje";
-                if (sektions.Length > 31) buttonSek17.Enabled = true;
+                if (sektions.Length > 16) buttonSek17.Enabled = true;
             }
         }
 
         protected virtual void server_LogReveiced(Log log)
         {
+            // Log events arrive on a network thread, and the section controls below belong to the
+            // UI thread.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new LogEventHandler(server_LogReveiced), new object[] { log });
+                return;
+            }
             this.Invoke(new MethodInvoker(() => {
                 if (!DEBUG_ENABLED)
                 {
