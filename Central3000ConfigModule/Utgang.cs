@@ -83,8 +83,10 @@ namespace Central3000ConfigModule
             comboBoxFunktion.Items.Add("Dörrmiljö, dörrvarning");               //12
             comboBoxFunktion.Items.Add("Dörrmiljö, dörrlarm");                  //13
 
-            // Zone is set before the function. The function's change handler then adjusts the zone
+            // Zone is set before the function, under the widest maximum, so a stored door
+            // environment above 128 fits. The function's change handler then adjusts the zone
             // maximum (128 or 255).
+            numericUpDownZon.Maximum = byte.MaxValue;
             numericUpDownZon.Value = utgang.fltZon;
             comboBoxFunktion.SelectedIndex = getIndexOf( utgang1.fltFunktion);
 
