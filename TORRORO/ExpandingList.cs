@@ -599,12 +599,14 @@ namespace TORRORO
                     tblCE ce = ctx.tblCEs.FirstOrDefault(row => row.id == _dh.central.id);
                     ce.fltNamn = _dh.central.fltNamn = textBox_name.Text;
                     ce.fltAktiverad = checkBox_activated.Checked;
-                    // When editing, an empty port is stored as 0, and any other text is parsed
-                    // directly.
-                    if (textBox_port.Text != "")
-                        ce.fltPort = int.Parse(textBox_port.Text);
-                    else
-                        ce.fltPort = 0;
+                    // The estate list is enabled only for a global user, and otherwise shows the
+                    // central's own estate.
+                    if (comboBox_estate.SelectedValue != null)
+                        ce.fltFastighet = (int)comboBox_estate.SelectedValue;
+                    // When editing, an empty or non-numeric port is stored as 0, as for a new
+                    // central.
+                    int port;
+                    ce.fltPort = int.TryParse(textBox_port.Text, out port) ? port : 0;
                     ce.fltIp = textBox_ip.Text;
                 }
                
@@ -614,6 +616,9 @@ namespace TORRORO
                     if (_dh.newData)
                     {
                         Data.Submit(ctx);
+                        // Once inserted, the central is stored: a later save in this dialog, after
+                        // "Programmera alla", updates it.
+                        _dh.newData = false;
                     } else {                        
                         // index walks _dh.sektioner in step with the settings rows, so both arrays
                         // must be the same length and order.

@@ -426,13 +426,11 @@ namespace TORRORO.CentralConfiguration
                 _dh.sektioner[_currentIndex].fltNamn = txtBox_inputName.Text;
                 try
                 {
-                    // When no alarm code is selected, or the selected value does not parse, the
-                    // code is stored as 0.
                     input.fltLarmKod = short.Parse(comboBox_alarmCodes.SelectedValue.ToString());
                 }
                 catch
                 {
-                    input.fltLarmKod = 0;
+                    // Nothing chosen in the list: the stored alarm code stays.
                 }
 
                 if (radioButton_2k2.Checked)
