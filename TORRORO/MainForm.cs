@@ -175,31 +175,39 @@ namespace TORRORO
         /// <param name="e"></param>
         private void CheckSecLev_Tick(object sender, EventArgs e)
         {
-            using (var dc = new LORMETRODataContext(Settings.Instance.SqlSys))
+            try
             {
-                tblOperator oper = dc.tblOperators.FirstOrDefault(l => l.id == ClientSettings.Instance.CurrentUser.CurrentOperator.Id);
-
-                // Signs the operator out of the estate when the operator record is gone or the
-                // operator has lost the link to the current estate. This is checked every 10
-                // seconds.
-                if (oper == null || dc.tblOperatorBehFastighets.FirstOrDefault(l => l.fltOperator == ClientSettings.Instance.CurrentUser.CurrentOperator.Id && l.fltFastighet == ClientSettings.Instance.CurrentUser.CurrentEstate.Id) == null)
+                using (var dc = new LORMETRODataContext(Settings.Instance.SqlSys))
                 {
-                    // Told first, while the estate is still the current one; then signed out
-                    // through the menu's logout, which opens the login again.
-                    _checkSecLev.Stop();
-                    MessageBox.Show("Du är inte behörig till " + ClientSettings.Instance.CurrentUser.CurrentEstate.Name + " längre");
-                    MenuItem_Click(menuItem_archive_logout, new EventArgs());
-                    return;
-                }
+                    tblOperator oper = dc.tblOperators.FirstOrDefault(l => l.id == ClientSettings.Instance.CurrentUser.CurrentOperator.Id);
 
-                // Rights are reread from the database, so a changed SecLev takes effect within one
-                // tick. SetAccess only enables items, so a changed level first disables them all.
-                if (oper.fltSecLev != ClientSettings.Instance.CurrentUser.CurrentOperator.SecLev)
-                {
-                    SetAccess(oper.fltSecLev, false);
-                    ClientSettings.Instance.CurrentUser.CurrentOperator.SecLev = oper.fltSecLev;
+                    // Signs the operator out of the estate when the operator record is gone or the
+                    // operator has lost the link to the current estate. This is checked every 10
+                    // seconds.
+                    if (oper == null || dc.tblOperatorBehFastighets.FirstOrDefault(l => l.fltOperator == ClientSettings.Instance.CurrentUser.CurrentOperator.Id && l.fltFastighet == ClientSettings.Instance.CurrentUser.CurrentEstate.Id) == null)
+                    {
+                        // Told first, while the estate is still the current one; then signed out
+                        // through the menu's logout, which opens the login again.
+                        _checkSecLev.Stop();
+                        MessageBox.Show("Du är inte behörig till " + ClientSettings.Instance.CurrentUser.CurrentEstate.Name + " längre");
+                        MenuItem_Click(menuItem_archive_logout, new EventArgs());
+                        return;
+                    }
+
+                    // Rights are reread from the database, so a changed SecLev takes effect within
+                    // one tick. SetAccess only enables items, so a changed level first disables them
+                    // all.
+                    if (oper.fltSecLev != ClientSettings.Instance.CurrentUser.CurrentOperator.SecLev)
+                    {
+                        SetAccess(oper.fltSecLev, false);
+                        ClientSettings.Instance.CurrentUser.CurrentOperator.SecLev = oper.fltSecLev;
+                    }
+                    SetAccess(oper.fltSecLev, true);
                 }
-                SetAccess(oper.fltSecLev, true);
+            }
+            catch (System.Data.SqlClient.SqlException)
+            {
+                // The database could not be read: the rights stay as they are until the next check.
             }
         }
 
@@ -1009,8 +1017,7 @@ namespace TORRORO
 
         private void OutputLabel_Click(object sender, EventArgs e)
         {
-            // A new count starts only when none is running. The one-second timerOutput_Tick starts
-            // a thread every tick without this check.
+            // A new count starts only when none is running, as in the one-second timerOutput_Tick.
             if (outputLabelThread == null || !outputLabelThread.IsAlive)
             {
                 outputLabelThread = new Thread(new ThreadStart(CountOutputData));
@@ -1085,8 +1092,13 @@ namespace TORRORO
 
         private void timerOutput_Tick(object sender, EventArgs e)
         {
-            outputLabelThread = new Thread(new ThreadStart(CountOutputData));
-            outputLabelThread.Start();
+            // A count that is still running, or still showing its error, is not joined by another,
+            // so an unreachable database gives one error box at a time.
+            if (outputLabelThread == null || !outputLabelThread.IsAlive)
+            {
+                outputLabelThread = new Thread(new ThreadStart(CountOutputData));
+                outputLabelThread.Start();
+            }
         }
 
         /// <summary>
