@@ -107,12 +107,12 @@ namespace ClassLibraryClient
                 _socket.Blocking = true;
                 _socket.Shutdown(SocketShutdown.Both);
                 _socket.Disconnect(true);
-
-                Reconnect();
             }
             catch (Exception)
             {
+                // A reset connection cannot be shut down; it is connected again all the same.
             }
+            Reconnect();
         }
 
         public void ConnectArgs_Completed(object sender, SocketAsyncEventArgs e)
@@ -274,21 +274,25 @@ namespace ClassLibraryClient
         {
             if (_isConnected)
             {
-                if (_isSending)
+                // Checked and set under the lock that SendCallback takes, so a message is never
+                // queued after the callback has found the queue empty, and two sends never overlap.
+                lock (_locktoken)
                 {
-                    lock (_locktoken)
+                    if (_isSending)
+                    {
                         _queue.Add(bytes);
-                }
-                else
-                {
-                    _isSending = true;
-                    try
-                    {
-                        _socket.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(SendCallback), bytes);
                     }
-                    catch
+                    else
                     {
-                        Disconnect();
+                        _isSending = true;
+                        try
+                        {
+                            _socket.BeginSend(bytes, 0, bytes.Length, SocketFlags.None, new AsyncCallback(SendCallback), bytes);
+                        }
+                        catch
+                        {
+                            Disconnect();
+                        }
                     }
                 }
             }
