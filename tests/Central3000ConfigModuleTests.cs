@@ -39,14 +39,14 @@ namespace TORRORO.Tests
                 return NewCentral(form);
         }
 
-        /// <summary>A sub-central with 16 inputs and 4 outputs, added under a new central through CentralForm.</summary>
-        static tblUC NewSubCentral()
+        /// <summary>A sub-central with the given inputs and 4 outputs, added under a new central through CentralForm.</summary>
+        static tblUC NewSubCentral(int inputs = 16)
         {
             StandIns.Login();
             using (var form = new Central3000ConfigModule.CentralForm())
             {
                 NewCentral(form);
-                Call(form, "addUC", 16, 4);
+                Call(form, "addUC", inputs, 4);
                 return Assert.IsType<tblUC>(Field<IO>(form, "io1").treeView1.SelectedNode.Tag);
             }
         }
@@ -186,7 +186,13 @@ namespace TORRORO.Tests
                 Field<NumericUpDown>(utgang, "numericUpDownZon").Text = "300";
                 Call(utgang, "buttonOutputSave_Click", null, EventArgs.Empty);
                 using (var db2 = new LORMETRODataContext(Settings.Instance.SqlSys))
+                {
                     Assert.Equal(255, db2.tblUtgangs.Single(u => u.id == row.id).fltZon);
+                    // Loaded again after an output with the narrower zone range, it shows its zone.
+                    utgang.setOutput(db2.tblUtgangs.Single(u => u.fltCE == ce.id && u.fltNr == 4));
+                    utgang.setOutput(db2.tblUtgangs.Single(u => u.id == row.id));
+                }
+                Assert.Equal(255, Field<NumericUpDown>(utgang, "numericUpDownZon").Value);
             }
         }
 
@@ -331,7 +337,7 @@ namespace TORRORO.Tests
         [Fact]
         public void SectionSwitchedOffInASubCentralsLiveViewAddressesTheSubCentral()
         {
-            tblUC uc = NewSubCentral();
+            tblUC uc = NewSubCentral(4);
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             Connection.instance = new Connection();
@@ -344,6 +350,9 @@ namespace TORRORO.Tests
                 using (var live = new Central3000ConfigModule.LiveCentralForm(uc))
                 {
                     live.Show(); // so that Close leaves the connection's events
+                    // Four inputs and sixteen virtual ones: the page for sections 17-32 is offered.
+                    Button page2 = Field<Button>(live, "buttonSek17");
+                    Assert.True(page2.Visible && page2.Enabled);
                     Field<TORRORO.SektionControl[]>(live, "_sektions")[0].setSectionOff();
                     Application.DoEvents(); // a connection event waiting on a closed window would hold its thread
                     live.Close();

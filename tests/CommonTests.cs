@@ -139,6 +139,12 @@ namespace TORRORO.Tests
                 Assert.True(gotIt.WaitOne(5000));
                 Assert.Equal(3, received.Central);
                 Assert.Equal(time, received.Time);
+
+                // A connection that the server resets is made again.
+                server.LingerState = new LingerOption(true, 0);
+                server.Close();
+                Assert.True(listener.Server.Poll(5000000, SelectMode.SelectRead));
+                listener.AcceptSocket().Close();
                 Connection.Instance.Disconnect();
             }
             finally

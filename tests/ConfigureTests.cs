@@ -164,9 +164,10 @@ namespace TORRORO.Tests
                 Field<ComboBox>(form, "comboBox_estate").SelectedValue = estate.id;
                 SaveAndProgram(form);
             }
+            tblCE ce;
             using (var db = Db())
             {
-                tblCE ce = db.tblCEs.Single(c => c.fltNamn == "Industri 3000");
+                ce = db.tblCEs.Single(c => c.fltNamn == "Industri 3000");
                 Assert.Equal(3, ce.fltTyp);
                 Assert.Equal(estate.id, ce.fltFastighet);
                 Assert.Equal(64, db.tblZons.Count(z => z.fltCE == ce.id));
@@ -177,6 +178,25 @@ namespace TORRORO.Tests
                 Assert.Equal(16, queued.Count(t => t == "progZ"));
                 Assert.Equal(10, queued.Count(t => t == "progO"));
                 Assert.Equal(64, queued.Count(t => t == "progA"));
+            }
+
+            // A global user moves it back to the own estate; a port that is not a number is stored as 0.
+            int own = ClientSettings.Instance.CurrentUser.CurrentEstate.Id;
+            using (var db = Db())
+                ClientSettings.Instance.CurrentUser.CurrentEstate = new Estate(db.tblFastighets.First(f => f.fltGlobal));
+            using (var form = new ExpandingList(ce, (byte)3))
+            {
+                form.BindingContext = new BindingContext();
+                Field<ComboBox>(form, "comboBox_estate").SelectedValue = own;
+                Field<TextBox>(form, "textBox_port").Text = "x";
+                Click(form, "button_prgmAll_Click");
+                WaitForWorker(form);
+            }
+            using (var db = Db())
+            {
+                ce = db.tblCEs.Single(c => c.id == ce.id);
+                Assert.Equal(own, ce.fltFastighet);
+                Assert.Equal(0, ce.fltPort);
             }
         }
     
@@ -191,6 +211,9 @@ namespace TORRORO.Tests
                 sections.listbox.SelectedIndex = 1;
                 Field<TextBox>(form._window, "txtBox_inputName").Text = "Entré";
                 form.Show();
+                // Programmed first, then saved: the central stays one.
+                Click(form, "button_prgmAll_Click");
+                WaitForWorker(form);
                 Click(form, "button_save_Click");
                 // The dialog stays open while its worker reads the shared data handler.
                 Assert.True(form.Visible);
@@ -203,11 +226,13 @@ namespace TORRORO.Tests
                 ce = db.tblCEs.Single(c => c.fltNamn == "Panel 3000");
                 Assert.Equal("Entré", db.tblSektions.Single(s => s.fltCE == ce.id && s.fltNr == 2).fltNamn);
                 Assert.Contains(db.tblUtdatas.Where(u => u.fltCE == ce.id).ToList(), u => u.fltText.Contains("sektion 2 tillEntré"));
-                db.tblSektionsInstallningars.Single(i => i.tblSektion.fltCE == ce.id && i.tblSektion.fltNr == 2).fltCam = 5;
+                tblSektionsInstallningar settings = db.tblSektionsInstallningars.Single(i => i.tblSektion.fltCE == ce.id && i.tblSektion.fltNr == 2);
+                settings.fltCam = 5;
+                settings.fltLarmKod = 7;
                 db.SubmitChanges();
             }
 
-            // Edited again once stored and all programmed: the section keeps its camera.
+            // Edited again once stored and all programmed: the section keeps its camera and alarm code.
             using (var form = new ExpandingList(ce, (byte)3))
             {
                 Field<ListboxLabelButtonControl>(form, "listboxLabelButtonControl1").listbox.SelectedIndex = 0;
@@ -220,7 +245,9 @@ namespace TORRORO.Tests
             using (var db = Db())
             {
                 Assert.Contains(db.tblUtdatas.Where(u => u.fltCE == ce.id).ToList(), u => u.fltText.Contains("sektion 2 tillKontor"));
-                Assert.Equal(5, db.tblSektionsInstallningars.Single(i => i.tblSektion.fltCE == ce.id && i.tblSektion.fltNr == 2).fltCam);
+                tblSektionsInstallningar settings = db.tblSektionsInstallningars.Single(i => i.tblSektion.fltCE == ce.id && i.tblSektion.fltNr == 2);
+                Assert.Equal(5, settings.fltCam);
+                Assert.Equal(7, settings.fltLarmKod);
             }
         }
     
@@ -432,12 +459,17 @@ namespace TORRORO.Tests
             {
                 db.tblZons.InsertOnSubmit(new tblZon { fltCE = central.id, fltNr = 0, fltNamn = "Nollzon" });
                 db.tblZons.InsertOnSubmit(new tblZon { fltCE = central.id, fltNr = 1, fltNamn = "Zon 1" });
+                for (byte nr = 1; nr <= 20; nr++)
+                    db.tblSektions.InsertOnSubmit(new tblSektion { fltCE = central.id, fltNr = nr, fltNamn = "Sektion " + nr });
                 db.SubmitChanges();
             }
             using (var server = new FakeServer())
             using (var form = new LiveCentralForm(central))
             {
                 form.Show();
+                // Twenty sections: the page for sections 17-32 is offered.
+                Button page2 = Field<Button>(form, "buttonSek17");
+                Assert.True(page2.Visible && page2.Enabled);
                 Click(form, "buttonReset_Click");
                 Assert.Equal(Output.ClearStatus(central.id).Bytes, ((CentralCommand)server.Next("OnSendCentralCommand")).Bytes);
 

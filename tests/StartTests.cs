@@ -41,6 +41,29 @@ namespace TORRORO.Tests
                 typeof(MainForm).GetMethod("CheckSecLev_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, System.EventArgs.Empty });
                 Assert.False(Item("menuItem_manage_templates").Enabled);
                 Assert.True(Item("menuItem_config_clock").Enabled);
+
+                // With the database out of reach, the rights stay, and the queue count shows one error at a time.
+                string sys = Settings.Instance.SqlSys;
+                Settings.Instance.SqlSys = "server=tcp:127.0.0.1,1;database=TORRORO_Sys;user id=;password=;Connect Timeout=1";
+                try
+                {
+                    typeof(MainForm).GetMethod("CheckSecLev_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, System.EventArgs.Empty });
+                    Assert.True(Item("menuItem_config_clock").Enabled);
+                    System.Threading.Thread Count() => (System.Threading.Thread)typeof(MainForm).GetField("outputLabelThread", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    typeof(MainForm).GetMethod("timerOutput_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, System.EventArgs.Empty });
+                    System.Threading.Thread first = Count();
+                    Form box = null;
+                    for (int i = 0; i < 250 && box == null; i++, System.Threading.Thread.Sleep(20))
+                        box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Fel");
+                    typeof(MainForm).GetMethod("timerOutput_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, System.EventArgs.Empty });
+                    Assert.Same(first, Count());
+                    box.Invoke(new MethodInvoker(box.Close));
+                    Assert.True(first.Join(5000));
+                }
+                finally
+                {
+                    Settings.Instance.SqlSys = sys;
+                }
             }
             finally
             {
