@@ -232,8 +232,9 @@ namespace TORRORO
       
 
         /// <summary>
-        /// This opens an existing central for editing. The central number and the estate cannot be
-        /// changed here, and the radio buttons only show the stored section count.
+        /// This opens an existing central for editing. The central number cannot be changed here,
+        /// the estate only by a global user (see SetData), and the radio buttons only show the
+        /// stored section count.
         /// </summary>
         public ExpandingList(tblCE ce, Byte typ)
         {
@@ -521,7 +522,10 @@ namespace TORRORO
                 if (_dh.newData == true)
                     _pushOutAll = true;
                 progressBar1.Visible = true;
-                backgroundWorker1.RunWorkerAsync(0);
+                // A worker that "Programmera alla" started may still be queuing everything; the
+                // dialog then closes when it is done.
+                if (!backgroundWorker1.IsBusy)
+                    backgroundWorker1.RunWorkerAsync(0);
             }
             else if (_dh.central.fltTyp == (byte)Central_typ.Brandlarm)
             {
@@ -1176,7 +1180,9 @@ namespace TORRORO
             disableControlls();
             save();
             progressBar1.Visible = true;
-            backgroundWorker1.RunWorkerAsync(0);
+            // A second click while the worker still queues everything starts no second run.
+            if (!backgroundWorker1.IsBusy)
+                backgroundWorker1.RunWorkerAsync(0);
             progressBar1.Visible = false;
         }
 

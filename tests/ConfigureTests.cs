@@ -211,9 +211,8 @@ namespace TORRORO.Tests
                 sections.listbox.SelectedIndex = 1;
                 Field<TextBox>(form._window, "txtBox_inputName").Text = "Entré";
                 form.Show();
-                // Programmed first, then saved: the central stays one.
+                // Programmed first, then saved while that still runs: the central stays one.
                 Click(form, "button_prgmAll_Click");
-                WaitForWorker(form);
                 Click(form, "button_save_Click");
                 // The dialog stays open while its worker reads the shared data handler.
                 Assert.True(form.Visible);
@@ -239,6 +238,7 @@ namespace TORRORO.Tests
                 var sections = (ListboxLabelButtonControl)Field<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls.Find("listbox2", false)[0];
                 sections.listbox.SelectedIndex = 1;
                 Field<TextBox>(form._window, "txtBox_inputName").Text = "Kontor";
+                Click(form, "button_prgmAll_Click");
                 Click(form, "button_prgmAll_Click");
                 WaitForWorker(form);
             }
