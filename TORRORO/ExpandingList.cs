@@ -517,10 +517,6 @@ namespace TORRORO
             if (_dh.central.fltTyp == (byte)Central_typ.Industrilarm)
             {
                 save();
-                // A new industrial central always has everything pushed, because nothing on the
-                // device can yet match the database.
-                if (_dh.newData == true)
-                    _pushOutAll = true;
                 progressBar1.Visible = true;
                 // A worker that "Programmera alla" started may still be queuing everything; the
                 // dialog then closes when it is done.
@@ -595,6 +591,8 @@ namespace TORRORO
                         _dh.central.fltPort = 0;
                     }
                     ctx.tblCEs.InsertOnSubmit(_dh.central);
+                    // A new industrial central always has everything pushed, because nothing on
+                    // the device can yet match the database.
                     if (_dh.central.fltTyp == (byte)Central_typ.Industrilarm)
                         _pushOutAll = true;
                 }

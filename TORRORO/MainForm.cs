@@ -1017,7 +1017,8 @@ namespace TORRORO
 
         private void OutputLabel_Click(object sender, EventArgs e)
         {
-            // A new count starts only when none is running, as in the one-second timerOutput_Tick.
+            // A new count starts only when none is running. The one-second timerOutput_Tick comes
+            // here too, so a count that still shows its error is not joined by another.
             if (outputLabelThread == null || !outputLabelThread.IsAlive)
             {
                 outputLabelThread = new Thread(new ThreadStart(CountOutputData));
@@ -1092,13 +1093,7 @@ namespace TORRORO
 
         private void timerOutput_Tick(object sender, EventArgs e)
         {
-            // A count that is still running, or still showing its error, is not joined by another,
-            // so an unreachable database gives one error box at a time.
-            if (outputLabelThread == null || !outputLabelThread.IsAlive)
-            {
-                outputLabelThread = new Thread(new ThreadStart(CountOutputData));
-                outputLabelThread.Start();
-            }
+            OutputLabel_Click(sender, e);
         }
 
         /// <summary>

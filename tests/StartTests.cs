@@ -23,6 +23,7 @@ namespace TORRORO.Tests
 
                 MenuItem Top(string text) => form.Menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == text);
                 MenuItem Item(string name) => (MenuItem)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                void Tick(string handler) => typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, System.EventArgs.Empty });
                 Assert.True(Item("menuItem_config_clock").Enabled);
                 Assert.True(Item("menuItem_manage_templates").Enabled);
                 Assert.False(Item("menuItem_manage_global_templates").Visible);
@@ -38,7 +39,7 @@ namespace TORRORO.Tests
                     db.tblOperators.Single(o => o.fltAkronym == "admin").fltSecLev &= ~0x0004;
                     db.SubmitChanges();
                 }
-                typeof(MainForm).GetMethod("CheckSecLev_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, System.EventArgs.Empty });
+                Tick("CheckSecLev_Tick");
                 Assert.False(Item("menuItem_manage_templates").Enabled);
                 Assert.True(Item("menuItem_config_clock").Enabled);
 
@@ -47,15 +48,15 @@ namespace TORRORO.Tests
                 Settings.Instance.SqlSys = "server=tcp:127.0.0.1,1;database=TORRORO_Sys;user id=;password=;Connect Timeout=1";
                 try
                 {
-                    typeof(MainForm).GetMethod("CheckSecLev_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, System.EventArgs.Empty });
+                    Tick("CheckSecLev_Tick");
                     Assert.True(Item("menuItem_config_clock").Enabled);
                     System.Threading.Thread Count() => (System.Threading.Thread)typeof(MainForm).GetField("outputLabelThread", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                    typeof(MainForm).GetMethod("timerOutput_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, System.EventArgs.Empty });
+                    Tick("timerOutput_Tick");
                     System.Threading.Thread first = Count();
                     Form box = null;
                     for (int i = 0; i < 250 && box == null; i++, System.Threading.Thread.Sleep(20))
                         box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Fel");
-                    typeof(MainForm).GetMethod("timerOutput_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, System.EventArgs.Empty });
+                    Tick("timerOutput_Tick");
                     Assert.Same(first, Count());
                     box.Invoke(new MethodInvoker(box.Close));
                     Assert.True(first.Join(5000));
